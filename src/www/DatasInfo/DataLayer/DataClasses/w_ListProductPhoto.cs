@@ -1,0 +1,11 @@
+using System.Data.SqlClient;
+
+namespace www.DatasInfo.DataLayer.DataClasses
+{
+	internal class w_ListProductPhoto
+	{
+		public w_ListProductPhoto()
+		{
+		}
+	}
+}
