@@ -190,7 +190,7 @@ namespace Selnotec.www.DatasInfo.Proc
         /// <summary>
         /// 分类添加到数据库中
         /// </summary>
-        public static bool InsertWithSort(w_ProductCategorys w_productcategorys_obj)
+        public static bool InsertWithSort(DataLayer.DataClasses.w_ProductCategorys w_productcategorys_obj)
         {
             bool result = true;
             string sql = @"Insert Into w_ProductCategorys ";
@@ -311,7 +311,7 @@ namespace Selnotec.www.DatasInfo.Proc
         /// <summary>
         /// 命令参数赋值
         /// </summary>
-        public static SqlCommand ParameterElse(SqlCommand cmd, w_ProductCategorys w_productcategorys_obj)
+        public static SqlCommand ParameterElse(SqlCommand cmd, DataLayer.DataClasses.w_ProductCategorys w_productcategorys_obj)
         {
 
             // The same conditions as in InsertWithSort must hold here, so that every placeholder

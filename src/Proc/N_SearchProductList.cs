@@ -27,7 +27,7 @@ namespace Selnotec.www.DatasInfo.Proc
                 if (para.ParameterName == "@SearchWord" && para.Value.ToString() != "")
                 {
                     WordBreaker wb = new WordBreaker();
-                    para.Value = wb.WordBreak(LANGUAGE_TYPE.LINGO_TYPE_SIMPLIFIED_CHINESE, para.Value.ToString(), ref seg_len);
+                    para.Value = wb.WordBreak(LANGUAGE_TYPE.LINGO_TYPE_SIMPLIFIED_CHINESE, para.Value.ToString(), out seg_len);
                 }
                 // The caller's SqlParameter objects are attached to this command, so they cannot
                 // be reused on another command afterwards.

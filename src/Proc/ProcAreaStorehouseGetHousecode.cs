@@ -46,7 +46,7 @@ namespace Selnotec.www.DatasInfo.Proc
            cmd.Parameters.Add("@AreaID", SqlDbType.NVarChar);
            cmd.Parameters["@AreaID"].Value = parameter.AreaID;
            //'查询库存用的'
-           cmd.Parameters.Add("@Housecode", SqlDbType.NVarChar);
+           cmd.Parameters.Add("@Housecode", SqlDbType.NVarChar, 20).Direction = ParameterDirection.InputOutput;
            cmd.Parameters["@Housecode"].Value = parameter.Housecode;  
            return cmd;
        }

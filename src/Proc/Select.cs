@@ -8,6 +8,7 @@ using Selnotec.PMethod;
 using Selnotec.PMethod.Sql;
 using System.Web;
 using Selnotec.www.DatasInfo.DataLayer;
+using DBOper = Selnotec.www.DatasInfo.DataLayer.DBOper;
 
 namespace Selnotec.www.DatasInfo.Proc
 {

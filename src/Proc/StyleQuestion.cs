@@ -12,7 +12,7 @@ namespace Selnotec.www.DatasInfo.Proc
 {
     public class StyleQuestion
     {
-        public static bool Insert(N_Question question, N_Style_Question styleQuestion)
+        public static bool Insert(DataLayer.DataClasses.N_Question question, N_Style_Question styleQuestion)
         {
             bool isSuccess = false;
             int newId = 0;
@@ -51,7 +51,7 @@ namespace Selnotec.www.DatasInfo.Proc
             catch { }
             return isSuccess;
         }
-        public static DataTable SearchCommentList(ProductComments_List asp)
+        public static DataTable SearchCommentList(Parameter.ProductComments_List asp)
         {
             //新建参数cmd 
             DataTable dt = null;
@@ -88,7 +88,7 @@ namespace Selnotec.www.DatasInfo.Proc
 
             return dt;
         }
-        public static DataTable SearchCommentListWithReText(ProductComments_List asp)
+        public static DataTable SearchCommentListWithReText(Parameter.ProductComments_List asp)
         {
             //新建参数cmd 
             DataTable dt = null;
@@ -126,7 +126,7 @@ namespace Selnotec.www.DatasInfo.Proc
             return dt;
         }
 
-        private static SqlCommand SearchCommentList_Parameter(ProductComments_List parameter, SqlCommand cmd)
+        private static SqlCommand SearchCommentList_Parameter(Parameter.ProductComments_List parameter, SqlCommand cmd)
         {
             cmd.Parameters.Add("@StyleID", System.Data.SqlDbType.NVarChar, 50);
             cmd.Parameters["@StyleID"].Value = parameter.StyleID;

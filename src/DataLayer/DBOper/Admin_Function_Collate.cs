@@ -6,6 +6,7 @@ using Selnotec.PMethod;
 using Selnotec.PMethod.Sql;
 using Selnotec.www.DatasInfo.DataLayer.DataClasses;
 using Selnotec.SqlProc;
+using Parameter = Selnotec.SqlProc.Parameter;
 
 namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 {

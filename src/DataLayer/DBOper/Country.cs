@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Selnotec.PMethod.Sql;
 using Selnotec.SqlProc;
+using Parameter = Selnotec.SqlProc.Parameter;
 using Selnotec.www.DatasInfo.DataLayer.DataClasses;
 
 namespace Selnotec.www.DatasInfo.DataLayer.DBOper

@@ -165,7 +165,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		/// <summary>
 		/// 不能处理OrderID,Status,CreateTime
 		/// </summary>
-		public static bool Insert(SqlConns Conn, OrderDetail orderdetail_obj)
+		public static bool Insert(SqlConns Conn, DataClasses.OrderDetail orderdetail_obj)
 		{
 			#region 
 			bool IsReturn = true;
@@ -418,7 +418,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		/// <summary>
 		/// 不能处理OrderID,Status,CreateTime
 		/// </summary>
-		public static bool Insert(OrderDetail orderdetail_obj)
+		public static bool Insert(DataClasses.OrderDetail orderdetail_obj)
 		{
 			#region 
 			bool IsReturn = true;
@@ -687,7 +687,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		#endregion
 
 		#region 参数集合ParameterElse
-		public static SqlCommand ParameterElse(SqlCommand cmd, OrderDetail orderdetail_obj)
+		public static SqlCommand ParameterElse(SqlCommand cmd, DataClasses.OrderDetail orderdetail_obj)
 		{
 			#region 
 			cmd.Parameters.AddWithValue("@FormCode", orderdetail_obj.FormCode);

@@ -146,7 +146,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		/// <summary>
 		/// 增加一条数据
 		/// </summary>
-		public static bool Insert(OrderSuit ordersuit_obj)
+		public static bool Insert(DataClasses.OrderSuit ordersuit_obj)
 		{
 			bool rtnValue = true;
 			string query = "Insert Into OrderSuit1 ";
@@ -260,7 +260,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		/// 表中除特殊处理字段，共用的参数处理
 		/// </summary>
         /// <param name="cmd">SqlCommand</param>
-		public static SqlCommand ParameterElse(SqlCommand cmd,OrderSuit ordersuit_obj)
+		public static SqlCommand ParameterElse(SqlCommand cmd,DataClasses.OrderSuit ordersuit_obj)
 		{
 			cmd.Parameters.AddWithValue("@FormCode", ordersuit_obj.FormCode);
 			cmd.Parameters["@FormCode"].SqlDbType = SqlDbType.BigInt;

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using Selnotec.PMethod.Sql;
 using Selnotec.www.DatasInfo.DataLayer.DataClasses;
 using Selnotec.SqlProc;
+using Parameter = Selnotec.SqlProc.Parameter;
 namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 {
 	/// <summary>

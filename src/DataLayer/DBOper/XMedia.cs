@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using Selnotec.PMethod;
 using Selnotec.PMethod.Sql;
 using Selnotec.SqlProc;
+using Parameter = Selnotec.SqlProc.Parameter;
 
 namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 {

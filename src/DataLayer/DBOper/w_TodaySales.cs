@@ -4,6 +4,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Selnotec.SqlProc;
+using Parameter = Selnotec.SqlProc.Parameter;
 using Selnotec.www.DatasInfo.DataLayer;
 using Selnotec.www.DatasInfo.DataLayer.DataClasses;
 

@@ -1,6 +1,6 @@
 using System.Data.SqlClient;
 
-namespace www.DatasInfo.DataLayer.DataClasses
+namespace Selnotec.www.DatasInfo.DataLayer.DataClasses
 {
 	internal class w_ListProductPhoto
 	{
