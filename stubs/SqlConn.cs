@@ -105,12 +105,30 @@ namespace Selnotec.PMethod.Sql
         /// of a text batch are user variables of the session, read back after it ran.</summary>
         private static MySqlCommand TextCommand(MySqlConnection conn, SqlCommand cmd, List<SqlParameter> outputs, bool translate)
         {
-            MySqlCommand my = new MySqlCommand(translate ? TSqlDialect.ToMariaDb(cmd.CommandText) : cmd.CommandText, conn);
+            List<string> strings = new List<string>();
+            foreach (SqlParameter p in cmd.Parameters)
+                if (p.SqlDbType == SqlDbType.NVarChar || p.SqlDbType == SqlDbType.VarChar || p.SqlDbType == SqlDbType.NChar
+                    || p.SqlDbType == SqlDbType.Char || p.SqlDbType == SqlDbType.NText || p.SqlDbType == SqlDbType.Text)
+                    strings.Add(ParameterName(p));
+            HashSet<string> assigned = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            HashSet<string> used = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            MySqlCommand my = new MySqlCommand(translate ? TSqlDialect.ToMariaDb(cmd.CommandText, strings, assigned, used) : cmd.CommandText, conn);
+            foreach (SqlParameter p in cmd.Parameters) used.Remove("@" + ParameterName(p));
+            foreach (string variable in used)
+                if (!assigned.Contains(variable)) // as SQL Server, refuse a variable that nothing gives a value
+                    throw new InvalidOperationException("Must declare the scalar variable \"" + variable + "\".");
             if (cmd.CommandTimeout > 0) my.CommandTimeout = cmd.CommandTimeout;
             string prologue = "";
             foreach (SqlParameter p in cmd.Parameters)
             {
                 string name = ParameterName(p);
+                if (p.Direction == ParameterDirection.Input && assigned.Contains("@" + name))
+                {
+                    // an input the batch sets again is a user variable of the session
+                    my.Parameters.AddWithValue("@__in_" + name, ValueOf(p));
+                    prologue += "SET @" + name + " = @__in_" + name + ";\n";
+                    continue;
+                }
                 if (p.Direction == ParameterDirection.Input)
                 {
                     my.Parameters.AddWithValue("@" + name, ValueOf(p));
