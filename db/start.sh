@@ -1,7 +1,8 @@
 #!/bin/sh
 # Starts MariaDB, standing in for SQL Server, on 127.0.0.1 and loads the schema of db/.
 # Settings: DB_PORT (3307), DB_NAME (selnotec), DB_DIR (data folder, /tmp/selnotec-db).
-# The connection strings of the example's and the tests' app.config name the same port and database.
+# The connection strings of the example's and the tests' app.config name the same port and database,
+# and DBCONNSTR_BACK_DB the back-office database DB_NAME_back, loaded with the same schema.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 port=${DB_PORT:-3307}
@@ -30,10 +31,12 @@ if ! $client -e "select 1" >/dev/null 2>&1; then
 fi
 
 # A fresh database each start: the tables, then the procedures and functions of each job.
-$client -e "DROP DATABASE IF EXISTS \`$name\`; CREATE DATABASE \`$name\` CHARACTER SET utf8mb4;
+for db in "$name" "${name}_back"; do
+    $client -e "DROP DATABASE IF EXISTS \`$db\`; CREATE DATABASE \`$db\` CHARACTER SET utf8mb4;
 CREATE USER IF NOT EXISTS 'selnotec'@'%' IDENTIFIED BY 'selnotec';
-GRANT ALL ON \`$name\`.* TO 'selnotec'@'%';"
-for f in "$here"/tables.sql "$here"/procedures-*.sql; do
-    $client --default-character-set=utf8mb4 "$name" <"$f"
+GRANT ALL ON \`$db\`.* TO 'selnotec'@'%';"
+    for f in "$here"/tables.sql "$here"/procedures-*.sql; do
+        $client --default-character-set=utf8mb4 "$db" <"$f"
+    done
 done
-echo "MariaDB on 127.0.0.1:$port, database $name"
+echo "MariaDB on 127.0.0.1:$port, databases $name and ${name}_back"
