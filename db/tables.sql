@@ -306,6 +306,26 @@ CREATE TABLE LostPassWordCode (
     PRIMARY KEY (ID)
 );
 
+-- A user's request to be told of a product (DisplayType 1 back in stock, 2 price cut, 3 on sale),
+-- and whether the user has been told (IsNotice).
+CREATE TABLE N_ProductSaleOut (
+    ID int NOT NULL AUTO_INCREMENT,
+    UserID int NOT NULL DEFAULT 0,
+    ProductCode varchar(20) NULL,
+    DisplayType int NOT NULL DEFAULT 0,
+    IsNotice int NOT NULL DEFAULT 0,
+    AddTime datetime NULL DEFAULT CURRENT_TIMESTAMP,
+    NoticeTime datetime NULL,
+    PRIMARY KEY (ID)
+);
+
+-- The requests pushed to the mailing on a day.
+CREATE TABLE N_ProductSaleOut_D (
+    ID int NOT NULL,
+    CopyDate date NOT NULL,
+    PRIMARY KEY (ID, CopyDate)
+);
+
 CREATE TABLE N_Question (
     QID int NOT NULL AUTO_INCREMENT,
     UserID int NULL,
@@ -1009,6 +1029,7 @@ CREATE TABLE ProductComments (
     AdminID int,
     ISRe int,
     IsOff int,
+    IsHot int,
     UpdateTime datetime,
     PRIMARY KEY (Id)
 );
