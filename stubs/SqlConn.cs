@@ -28,10 +28,17 @@ namespace Selnotec.PMethod.Sql
             this.configKey = configKey;
         }
 
+        /// <summary>The connection strings of the application's config file, read from the file itself:
+        /// under Mono, System.Web takes ConfigurationManager over for good once an HttpContext is made,
+        /// and the web configuration it reads then has none of them.</summary>
+        private static readonly Lazy<ConnectionStringSettingsCollection> ConnectionStrings = new Lazy<ConnectionStringSettingsCollection>(() =>
+            ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile },
+                ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings);
+
         /// <summary>The connection string this object works with.</summary>
         public string getStringConnention()
         {
-            ConnectionStringSettings setting = ConfigurationManager.ConnectionStrings[configKey];
+            ConnectionStringSettings setting = ConnectionStrings.Value[configKey];
             if (setting == null)
                 throw new ConfigurationErrorsException("No connection string named " + configKey);
             return setting.ConnectionString;
