@@ -3248,6 +3248,8 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper{
 				{				cmd.Parameters.AddWithValue("@ReceiveTime",orderform_obj.ReceiveTime);
 				cmd.Parameters["@ReceiveTime"].SqlDbType=System.Data.SqlDbType.NVarChar;
 				}			DateTime flag = new DateTime(1753,1,2);
+			if (orderform_obj.PostTime > flag) cmd.Parameters.Add("@PostTime", System.Data.SqlDbType.DateTime).Value = orderform_obj.PostTime;
+			if (orderform_obj.UpdateTime > flag) cmd.Parameters.Add("@UpdateTime", System.Data.SqlDbType.DateTime).Value = orderform_obj.UpdateTime;
 			if(orderform_obj.DeliverTime > flag )
 				{
 				cmd.Parameters.AddWithValue("@DeliverTime",orderform_obj.DeliverTime);
