@@ -206,6 +206,24 @@ CREATE TABLE Day_Payment_Statistics_Detail (
     PRIMARY KEY (Datatime_Day, PaymentTypeID)
 );
 
+-- Snapshots of a delivery address (Addressee) before and after a change; ProcDeliverInfoLogInsert
+-- writes them.
+CREATE TABLE DeliverInfoLog (
+    LogID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    InfoID int NOT NULL,
+    InfoType varchar(3) NOT NULL,
+    Addressee varchar(50),
+    Province varchar(60),
+    City varchar(60),
+    Area varchar(60),
+    Address varchar(200),
+    Postalcode varchar(10),
+    Phone varchar(50),
+    MobilePhone varchar(20),
+    Email varchar(100),
+    LogTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
 CREATE TABLE DictCategory (
     CategoryCode char(4) NOT NULL,
     RootCode char(2) NOT NULL,
@@ -738,6 +756,20 @@ CREATE TABLE OrderFormCancel (
     PRIMARY KEY (AutoID)
 );
 
+-- The last order number given per source and day (ProcOrderFormGetNo_Web).
+CREATE TABLE OrderFormNo (
+    Source int NOT NULL,
+    NoDate date NOT NULL,
+    LatestNo int NOT NULL,
+    PRIMARY KEY (Source, NoDate)
+);
+
+-- The last order glide number given (getOrderGlideID); one row, made by the first call.
+CREATE TABLE OrderGlide (
+    ID int NOT NULL PRIMARY KEY,
+    LatestID int NOT NULL
+);
+
 CREATE TABLE OrderLog (
     LogID int NOT NULL AUTO_INCREMENT,
     FormCode bigint NOT NULL DEFAULT 0,
@@ -914,6 +946,15 @@ CREATE TABLE Payments (
     PaymentType varchar(50),
     Intro text,
     PRIMARY KEY (PaymentTypeID)
+);
+
+-- Products sold for points: PointPrice money plus Points points, or ChangePoint points alone
+-- (0: not to be had for points alone).
+CREATE TABLE PointProduct (
+    ProductCode varchar(20) NOT NULL PRIMARY KEY,
+    PointPrice decimal(18,2) NOT NULL DEFAULT 0,
+    Points int NOT NULL DEFAULT 0,
+    ChangePoint int NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Premium (
@@ -1152,6 +1193,45 @@ CREATE TABLE User_Vote (
     ID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
     Count int NOT NULL DEFAULT 0,
     UserID int NULL
+);
+
+-- A user's account: money balance and points (ProcBankGetUserMoney, ProcBankSetUserMoneyEx*,
+-- ProcBankSetPoints2), and the logs of their changes.
+CREATE TABLE UserBank (
+    UserID int NOT NULL PRIMARY KEY,
+    UserMoney decimal(18,2) NOT NULL DEFAULT 0,
+    Points int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE UserMoneyLog (
+    ID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    UserID int NOT NULL,
+    Money decimal(18,2) NOT NULL,
+    GiftSum decimal(18,2) NOT NULL DEFAULT 0,
+    Balance decimal(18,2) NOT NULL,
+    FormCode bigint,
+    PaymentTypeID char(2),
+    InputMan varchar(20),
+    ByPeople varchar(20),
+    Remark varchar(1000),
+    IP varchar(20),
+    AddTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+CREATE TABLE UserPointsLog (
+    ID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    UserID int NOT NULL,
+    Points int NOT NULL,
+    Balance int NOT NULL,
+    RelateCode varchar(50),
+    InputMan varchar(20),
+    ByPeople varchar(20),
+    Remark varchar(1000),
+    IP varchar(20),
+    IOType int,
+    Consume decimal(18,2),
+    PointRate decimal(18,2),
+    AddTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
 CREATE TABLE UserDetail (
@@ -1956,6 +2036,14 @@ CREATE TABLE w_UserUpFile (
 CREATE TABLE w_Vip_Products (
     ProductCode varchar(20) NOT NULL,
     PRIMARY KEY (ProductCode)
+);
+
+-- Orders with VIP products (w_SetVipOrder).
+CREATE TABLE w_Vip_Orders (
+    OrderCode bigint NOT NULL PRIMARY KEY,
+    UserId int NOT NULL,
+    IsPoint int NOT NULL DEFAULT 0,
+    AddTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
 -- MSN referral detail (Proc/Admin_w_MSNRecommend.cs filters RecommendUserID and RegTime); definition inferred.
