@@ -1,5 +1,4 @@
--- Stored procedures of the cart, orders and payments jobs (shopping selections, order numbers and lists,
--- cancelling, pay logs, online payments, user money and points), written for MariaDB from what the C#
+-- Stored procedures of the cart, orders and payments jobs, written for MariaDB from what the C#
 -- callers pass and read. A parameter that a caller leaves out arrives as NULL.
 DELIMITER //
 
@@ -493,22 +492,19 @@ BEGIN
                       IFNULL(Amt_Pot, 0));
 END //
 
--- In the web database, China Bank's notice of a paid pay log (OrderPay_Log1): the log is marked
--- paid and a payment request (OrderPayRequest: PayType 1, online; Status 0 until the main database
--- has it) records what the shop is to book; no gateway is called. Refused as in w_OnlinePaid.
+-- In the web database, the payment request the shop sends China Bank for the pay log PayLogID
+-- (OrderPay_Log1) of order FormCode: an OrderPayRequest row (PayType 1, online; Status 0 until it
+-- is booked); no gateway is called. Refused with an error: no such log of the order, an amount
+-- other than the log's, or more than is due (the orders' total less their requests).
 CREATE PROCEDURE w_OrderPayRequest_PayChinaBank(IN PayLogID int, IN paymoney decimal(18,2), IN FormCode bigint,
                                                 IN PaymentID varchar(10), IN PaymentBank varchar(255),
                                                 IN MoneyType varchar(50))
-main: BEGIN
+BEGIN
     DECLARE logged decimal(18,2);
-    DECLARE paid int;
     DECLARE due decimal(18,2);
-    SELECT l.PayMoney, l.IsPay INTO logged, paid FROM OrderPay_Log1 l WHERE l.ID = PayLogID AND l.OrderCode = FormCode;
+    SELECT l.PayMoney INTO logged FROM OrderPay_Log1 l WHERE l.ID = PayLogID AND l.OrderCode = FormCode;
     IF logged IS NULL THEN
         SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'No such pay log of the order';
-    END IF;
-    IF paid = 1 THEN
-        LEAVE main;
     END IF;
     SELECT SUM(o.Price + o.TransferPrice + o.AdditionalPrice) - IFNULL((SELECT SUM(r.PaymentSum) FROM OrderPayRequest r
                WHERE r.FormCode = FormCode OR r.FatherCode = FormCode), 0) INTO due
@@ -516,7 +512,6 @@ main: BEGIN
     IF paymoney IS NULL OR paymoney <> logged OR paymoney > due THEN
         SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The amount paid is not the amount due';
     END IF;
-    UPDATE OrderPay_Log1 l SET l.IsPay = 1, l.PayDateTime = NOW() WHERE l.ID = PayLogID;
     INSERT INTO OrderPayRequest (UserID, FormCode, FatherCode, PaymentTypeID, PaymentBank, PaymentComment, PayPoints,
                                  PaymentSum, PaymentTime, Status, CopyFlag, PayType)
     SELECT o.UserID, o.FormCode, IFNULL(o.FatherCode, 0), PaymentID, PaymentBank,
