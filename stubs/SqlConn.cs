@@ -94,11 +94,40 @@ namespace Selnotec.PMethod.Sql
                     {
                         ds.ExtendedProperties["RowsAffected"] = my.ExecuteNonQuery();
                     }
+                    if (my.CommandText.Contains(TSqlDialect.Dynamic))
+                        RunDynamic(conn, ds, fill);
                 }
                 if (outputs.Count > 0)
                     ReadOutputs(conn, outputs);
             }
             return ds;
+        }
+
+        /// <summary>Runs the T-SQL text that a batch built for EXEC (@sql), in MariaDB's words:
+        /// its result sets follow the batch's, its changed rows add to the batch's.</summary>
+        private static void RunDynamic(MySqlConnection conn, DataSet ds, bool fill)
+        {
+            using (MySqlCommand dynamic = new MySqlCommand("SELECT " + TSqlDialect.Dynamic, conn))
+            {
+                string text = dynamic.ExecuteScalar() as string;
+                if (text == null) return;
+                dynamic.CommandText = TSqlDialect.ToMariaDb(text);
+                if (!fill)
+                {
+                    ds.ExtendedProperties["RowsAffected"] = (int)ds.ExtendedProperties["RowsAffected"] + dynamic.ExecuteNonQuery();
+                    return;
+                }
+                DataSet more = new DataSet();
+                using (MySqlDataAdapter da = new MySqlDataAdapter(dynamic))
+                    da.Fill(more);
+                while (more.Tables.Count > 0)
+                {
+                    DataTable t = more.Tables[0];
+                    more.Tables.Remove(t);
+                    t.TableName = ds.Tables.Count == 0 ? "Table" : "Table" + ds.Tables.Count;
+                    ds.Tables.Add(t);
+                }
+            }
         }
 
         /// <summary>The command's text in MariaDB's words, with its parameters. Output parameters
@@ -118,7 +147,7 @@ namespace Selnotec.PMethod.Sql
                 if (!assigned.Contains(variable)) // as SQL Server, refuse a variable that nothing gives a value
                     throw new InvalidOperationException("Must declare the scalar variable \"" + variable + "\".");
             if (cmd.CommandTimeout > 0) my.CommandTimeout = cmd.CommandTimeout;
-            string prologue = "";
+            string prologue = my.CommandText.Contains(TSqlDialect.Dynamic) ? "SET " + TSqlDialect.Dynamic + " = NULL;\n" : "";
             foreach (SqlParameter p in cmd.Parameters)
             {
                 string name = ParameterName(p);

@@ -34,6 +34,10 @@ namespace Selnotec.PMethod.Sql
             "SEPARATOR", "SPECIFIC", "SIGNAL", "INTERVAL", "RECURSIVE", "SPATIAL", "UNDO"
         };
 
+        /// <summary>The user variable that holds the T-SQL text of a batch's EXEC (@sql), which
+        /// SqlConn runs after the batch.</summary>
+        public const string Dynamic = "@__exec";
+
         /// <summary>The name of a stored procedure as MariaDB knows it: without brackets and
         /// without the dbo schema.</summary>
         public static string ProcedureName(string text)
@@ -60,7 +64,7 @@ namespace Selnotec.PMethod.Sql
             Script script = new Script(tokens);
             if (used != null)
                 foreach (TSqlParserToken t in tokens)
-                    if (t.TokenType == TSqlTokenType.Variable) used.Add(t.Text);
+                    if (t.TokenType == TSqlTokenType.Variable && !t.Text.StartsWith("@@")) used.Add(t.Text); // @@ROWCOUNT and the like are not the batch's
             RewriteTokens(script);
             if (errors.Count == 0 && tree != null)
                 tree.Accept(new StatementRewriter(script, stringParameters, assigned));
@@ -129,6 +133,7 @@ namespace Selnotec.PMethod.Sql
             public void Terminate(TSqlStatement s)
             {
                 int last = s.LastTokenIndex, next = Next(last);
+                while (last > s.FirstTokenIndex && Text[last].Trim() == "") last--; // a blanked ';' ends no statement
                 if (!Text[last].TrimEnd().EndsWith(";") && !(Is(next, TSqlTokenType.Semicolon) && Text[next] == ";"))
                     Text[last] += ";";
             }
@@ -162,6 +167,11 @@ namespace Selnotec.PMethod.Sql
                         s.Blank(s.Is(with, TSqlTokenType.With) ? with : i, end);
                         i = end;
                     }
+                    continue;
+                }
+                if (token.TokenType == TSqlTokenType.Semicolon && (s.Previous(i) < 0 || s.Is(s.Previous(i), TSqlTokenType.Semicolon)))
+                {
+                    s.Text[i] = ""; // an empty statement, which MariaDB does not take
                     continue;
                 }
                 if (token.TokenType == TSqlTokenType.SingleLineComment)
@@ -254,7 +264,7 @@ namespace Selnotec.PMethod.Sql
             public override void ExplicitVisit(IfStatement node)
             {
                 base.ExplicitVisit(node);
-                s.Text[node.Predicate.LastTokenIndex] += " THEN";
+                s.Text[node.Predicate.LastTokenIndex] += " THEN ";
                 Branch(node.ThenStatement);
                 if (node.ElseStatement != null) Branch(node.ElseStatement);
                 s.Text[node.LastTokenIndex] += " END IF";
@@ -263,7 +273,7 @@ namespace Selnotec.PMethod.Sql
             public override void ExplicitVisit(WhileStatement node)
             {
                 base.ExplicitVisit(node);
-                s.Text[node.Predicate.LastTokenIndex] += " DO";
+                s.Text[node.Predicate.LastTokenIndex] += " DO ";
                 Branch(node.Statement);
                 s.Text[node.LastTokenIndex] += " END WHILE";
             }
@@ -361,6 +371,16 @@ namespace Selnotec.PMethod.Sql
             {
                 // EXEC proc a, b → CALL proc(a, b)
                 base.ExplicitVisit(node);
+                ExecutableStringList text = node.ExecuteSpecification.ExecutableEntity as ExecutableStringList;
+                if (text != null)
+                {
+                    // EXEC (@sql): the T-SQL text that the batch builds is kept, to run in MariaDB's
+                    // words after the batch (SqlConn)
+                    List<string> parts = new List<string>();
+                    foreach (ValueExpression v in text.Strings) parts.Add(s.Of(v));
+                    s.Replace(node, "SET " + Dynamic + " = CONCAT(IFNULL(" + Dynamic + ", ''), " + string.Join(", ", parts.ToArray()) + ", ';')");
+                    return;
+                }
                 ExecutableProcedureReference proc = node.ExecuteSpecification.ExecutableEntity as ExecutableProcedureReference;
                 if (proc == null || proc.ProcedureReference.ProcedureReference == null) return;
                 List<string> args = new List<string>();
@@ -415,14 +435,41 @@ namespace Selnotec.PMethod.Sql
                 List<string> sets = new List<string>();
                 foreach (SetClause c in node.SetClauses) sets.Add(s.Of(c));
                 string from = s.Of(node.FromClause).Substring(4).Trim();
+                // UPDATE t SET ... FROM u WHERE t.a = u.a: a target that FROM does not name joins it
+                NamedTableReference target = node.Target as NamedTableReference;
+                Tables named = new Tables();
+                node.FromClause.Accept(named);
+                if (target != null && !named.Names.Contains(target.SchemaObject.BaseIdentifier.Value))
+                    from = s.Of(node.Target) + ", " + from;
                 string where = node.WhereClause == null ? "" : " " + s.Of(node.WhereClause);
                 s.Replace(node, "UPDATE " + from + " SET " + string.Join(", ", sets.ToArray()) + where);
+            }
+
+            /// <summary>The names and aliases of the tables a fragment names.</summary>
+            private sealed class Tables : TSqlFragmentVisitor
+            {
+                public readonly HashSet<string> Names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+                public override void ExplicitVisit(NamedTableReference node)
+                {
+                    Names.Add(node.Alias != null ? node.Alias.Value : node.SchemaObject.BaseIdentifier.Value);
+                    base.ExplicitVisit(node);
+                }
             }
 
             public override void ExplicitVisit(QuerySpecification node)
             {
                 // SELECT TOP n ... → SELECT ... LIMIT n
                 base.ExplicitVisit(node);
+                // SELECT x, * FROM t: MariaDB takes a bare * only first, so it becomes t.*
+                NamedTableReference only = node.FromClause != null && node.FromClause.TableReferences.Count == 1
+                    ? node.FromClause.TableReferences[0] as NamedTableReference : null;
+                for (int i = 1; i < node.SelectElements.Count && only != null; i++)
+                {
+                    SelectStarExpression star = node.SelectElements[i] as SelectStarExpression;
+                    if (star != null && star.Qualifier == null)
+                        s.Replace(star, (only.Alias != null ? only.Alias.Value : s.Of(only.SchemaObject)) + ".*");
+                }
                 TopRowFilter top = node.TopRowFilter;
                 if (top == null || top.Percent || top.WithTies) return;
                 string count = s.Of(top.Expression).TrimStart('(').TrimEnd(')');
