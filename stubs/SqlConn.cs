@@ -109,7 +109,8 @@ namespace Selnotec.PMethod.Sql
         {
             using (MySqlCommand dynamic = new MySqlCommand("SELECT " + TSqlDialect.Dynamic, conn))
             {
-                string text = dynamic.ExecuteScalar() as string;
+                object value = dynamic.ExecuteScalar();
+                string text = value is byte[] ? System.Text.Encoding.UTF8.GetString((byte[])value) : value as string;
                 if (text == null) return;
                 dynamic.CommandText = TSqlDialect.ToMariaDb(text);
                 if (!fill)
