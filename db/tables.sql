@@ -1035,6 +1035,14 @@ CREATE TABLE rs_product_by_user_browse (
     PRIMARY KEY (productCode, rsProductCode)
 );
 
+-- The numbering series of ProcGetIDFromSerial: the last id handed out per SysFlag (1 StyleID,
+-- 3 SizeID).
+CREATE TABLE Serial (
+    SysFlag int NOT NULL,
+    SerialID int NOT NULL DEFAULT 0,
+    PRIMARY KEY (SysFlag)
+);
+
 CREATE TABLE Source_Feedback (
     ID int NOT NULL AUTO_INCREMENT,
     AddTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
