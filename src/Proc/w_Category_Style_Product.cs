@@ -120,7 +120,7 @@ WHERE cateStyleProducts.ProductCode IS null";
             // Success counts as the affected row count equalling the array length, so duplicate
             // codes or codes already in the category yield false.
             string plistSql = joinSqlStringList(productCodeList);
-            string sql = @"select p.ProductCode,@pcid from Product p(nolock) 
+            string sql = @"insert into w_ProductsAndCategorys (ProductCode,PCID) select p.ProductCode,@pcid from Product p(nolock) 
 left outer join w_ProductsAndCategorys pac(nolock) on p.ProductCode=pac.ProductCode and pac.PCID=@pcid 
 where pac.ProductCode is null and p.ProductCode in (" + plistSql + ")";
 
