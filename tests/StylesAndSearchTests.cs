@@ -15,7 +15,8 @@ namespace Selnotec.www.DatasInfo.Tests
     public class StylesAndSearchTests
     {
         // Categories 9500 (root) > 9501 > 9502, and 9500 > 9503; w_CateSelect maps the root to its
-        // leaves. Property 9500 of the root with values 9500 and 9501; washing notes 9500 and 9501.
+        // leaves. Property 9500 of the root with values 9500 and 9501; washing notes 9500 and 9501;
+        // the personalised property labels 1 to 4 that a new style shows.
         static StylesAndSearchTests()
         {
             Rows("DELETE FROM w_ProductCategorys WHERE PCID BETWEEN 9500 AND 9503",
@@ -31,7 +32,9 @@ namespace Selnotec.www.DatasInfo.Tests
                  "DELETE FROM w_ProDisplay WHERE PCID = 9502",
                  "INSERT INTO w_ProDisplay (PCID, PConIDs) VALUES (9502, '9501')",
                  "DELETE FROM w_ProControls WHERE PConID IN (9500, 9501)",
-                 "INSERT INTO w_ProControls (PConID, PConName) VALUES (9500, '横'), (9501, '竖')");
+                 "INSERT INTO w_ProControls (PConID, PConName) VALUES (9500, '横'), (9501, '竖')",
+                 "DELETE FROM N_Style_Property WHERE SPID BETWEEN 1 AND 4",
+                 "INSERT INTO N_Style_Property (SPID, Name) VALUES (1, '颜色'), (2, '尺码'), (3, '面料'), (4, '洗涤')");
         }
 
         static void Rows(params string[] sql)
@@ -101,6 +104,7 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.Equal("T5A1", N_Product.GetDefaultProductIDByStyleId(sid));
             Assert.Equal(new[] { "棉" }, Column(N_Product.GetStyleProductAttributes(sid), "CPVname"));
             Assert.Equal(new[] { "9501" }, Column(N_Product.GetStyleImageDirection(sid), "PConID"));
+            Assert.Equal(new[] { "1", "2", "3", "4" }, Column(N_Product.GetStyleAttributeDisplay(sid), "SPID").OrderBy(v => v));
             Assert.Equal(new[] { "9502", "9501", "9500" }, Column(N_Product.GetStyleMainCategorys(sid), "PCID"));
             Assert.Equal(new[] { "9501", "9503", "9502" }, Column(Proc.N_Style_Infomation.GetStyleCategoryByStyleId(sid), "PCID"));
             Assert.Equal(new[] { "T5A1", "T5A2" }, Column(N_StylePeripheral.Search(sid).Tables[0], "ProductCode"));
