@@ -376,6 +376,7 @@ namespace Selnotec.PMethod.Sql
                 foreach (ColumnDefinition c in node.Body.Definition.ColumnDefinitions)
                     columns.Add(s.Of(c.ColumnIdentifier) + " " + TypeOf(c.DataType, false));
                 s.Replace(node, "CREATE TEMPORARY TABLE `" + node.Body.VariableName.Value + "` (" + string.Join(", ", columns.ToArray()) + ")");
+                assigned.Add(node.Body.VariableName.Value); // the batch names it, so it is no undeclared variable
             }
 
             public override void ExplicitVisit(VariableTableReference node)
