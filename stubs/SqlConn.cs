@@ -112,7 +112,8 @@ namespace Selnotec.PMethod.Sql
                     strings.Add(ParameterName(p));
             HashSet<string> assigned = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             HashSet<string> used = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-            MySqlCommand my = new MySqlCommand(translate ? TSqlDialect.ToMariaDb(cmd.CommandText, strings, assigned, used) : cmd.CommandText, conn);
+            MySqlCommand my = new MySqlCommand(translate ? TSqlDialect.ToMariaDb(cmd.CommandText, strings, assigned, used,
+                table => InsertColumns(conn, table)) : cmd.CommandText, conn);
             foreach (SqlParameter p in cmd.Parameters) used.Remove("@" + ParameterName(p));
             foreach (string variable in used)
                 if (!assigned.Contains(variable)) // as SQL Server, refuse a variable that nothing gives a value
@@ -148,6 +149,26 @@ namespace Selnotec.PMethod.Sql
             }
             my.CommandText = prologue + my.CommandText;
             return my;
+        }
+
+        /// <summary>The columns of table other than its identity (AUTO_INCREMENT) column, in their
+        /// order; null when it has none.</summary>
+        private static string InsertColumns(MySqlConnection conn, string table)
+        {
+            List<string> columns = new List<string>();
+            bool identity = false;
+            using (MySqlCommand q = new MySqlCommand("SELECT COLUMN_NAME, EXTRA FROM information_schema.COLUMNS" +
+                " WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @table ORDER BY ORDINAL_POSITION", conn))
+            {
+                q.Parameters.AddWithValue("@table", table);
+                using (MySqlDataReader r = q.ExecuteReader())
+                    while (r.Read())
+                    {
+                        if (r.GetString(1).IndexOf("auto_increment", StringComparison.OrdinalIgnoreCase) >= 0) identity = true;
+                        else columns.Add("`" + r.GetString(0) + "`");
+                    }
+            }
+            return identity ? string.Join(", ", columns.ToArray()) : null;
         }
 
         /// <summary>CALL of the stored procedure that cmd names, each declared parameter taken by

@@ -47,9 +47,10 @@ namespace Selnotec.PMethod.Sql
 
         /// <summary>The SQL text in MariaDB's words. stringParameters names the command's
         /// parameters that hold text, for '+' between strings; assigned gets the variables that the
-        /// text sets (DECLARE, SET, SELECT @v =), used those it names.</summary>
+        /// text sets (DECLARE, SET, SELECT @v =), used those it names; insertColumns gives the
+        /// columns of a table other than its identity column (null when it has none).</summary>
         public static string ToMariaDb(string sql, ICollection<string> stringParameters = null, ICollection<string> assigned = null,
-                                       ICollection<string> used = null)
+                                       ICollection<string> used = null, Func<string, string> insertColumns = null)
         {
             TSql150Parser parser = new TSql150Parser(true);
             IList<ParseError> errors;
@@ -63,7 +64,7 @@ namespace Selnotec.PMethod.Sql
                     if (t.TokenType == TSqlTokenType.Variable) used.Add(t.Text);
             RewriteTokens(script);
             if (errors.Count == 0 && tree != null)
-                tree.Accept(new StatementRewriter(script, stringParameters, assigned));
+                tree.Accept(new StatementRewriter(script, stringParameters, assigned, insertColumns));
             return string.Concat(script.Text);
         }
 
@@ -206,11 +207,14 @@ namespace Selnotec.PMethod.Sql
             private readonly HashSet<string> stringVariables = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             private readonly HashSet<TSqlFragment> stringExpressions = new HashSet<TSqlFragment>();
             private readonly ICollection<string> assigned;
+            private readonly Func<string, string> insertColumns;
 
-            public StatementRewriter(Script script, ICollection<string> stringParameters, ICollection<string> assigned)
+            public StatementRewriter(Script script, ICollection<string> stringParameters, ICollection<string> assigned,
+                                     Func<string, string> insertColumns)
             {
                 s = script;
                 this.assigned = assigned ?? new List<string>();
+                this.insertColumns = insertColumns;
                 if (stringParameters != null)
                     foreach (string p in stringParameters) stringVariables.Add("@" + p.TrimStart('@'));
             }
@@ -406,6 +410,17 @@ namespace Selnotec.PMethod.Sql
                 base.ExplicitVisit(node);
                 if (node.FromClause == null && !s.Is(s.Next(node.FirstTokenIndex), TSqlTokenType.From))
                     s.Text[node.FirstTokenIndex] += " FROM";
+            }
+
+            public override void ExplicitVisit(InsertSpecification node)
+            {
+                // INSERT INTO T VALUES (...) without columns: SQL Server leaves out T's identity
+                // column, MariaDB wants the other columns named.
+                base.ExplicitVisit(node);
+                NamedTableReference table = node.Target as NamedTableReference;
+                if (node.Columns.Count > 0 || !(node.InsertSource is ValuesInsertSource) || table == null || insertColumns == null) return;
+                string columns = insertColumns(table.SchemaObject.BaseIdentifier.Value);
+                if (columns != null) s.Text[table.LastTokenIndex] += " (" + columns + ")";
             }
 
             public override void ExplicitVisit(UpdateSpecification node)
