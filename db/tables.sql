@@ -1154,6 +1154,15 @@ CREATE TABLE User_Vote (
     UserID int NULL
 );
 
+-- The blacklist CheckUserInblacklist reads (by user name, or user id when one is given); no code
+-- here writes it.
+CREATE TABLE UserBlacklist (
+    ID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    UserID int NULL,
+    UserName varchar(100) NULL,
+    AddTime datetime NULL DEFAULT CURRENT_TIMESTAMP
+);
+
 CREATE TABLE UserDetail (
     UserID int NOT NULL PRIMARY KEY,
     Birthday datetime NULL,
@@ -1179,6 +1188,17 @@ CREATE TABLE UserLevel (
     LevelID int NOT NULL PRIMARY KEY,
     LevelName varchar(50) NULL,
     Discount decimal(18,2) NOT NULL DEFAULT 0
+);
+
+-- A user's VIP level and its validity (ProcUserLevelInfo writes, ProcUserLevelInfoGet reads).
+CREATE TABLE UserLevelInfo (
+    UserID int NOT NULL PRIMARY KEY,
+    LevelID int NULL,
+    UsefulLife int NULL,
+    BeginTime datetime NULL,
+    EndTime datetime NULL,
+    Remark varchar(200) NULL,
+    SetTime datetime NULL DEFAULT CURRENT_TIMESTAMP
 );
 
 CREATE TABLE UserLoginLog (
@@ -1266,6 +1286,16 @@ CREATE TABLE WebSource_Category (
     CategoryID int NOT NULL PRIMARY KEY,
     CategoryName varchar(50) NULL,
     CategoryText varchar(500) NULL,
+    AddTime datetime NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- A member's activity codes and the source URL each came from (w_Insert_WebSource_MemberActivities).
+CREATE TABLE WebSource_MemberActivities (
+    ID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    UserID int NULL,
+    UserName varchar(50) NULL,
+    ActiveNumber varchar(70) NULL,
+    SourceURL varchar(50) NULL,
     AddTime datetime NULL DEFAULT CURRENT_TIMESTAMP
 );
 
