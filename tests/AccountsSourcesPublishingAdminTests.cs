@@ -16,7 +16,7 @@ using PP = Selnotec.www.DatasInfo.Proc.Parameter;
 namespace Selnotec.www.DatasInfo.Tests
 {
     /// <summary>Accounts, traffic sources, page publishing and the back office.</summary>
-    public class AccountsSourcesPublishingAdminTests
+    public class AccountsSourcesPublishingAdminTests : IDisposable
     {
         /// <summary>The folder of the web site the publishing methods write to (area HTML under
         /// PubArea/, advert scripts under advJs/).</summary>
@@ -42,6 +42,11 @@ namespace Selnotec.www.DatasInfo.Tests
         private static void InAWebRequest()
         {
             HttpContext.Current = new HttpContext(new SiteRequest());
+        }
+
+        public void Dispose()
+        {
+            HttpContext.Current = null; // the request ends with the test
         }
 
         private static int UserIdOf(string userName)
