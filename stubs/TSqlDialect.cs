@@ -468,7 +468,8 @@ namespace Selnotec.PMethod.Sql
 
                 public override void ExplicitVisit(NamedTableReference node)
                 {
-                    Names.Add(node.Alias != null ? node.Alias.Value : node.SchemaObject.BaseIdentifier.Value);
+                    Names.Add(node.SchemaObject.BaseIdentifier.Value);
+                    if (node.Alias != null) Names.Add(node.Alias.Value);
                     base.ExplicitVisit(node);
                 }
             }
