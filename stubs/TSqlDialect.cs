@@ -31,7 +31,7 @@ namespace Selnotec.PMethod.Sql
             "MATCH", "DIV", "MAXVALUE", "POSITION", "RANGE", "READ", "READS", "RELEASE", "REPEAT",
             "REQUIRE", "SHOW", "SQL", "USAGE", "WRITE", "LEAVE", "LINES", "LOAD", "LOCK", "LONG", "LOOP",
             "KEYS", "FORCE", "EACH", "CHANGE", "CONDITION", "GENERAL", "LEADING", "TRAILING", "RENAME",
-            "SEPARATOR", "SPECIFIC", "SIGNAL", "INTERVAL", "RECURSIVE", "SPATIAL", "UNDO"
+            "SEPARATOR", "SPECIFIC", "SIGNAL", "INTERVAL", "RECURSIVE", "SPATIAL", "UNDO", "ROWS"
         };
 
         /// <summary>The name of a stored procedure as MariaDB knows it: without brackets and
