@@ -46,7 +46,10 @@ namespace Selnotec.PMethod.Sql
         public DataTable sqlExecute(SqlCommand cmd)
         {
             DataSet ds = Run(cmd, true);
-            return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
+            if (ds.Tables.Count == 0) return new DataTable();
+            DataTable first = ds.Tables[0];
+            ds.Tables.Remove(first); // a table of its own, which a caller may add to a DataSet
+            return first;
         }
 
         /// <summary>The first result set of a text already in MariaDB's words.</summary>
