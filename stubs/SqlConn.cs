@@ -64,7 +64,8 @@ namespace Selnotec.PMethod.Sql
             return sqlUpdate(new SqlCommand(sql));
         }
 
-        /// <summary>Runs the command; the number of rows it changed.</summary>
+        /// <summary>Runs the command; the number of rows it changed (a text that runs no INSERT,
+        /// UPDATE or DELETE: -1).</summary>
         public int sqlUpdate(SqlCommand cmd)
         {
             return (int)Run(cmd, false).ExtendedProperties["RowsAffected"];
@@ -93,9 +94,19 @@ namespace Selnotec.PMethod.Sql
                         using (MySqlDataAdapter da = new MySqlDataAdapter(my))
                             da.Fill(ds);
                     }
-                    else
+                    else if (cmd.CommandType == CommandType.StoredProcedure)
                     {
                         ds.ExtendedProperties["RowsAffected"] = my.ExecuteNonQuery();
+                    }
+                    else
+                    {
+                        // As SQL Server, -1 for a text that ran no INSERT, UPDATE or DELETE.
+                        my.CommandText = "SET @__dml = (" + DmlStatements + ");\n" + my.CommandText;
+                        int rows = my.ExecuteNonQuery();
+                        if (rows == 0)
+                            using (MySqlCommand q = new MySqlCommand("SELECT (" + DmlStatements + ") - @__dml", conn))
+                                if (Convert.ToInt64(q.ExecuteScalar()) == 0) rows = -1;
+                        ds.ExtendedProperties["RowsAffected"] = rows;
                     }
                 }
                 if (outputs.Count > 0)
@@ -103,6 +114,10 @@ namespace Selnotec.PMethod.Sql
             }
             return ds;
         }
+
+        // The count of INSERT, UPDATE and DELETE statements the session has run.
+        private const string DmlStatements = "SELECT SUM(VARIABLE_VALUE) FROM information_schema.SESSION_STATUS WHERE VARIABLE_NAME IN"
+            + " ('COM_INSERT', 'COM_INSERT_SELECT', 'COM_UPDATE', 'COM_UPDATE_MULTI', 'COM_DELETE', 'COM_DELETE_MULTI', 'COM_REPLACE', 'COM_REPLACE_SELECT')";
 
         /// <summary>The command's text in MariaDB's words, with its parameters. Output parameters
         /// of a text batch are user variables of the session, read back after it ran.</summary>
