@@ -304,6 +304,10 @@ namespace Selnotec.www.DatasInfo.Tests
             DataRow prop = w_Product.getProperty("T4A05").Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "颜色", "蓝", "bl.jpg" }, new[] { prop["PropTitle"], prop["PropName"], prop["Url"] });
 
+            new SqlConn().sqlUpdate("DELETE FROM w_Product_Color_Photo WHERE ProductID='T4A05'");
+            new SqlConn().sqlUpdate("INSERT INTO w_Product_Color_Photo (ProductID, Url) VALUES ('T4A05', 'c5.jpg')");
+            Assert.Equal("蓝色", N_Product.GetStyleColors(94005).Rows.Cast<DataRow>().Single()["Color"]);   // from the name
+
             foreach (long form in new long[] { 940001, 940002 })
                 foreach (string sku in new[] { "T4A05-S", "T4A04-S" })
                     OrderDetail.Insert(new DC.OrderDetail { FormCode = form, ProductCode = sku, OrderAmount = 1 });
