@@ -18,30 +18,11 @@ namespace Selnotec.www.DatasInfo.Tests
     /// <summary>Accounts, traffic sources, page publishing and the back office.</summary>
     public class AccountsSourcesPublishingAdminTests : IDisposable
     {
-        /// <summary>The folder of the web site the publishing methods write to (area HTML under
-        /// PubArea/, advert scripts under advJs/).</summary>
-        private static readonly string Site = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AccountsTestSite") + "/";
-
-        /// <summary>A request of the web site, as the web host gives the pages one.</summary>
-        private sealed class SiteRequest : SimpleWorkerRequest
-        {
-            public SiteRequest() : base("/", Site, "default.aspx", "", new StringWriter()) { }
-            public override string MapPath(string virtualPath) { return Site + virtualPath.TrimStart('/'); }
-        }
-
-        static AccountsSourcesPublishingAdminTests()
-        {
-            // Mono's web host reads the site's web.config: the site's configuration is the tests'.
-            Directory.CreateDirectory(Site);
-            File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, Site + "web.config", true);
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            AppDomain.CurrentDomain.SetData(".appPath", Site);
-            AppDomain.CurrentDomain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
-        }
+        private static readonly string Site = TestSite.Folder;
 
         private static void InAWebRequest()
         {
-            HttpContext.Current = new HttpContext(new SiteRequest());
+            HttpContext.Current = TestSite.Request();
         }
 
         public void Dispose()

@@ -60,7 +60,7 @@ namespace Selnotec.www.DatasInfo.Tests
 
         static void InWebRequest(Action action)
         {
-            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("/", Directory.GetCurrentDirectory(), "order.aspx", "", new StringWriter()));
+            HttpContext.Current = TestSite.Request();
             try { action(); }
             finally { HttpContext.Current = null; }
         }

@@ -74,7 +74,18 @@ namespace Selnotec.www.DatasInfo.Tests
 
         static string[] Column(DataTable t, string column)
         {
-            return t.Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToArray();
+            return Column(t.Rows.Cast<DataRow>(), column);
+        }
+
+        static string[] Column(IEnumerable<DataRow> rows, string column)
+        {
+            return rows.Select(r => r[column].ToString()).ToArray();
+        }
+
+        // The washing notes of these tests (other tests keep notes of their own).
+        static DataRow[] OwnNotes(DataTable notes)
+        {
+            return notes.Select("id IN (9500, 9501)", "id");
         }
 
         [Fact]
@@ -89,7 +100,7 @@ namespace Selnotec.www.DatasInfo.Tests
             DataTable list = Styles.GetList(9502, "T5甲", 1, 10, ref count);
             Assert.Equal(1, count);
             Assert.Equal(sid.ToString(), list.Rows[0]["isHave"].ToString());
-            Assert.Equal(new[] { "9500", "9501" }, Column(Styles.GetStyleWashing(sid), "isHave"));
+            Assert.Equal(new[] { "9500", "9501" }, Column(OwnNotes(Styles.GetStyleWashing(sid)), "isHave"));
             Assert.Equal(new[] { "", "9500" }, Column(Styles.GetStyleAttribute(sid), "isHave").OrderBy(v => v));
             Assert.Equal(new[] { "T5A1", "T5A2" }, Column(N_Style_Product.GetProwuctsByStyleID(sid, new SqlConns()), "productcode"));
             Assert.Equal(2, w_ProductsAndCategorys.Select("PCID = 9502 AND ProductCode LIKE 'T5A%'").Rows.Count);
@@ -111,7 +122,7 @@ namespace Selnotec.www.DatasInfo.Tests
 
             // Editing the style replaces its washing notes.
             Assert.Equal(1, Styles.Update(new DC.N_Style_Infomation { StyleID = sid, Name = "T5甲", IsShow = 1, AddTime = DateTime.Now }, "9501"));
-            Assert.Equal(new[] { "", "9501" }, Column(Styles.GetStyleWashing(sid), "isHave"));
+            Assert.Equal(new[] { "", "9501" }, Column(OwnNotes(Styles.GetStyleWashing(sid)), "isHave"));
         }
 
         [Fact]
