@@ -60,7 +60,7 @@ namespace Selnotec.PMethod.Sql
             Script script = new Script(tokens);
             if (used != null)
                 foreach (TSqlParserToken t in tokens)
-                    if (t.TokenType == TSqlTokenType.Variable) used.Add(t.Text);
+                    if (t.TokenType == TSqlTokenType.Variable && !t.Text.StartsWith("@@")) used.Add(t.Text); // @@IDENTITY and the like are the server's
             RewriteTokens(script);
             if (errors.Count == 0 && tree != null)
                 tree.Accept(new StatementRewriter(script, stringParameters, assigned));
