@@ -146,6 +146,13 @@ CREATE TABLE Admin_Users_Log (
     PRIMARY KEY (ID)
 );
 
+-- A user's account: money and points (C_ExchangeGiftCardOnPoints spends the points).
+CREATE TABLE Bank (
+    UserID int NOT NULL PRIMARY KEY,
+    Money decimal(18,2) NOT NULL DEFAULT 0,
+    Points int NOT NULL DEFAULT 0
+);
+
 CREATE TABLE Brand (
     BrandID int NOT NULL AUTO_INCREMENT,
     Brand varchar(50) NULL,
@@ -1019,6 +1026,32 @@ CREATE TABLE PromotionOrders (
     PRIMARY KEY (FormCode)
 );
 
+-- Codes of the dated campaigns (GetCodes_0408, _0506, _0727, _TenPay, GetCodes{Slot}_0825,
+-- IsOver_0825, ProcPromotion_0621): a code handed out while now is in its window; for 0825 one
+-- code per slot; for 0621 the activity (SP_Card_Exp.ActivitiesID) of the coupons given to an
+-- order of at least Price.
+CREATE TABLE PromotionCodes (
+    ID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    Campaign varchar(20) NOT NULL,
+    Slot int NOT NULL DEFAULT 0,
+    Code varchar(50) NOT NULL,
+    Price decimal(18,2) NOT NULL DEFAULT 0,
+    BeginTime datetime NOT NULL,
+    EndTime datetime NOT NULL
+);
+
+-- Presents (n_PresentByProductIDsAndCateIds): buying ProductCode, or a product of category PCID,
+-- gets Amount of the product PresentCode while now is in the window.
+CREATE TABLE Present (
+    PresentID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    ProductCode varchar(20) NULL,
+    PCID int NULL,
+    PresentCode varchar(20) NOT NULL,
+    Amount int NOT NULL DEFAULT 1,
+    BeginTime datetime NOT NULL,
+    EndTime datetime NOT NULL
+);
+
 -- Only read (statistics connection TJConn); key is a guess.
 CREATE TABLE rs_product_by_purchase (
     productCode varchar(20) NOT NULL,
@@ -1865,9 +1898,11 @@ CREATE TABLE w_SelnotecTurnplateResult (
 );
 
 -- single-row counter (no key); the code expects one seeded row
+-- one row: GetTotalRound adds one to it and reads it back, and nothing in the code creates it
 CREATE TABLE w_SelnotecTurnPlateTotalRound (
     TotalRound int NOT NULL DEFAULT 0
 );
+INSERT INTO w_SelnotecTurnPlateTotalRound (TotalRound) VALUES (0);
 
 CREATE TABLE w_SizeTrans (
     CPSID int NOT NULL,

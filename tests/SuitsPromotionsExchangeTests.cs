@@ -1,0 +1,109 @@
+using System;
+using System.Data;
+using System.Linq;
+using Selnotec.PMethod.Sql;
+using Selnotec.www.DatasInfo.DataLayer.DBOper;
+using Selnotec.www.DatasInfo.Proc;
+using Xunit;
+using DC = Selnotec.www.DatasInfo.DataLayer.DataClasses;
+using P = Selnotec.www.DatasInfo.Proc.Parameter;
+using Categorys = Selnotec.www.DatasInfo.DataLayer.DBOper.w_ProductCategorys;
+
+namespace Selnotec.www.DatasInfo.Tests
+{
+    public class SuitsPromotionsExchangeTests
+    {
+        static SuitsPromotionsExchangeTests()
+        {
+            Product.Delete("ProductCode like 'SU97%'");
+            Clothes.Delete("ClothesCode like 'SU97%'");
+            w_ProductsAndCategorys.Delete("ProductCode like 'SU97%'");
+            Categorys.Delete("CategoryName like 'SU97%'");
+            foreach (string code in new[] { "SU97P1", "SU97P2", "SU97P3" })
+                Assert.True(Product.Insert(new DC.Product
+                {
+                    ProductCode = code, ProductName = "衬衫" + code, Price = 100, VPrice = 120, ForOrder = 5, IsShow = 1, BrandID = 97
+                }));
+            foreach (string code in new[] { "SU97P1", "SU97P2" })
+                Assert.True(Clothes.Insert(new DC.Clothes { ClothesCode = code + "M", ProductCode = code, Color = "蓝", Size = "M", ForOrder = 3 }));
+            Assert.True(Categorys.Insert(new DC.w_ProductCategorys { CategoryName = "SU97上衣" }));
+            Category = Convert.ToInt32(Categorys.Select("CategoryName='SU97上衣'").Rows[0]["PCID"]);
+            Assert.True(w_ProductsAndCategorys.Insert(new DC.w_ProductsAndCategorys { PCID = Category, ProductCode = "SU97P1" }));
+        }
+
+        static readonly int Category;
+
+        [Fact]
+        public void DefineASuitAndListIt()
+        {
+            Suit.Delete("SuitCode='SU97S1'");
+            SuitProduct.Delete("SuitCode='SU97S1'");
+            w_SuitPhotos.Delete("SuitCode='SU97S1'");
+            Assert.True(Suit.Insert(new DC.Suit { SuitCode = "SU97S1", SuitName = "通勤套装", Price = 180, VPrice = 220, IsShow = 1 }));
+            foreach (string code in new[] { "SU97P1", "SU97P2" })
+                Assert.True(SuitProduct.Insert(new DC.SuitProduct
+                {
+                    SuitCode = "SU97S1", ProductCode = code, ProductName = "衬衫" + code, Amount = 1, OrgPrice = 100, NewPrice = 90
+                }));
+            Assert.True(w_SuitPhotos.Insert(new DC.w_SuitPhotos { SuitCode = "SU97S1", ImgPath = "/s/97.jpg", IsMain = 1 }));
+
+            DataTable newest = Select.Select_Suit_TopList(new P.Select_Suit_TopList { TopRow = 100 });
+            Assert.Contains("SU97S1", newest.Rows.Cast<DataRow>().Select(r => (string)r["SuitCode"]));
+
+            var shop = new P.Suit_List { IndexPage = 1, PageSize = 10, SuitCode = "SU97", ProductName = "SU97P2" };
+            DataTable page = Suit_List.Select_Product_List(shop);
+            Assert.Equal(1, shop.RecordCount);
+            Assert.Equal("通勤套装", page.Rows[0]["SuitName"]);
+
+            var admin = new P.Admin_SuitProduct_List { IndexPage = 1, PageSize = 10, SuitCode = "SU97S1" };
+            DataTable list = Admin_SuitProduct_List.Admin_Suit_List(admin);
+            Assert.Equal(1, admin.RecordCount);
+            Assert.Equal(2L, list.Rows[0]["ProductCount"]);
+            Assert.Equal("/s/97.jpg", w_SuitPhotos.Select("SuitCode='SU97S1'").Rows[0]["ImgPath"]);
+        }
+
+        [Fact]
+        public void ComposeASelfMadeSuit()
+        {
+            SP_SelfSuit.Delete("SelfCode='SU97Z1'");
+            SP_SelfDetail.Delete("SelfCode='SU97Z1'");
+            w_SelfSuitPhotos.Delete("SuitCode='SU97Z1'");
+            Assert.True(SP_SelfSuit.Insert(new DC.SP_SelfSuit
+            {
+                SelfCode = "SU97Z1", SelfName = "自由搭配", Amount = 2, Discount = 0.8, QuotaPrice = 150m, IsTrue = 1,
+                BeginTime = DateTime.Now.AddDays(-1), EndTime = DateTime.Now.AddDays(1)
+            }));
+            foreach (string code in new[] { "SU97P1", "SU97P2" })
+                Assert.True(SP_SelfDetail.Insert(new DC.SP_SelfDetail { SelfCode = "SU97Z1", ProductCode = code, ProductName = code, MustNum = 1 }));
+            Assert.True(w_SelfSuitPhotos.Insert(new DC.w_SelfSuitPhotos { SuitCode = "SU97Z1", ImgPath = "/z/97.jpg", IsMain = 1 }));
+
+            DataSet products = SelfSuit_Product_List.SelfSuit_Product_List_List(new P.SelfSuit_Product_List { ProductID = "SU97Z1" });
+            Assert.Equal(2, products.Tables[0].Rows.Count);
+            Assert.Equal(2, SelfSuit_Product_List.SelfSuit_ProductList_List_V3_1(new P.SelfSuit_Product_List { ProductID = "SU97Z1" }).Tables[0].Rows.Count);
+
+            var sales = new P.SelfSuit_Sales_Product { IndexPage = 1, PageSize = 10, ProductID = "SU97P2" };
+            Assert.Equal("SU97Z1", SelfSiut_Sales_Product.Select_Product_List(sales).Rows[0]["SelfCode"]);
+            Assert.Equal(1, sales.RecordCount);
+
+            Assert.Equal(Category, Convert.ToInt32(Select.w_SelfSuit_Category("SU97Z1").Rows[0]["PCID"]));
+            DataSet inCategory = SelfSuit_Product_List.SelfSuit_ProductCategoryList(new P.SelfSuit_Product_List
+            {
+                ProductID = "SU97Z1", CatecoryID = Category.ToString()
+            });
+            Assert.Equal("SU97P1", inCategory.Tables[0].Rows.Cast<DataRow>().Single()["ProductCode"]);
+            DataTable details = SelfSuit_Product_List.Select_Product_List_Cate("SU97Z1");
+            Assert.Equal(Category, Convert.ToInt32(details.Select("ProductCode='SU97P1'")[0]["PCID"]));
+
+            DataTable clothes = w_SeftSuit_Clothes_List_V3.SeftSuit_Clothes_List(new P.w_SeftSuit_Clothes_List { ProductID = "SU97Z1", Cate = '1' });
+            Assert.Equal(new[] { "SU97P1M", "SU97P2M" }, clothes.Rows.Cast<DataRow>().Select(r => (string)r["ClothesCode"]));
+            Assert.Equal(2, SelfSuit_Product_List.w_select_SeftSuit_Product("SU97P1,SU97P2").Rows.Count);
+            DataTable info = SelfSuit_Product_List.w_select_SeftSuit_ProductNew("SU97Z1,SU97P3");
+            Assert.Equal(new[] { "SU97P3", "SU97Z1" }, info.Rows.Cast<DataRow>().Select(r => (string)r["ProductCode"]).OrderBy(c => c));
+            Assert.Equal("SU97P2", SelfSuit_Product_List.w_select_SeftSuit_ProductCodebyClothesCode("SU97P2M").Rows[0]["ProductCode"]);
+
+            var admin = new P.Admin_Self_Suit { IndexPage = 1, PageSize = 10, SelfCode = "SU97Z", OrderField = "SelfName" };
+            Assert.Equal("自由搭配", Admin_Self_Suit.Admin_SelfSuit_List(admin).Rows[0]["SelfName"]);
+            Assert.Equal(1, admin.RecordCount);
+        }
+    }
+}
