@@ -105,5 +105,64 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.Equal("自由搭配", Admin_Self_Suit.Admin_SelfSuit_List(admin).Rows[0]["SelfName"]);
             Assert.Equal(1, admin.RecordCount);
         }
+
+        static int NewUser(string name, int points)
+        {
+            Users.Delete("UserName='" + name + "'");
+            Assert.True(Users.Insert(new DC.Users { UserName = name, Email = name + "@example.com" }));
+            int id = Convert.ToInt32(Users.Select("UserName='" + name + "'").Rows[0]["UserID"]);
+            new SqlConn().sqlUpdate("DELETE FROM Bank WHERE UserID=" + id + "; INSERT INTO Bank (UserID, Points) VALUES (" + id + ", " + points + ")");
+            return id;
+        }
+
+        static void DropLimitSales()
+        {
+            foreach (DataRow r in w_Product.GetLimitSales().Rows)
+                if (r["Name"].ToString().StartsWith("SU97"))
+                {
+                    w_Product.DelLimitSaleDetails(r["LimitSalesID"].ToString());
+                    w_Product.DelLimitSale(r["LimitSalesID"].ToString());
+                }
+        }
+
+        [Fact]
+        public void RunALimitSaleAndReadTheLimitPerProduct()
+        {
+            DropLimitSales();
+            int sale = w_Product.AddLimitSale("SU97限时", DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1), 2);
+            Assert.True(sale > 0);
+            Assert.True(w_Product.AddLimitSaleDetailList(sale.ToString(), "SU97P1, SU97P2"));
+            Assert.Equal(2, w_Product.GetLimitProductList(sale.ToString()).Rows.Count);
+            Assert.Equal("SU97限时", w_Product.GetLimitSaleDetail(w_Product.GetLimitDetailId("SU97P1", sale.ToString()), "").Rows[0]["Name"]);
+
+            Assert.Contains("SU97P2,2,SU97限时," + sale, w_Product.ExecSqlString.SelectLimitSingleData());
+            Assert.Contains("SU97P1,2,SU97限时," + sale, w_Product.ExecSqlString.SelectLimitSingleDataString());
+            Assert.Equal("|SU97P1|SU97P2|", w_Product.ExecSqlString.SelectLimitProduct(sale.ToString()));
+            Assert.Contains(sale.ToString(), w_Product.ExecSqlString.SelectLimitNum()[1].Split(','));
+            Assert.True(w_Product.ExecSqlString.SelectProductIsLimit("SU97P1M"));
+            Assert.True(w_Product.EidtLimitSale(sale.ToString(), "SU97限时", DateTime.Now.AddDays(-2).ToString(), DateTime.Now.AddDays(-1).ToString(), "3"));
+            Assert.False(w_Product.ExecSqlString.SelectProductIsLimit("SU97P1M"));
+        }
+
+        [Fact]
+        public void OverlappingLimitSalesAreFound()
+        {
+            DropLimitSales();
+            DateTime from = DateTime.Now.AddDays(10), to = DateTime.Now.AddDays(11);
+            int first = w_Product.AddLimitSale("SU97第一批", from, to, 1);
+            int second = w_Product.AddLimitSale("SU97第二批", from.AddHours(12), to.AddHours(12), 1);
+            Assert.True(w_Product.AddLimitSaleDetailList(first.ToString(), "SU97P1"));
+            // The same product in an overlapping window is refused, and in no overlap it is not.
+            Assert.False(w_Product.AddLimitSaleDetailList(second.ToString(), "SU97P1,SU97P2"));
+            Assert.Equal("SU97第一批", w_Product.checkHasLimitedProducts(from.AddHours(12).ToString(), to.AddHours(12).ToString(), "SU97P1,SU97P2").Rows[0]["Name"]);
+            Assert.Equal(0, w_Product.checkHasLimitedProducts(to.AddHours(1).ToString(), to.AddHours(2).ToString(), "SU97P1").Rows.Count);
+            Assert.Equal(1, w_Product.checkTimeChangedSaleLimitedAdd(second.ToString(), "SU97P1", "", "97", from.ToString(), to.ToString()).Rows.Count);
+
+            // Products added by brand; the changed window then clashes with the first sale.
+            Assert.True(w_Product.AddLimitSaleDetailByBrandid(second.ToString(), "97"));
+            Assert.Equal(3, w_Product.GetLimitProductList(second.ToString()).Rows.Count);
+            Assert.Equal("SU97P1", w_Product.checkTimeChangedSaleLimited(second.ToString(), from.ToString(), to.ToString()).Rows[0]["ProductCode"]);
+            Assert.Equal(0, w_Product.checkTimeChangedSaleLimited(second.ToString(), to.AddDays(1).ToString(), to.AddDays(2).ToString()).Rows.Count);
+        }
     }
 }

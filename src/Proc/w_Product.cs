@@ -722,12 +722,12 @@ namespace Selnotec.www.DatasInfo.Proc
                 DateTime et = Convert.ToDateTime(dtTime.Rows[0]["EndTime"]);
                 SqlCommand pt = new SqlCommand(@"select a.* from (select ls.Name,lsd.* from dbo.LimitSales ls 
 inner join LimitSalesDetail lsd on ls.LimitSalesID=lsd.LimitSalesID where BeginTime<=@endTIme and EndTime>=@beginTime ) a 
-inner join (select * from Product where ProductCode in (" + productCodeSqlList + ")");//只能检查具体产品编号
-                DataTable dtHasL = new SqlConn().sqlExecute(pt);
+inner join (select * from Product where ProductCode in (" + productCodeSqlList + ")) b on a.ProductCode=b.ProductCode");//只能检查具体产品编号
 
 
                 pt.Parameters.Add("@beginTime", SqlDbType.DateTime).Value = bt;
                 pt.Parameters.Add("@endTime", SqlDbType.DateTime).Value = et;
+                DataTable dtHasL = new SqlConn().sqlExecute(pt);
                 return dtHasL;
             }
             return null;
