@@ -8,6 +8,8 @@ using Xunit;
 using DC = Selnotec.www.DatasInfo.DataLayer.DataClasses;
 using P = Selnotec.www.DatasInfo.Proc.Parameter;
 using Categorys = Selnotec.www.DatasInfo.DataLayer.DBOper.w_ProductCategorys;
+using Wheel = Selnotec.www.DatasInfo.DataLayer.DBOper.w_SelnotecTurnplate;
+using WheelAdmin = Selnotec.www.DatasInfo.Proc.w_SelnotecTurnplate;
 
 namespace Selnotec.www.DatasInfo.Tests
 {
@@ -163,6 +165,82 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.Equal(3, w_Product.GetLimitProductList(second.ToString()).Rows.Count);
             Assert.Equal("SU97P1", w_Product.checkTimeChangedSaleLimited(second.ToString(), from.ToString(), to.ToString()).Rows[0]["ProductCode"]);
             Assert.Equal(0, w_Product.checkTimeChangedSaleLimited(second.ToString(), to.AddDays(1).ToString(), to.AddDays(2).ToString()).Rows.Count);
+        }
+
+        [Fact]
+        public void SetUpALotteryWheelPlayItAndRecordThePrize()
+        {
+            foreach (DataRow w in WheelAdmin.GetSelnotecTurnplate().Select("Name like 'SU97%'"))
+                WheelAdmin.DeleteSelnotecTurnplate(Convert.ToInt32(w["ID"]), true);
+            Assert.True(WheelAdmin.InsertSelnotecTurnplate("SU97转盘", 0, false, 10));
+            int wheel = Convert.ToInt32(WheelAdmin.GetSelnotecTurnplate().Select("Name='SU97转盘'")[0]["ID"]);
+            Assert.True(WheelAdmin.UpdateSelnotecTurnplate("SU97转盘", 1, true, 20, wheel));
+            Assert.True(WheelAdmin.InsertSelnotecTurnplateDetail(wheel, 1, "SU97积分", 1, 100, 10, ""));
+            // A gift-card slot makes an activity of its own and points at it.
+            Assert.True(WheelAdmin.InsertSelnotecTurnplateDetail(wheel, 5, "SU97礼品卡", 2, 50, 5, "x"));
+            DataTable slots = Wheel.GetAllItem(wheel);
+            Assert.Equal(new object[] { "SU97积分", "SU97礼品卡" }, slots.Rows.Cast<DataRow>().Select(r => r["PrizeName"]));
+            Assert.Equal(20, slots.Rows[0]["ConsumePoint"]);
+            int activity = int.Parse((string)slots.Rows[1]["ActionRelationID"]);
+            Assert.Equal("积分兑换礼片卡(50元)", w_ActivitiesTableNote(activity));
+
+            int user = NewUser("su97wheel", 0);
+            Wheel.UpdateOrIndertPlayTimes(true, user, 0);
+            Wheel.UpdateOrIndertPlayTimes(false, user, 0);
+            Assert.Equal(2, Wheel.GetPlayTimes(user).Rows[0]["PlayTimes"]);
+
+            // Draw 7 of 1..15 falls on the points slot (probability 10) and takes its one prize.
+            DataTable won = Wheel.GetPrizeInfo(wheel, 7);
+            int prize = Convert.ToInt32(won.Rows[0]["ID"]);
+            Assert.Equal("SU97积分", won.Rows[0]["PrizeName"]);
+            int row = Wheel.UpdatePrize(user, prize);
+            Assert.Equal(prize, Wheel.GetPlayTimes(user).Rows[0]["PrizeID"]);
+            Assert.Contains(Wheel.GetPrizeUsersList(50).Rows.Cast<DataRow>(), r => (string)r["UserName"] == "su97wheel");
+            int count;
+            DataTable month = Wheel.GetPrizeList(DateTime.Now.Year, DateTime.Now.Month, 1, 500, out count);
+            Assert.Contains(month.Rows.Cast<DataRow>(), r => (string)r["UserName"] == "su97wheel");
+            Assert.True(count >= 1);
+
+            // A slot with no stock left gives nothing; the gift-card slot hands out a card.
+            Assert.Equal(0, Wheel.GetPrizeInfo(wheel, 3).Rows.Count);
+            Assert.Equal("SU97礼品卡", Wheel.GetPrizeInfo(wheel, 12).Rows[0]["PrizeName"]);
+            new SqlConn().sqlUpdate("DELETE FROM SP_Card_Exp WHERE CardID like 'SU97%'; INSERT INTO SP_Card_Exp (CardID, CardPassword, Note, ActivitiesID) VALUES "
+                + "('SU97C1', 'p1', '礼品卡', " + activity + "), ('SU97C2', 'p2', '礼品卡', " + activity + ")");
+            int first = Wheel.GetGiftCardID(activity);
+            Wheel.SetGiftCardByUserID(user, activity);
+            Assert.Equal("SU97C1", Select.getUserCardInfo(user).Rows[0]["CardID"]);
+            Assert.Equal(first + 1, Wheel.GetGiftCardID(activity));
+
+            int round = Wheel.GetTotalRound();
+            Assert.Equal(round + 1, Wheel.GetTotalRound());
+            Assert.Equal("", Wheel.GetCandidatePrizeNum(wheel).Rows[0]["PrizeString"]);
+            Wheel.SetCandidatePrizeNum(wheel, "3,");
+            Wheel.SetCandidatePrizeNum(wheel, "9,");
+            Assert.Equal("3,9,", Wheel.GetCandidatePrizeNum(wheel).Rows[0]["PrizeString"]);
+
+            // Back office: results for names without an account, then the slot and wheel go.
+            Assert.True(WheelAdmin.InsertSelnotecTurnplateResult(prize, 1, "SU97访客"));
+            Assert.False(WheelAdmin.InsertSelnotecTurnplateResult(prize, 1, "su97wheel"));
+            DataTable results = WheelAdmin.GetSelnotecTurnplateResult(wheel);
+            Assert.Equal(new[] { "SU97访客", "su97wheel" }, results.Rows.Cast<DataRow>().Select(r => (string)r["UserName"]).OrderBy(n => n, StringComparer.Ordinal));
+            int guest = Convert.ToInt32(results.Select("UserName='SU97访客'")[0]["ID"]);
+            Assert.True(WheelAdmin.UpdateSelnotecTurnplateResult(prize, 2, "SU97来宾", guest));
+            Assert.True(WheelAdmin.DeleteSelnotecTurnplateResult(guest));
+            Assert.True(WheelAdmin.UpdateSelnotecTurnplateDetail(wheel, 3, "SU97积分", 10, 1, 200, prize, ""));
+            Assert.Equal(3, WheelAdmin.GetSelnotecTurnplateDetail(wheel).Select("ID=" + prize)[0]["PrizeNum"]);
+            Assert.True(WheelAdmin.DeleteSelnotecTurnplateDetail(prize));
+            Assert.Equal(0, Wheel.GetPlayTimes(user).Select("PrizeID=" + prize).Length);
+            Assert.True(WheelAdmin.DeleteSelnotecTurnplate(wheel, true));
+            Assert.Equal(0, WheelAdmin.GetSelnotecTurnplateDetail(wheel).Rows.Count);
+            Assert.True(WheelAdmin.InsertSelnotecTurnplate("SU97空转盘", 0, false, 0));
+            Assert.True(WheelAdmin.DeleteSelnotecTurnplate(Convert.ToInt32(WheelAdmin.GetSelnotecTurnplate().Select("Name='SU97空转盘'")[0]["ID"]), false));
+            Assert.Equal(0, WheelAdmin.GetSelnotecTurnplate().Select("Name like 'SU97%'").Length);
+            Assert.Equal("礼品卡", WheelAdmin.GetPrizeType(2));
+        }
+
+        static string w_ActivitiesTableNote(int id)
+        {
+            return (string)new SqlConn().sqlExecute("SELECT ActiveNote FROM w_ActivitiesTable WHERE ID=" + id).Rows[0][0];
         }
     }
 }

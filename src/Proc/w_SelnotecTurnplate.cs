@@ -155,7 +155,7 @@ namespace Selnotec.www.DatasInfo.Proc
             }else
             {
                 // Runs without a transaction and touches only the wheel table.
-                sql = " delete from w_SelnotecTurnplate where TID=@id  ";
+                sql = " delete from w_SelnotecTurnplate where ID=@id  ";
             }
 
             SqlCommand cmd = new SqlCommand(sql);

@@ -222,9 +222,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         {
             // Returns 0 when no row comes back.
             int cardID = 0;
-            string sql = @"DECLARE @CardID INT 
-                            SELECT TOP 1 @CardID=ID from SP_Card_Exp(NOLOCK) WHERE UserID=0 AND isUse=0 AND ActivitiesID = @ActionID 
-                            ";
+            string sql = @"SELECT TOP 1 ID from SP_Card_Exp(NOLOCK) WHERE UserID=0 AND isUse=0 AND ActivitiesID = @ActionID";
             SqlCommand comm = new SqlCommand(sql);
             comm.Parameters.Add("@ActionID", SqlDbType.Int).Value = actionID;
 
