@@ -213,7 +213,7 @@ namespace Selnotec.PMethod.Sql
 
         private static string ParameterName(SqlParameter p)
         {
-            return p.ParameterName.TrimStart('@');
+            return p.ParameterName.TrimStart('@').TrimEnd(); // SQL Server ignores trailing spaces in names, as in "@ProductIDs "
         }
 
         private static object ValueOf(SqlParameter p)
