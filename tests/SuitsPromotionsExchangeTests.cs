@@ -108,12 +108,23 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.Equal(1, admin.RecordCount);
         }
 
+        /// <summary>Test data that no class of the project writes; @from, @to and @gone are yesterday,
+        /// tomorrow and the day before yesterday.</summary>
+        static void Sql(string sql)
+        {
+            var cmd = new System.Data.SqlClient.SqlCommand(sql);
+            cmd.Parameters.AddWithValue("@from", DateTime.Now.AddDays(-1));
+            cmd.Parameters.AddWithValue("@to", DateTime.Now.AddDays(1));
+            cmd.Parameters.AddWithValue("@gone", DateTime.Now.AddDays(-2));
+            new SqlConn().sqlUpdate(cmd);
+        }
+
         static int NewUser(string name, int points)
         {
             Users.Delete("UserName='" + name + "'");
             Assert.True(Users.Insert(new DC.Users { UserName = name, Email = name + "@example.com" }));
             int id = Convert.ToInt32(Users.Select("UserName='" + name + "'").Rows[0]["UserID"]);
-            new SqlConn().sqlUpdate("DELETE FROM Bank WHERE UserID=" + id + "; INSERT INTO Bank (UserID, Points) VALUES (" + id + ", " + points + ")");
+            Sql("DELETE FROM Bank WHERE UserID=" + id + "; INSERT INTO Bank (UserID, Points) VALUES (" + id + ", " + points + ")");
             return id;
         }
 
@@ -204,7 +215,7 @@ namespace Selnotec.www.DatasInfo.Tests
             // A slot with no stock left gives nothing; the gift-card slot hands out a card.
             Assert.Equal(0, Wheel.GetPrizeInfo(wheel, 3).Rows.Count);
             Assert.Equal("SU97礼品卡", Wheel.GetPrizeInfo(wheel, 12).Rows[0]["PrizeName"]);
-            new SqlConn().sqlUpdate("DELETE FROM SP_Card_Exp WHERE CardID like 'SU97%'; INSERT INTO SP_Card_Exp (CardID, CardPassword, Note, ActivitiesID) VALUES "
+            Sql("DELETE FROM SP_Card_Exp WHERE CardID like 'SU97%'; INSERT INTO SP_Card_Exp (CardID, CardPassword, Note, ActivitiesID) VALUES "
                 + "('SU97C1', 'p1', '礼品卡', " + activity + "), ('SU97C2', 'p2', '礼品卡', " + activity + ")");
             int first = Wheel.GetGiftCardID(activity);
             Wheel.SetGiftCardByUserID(user, activity);
@@ -236,6 +247,97 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.True(WheelAdmin.DeleteSelnotecTurnplate(Convert.ToInt32(WheelAdmin.GetSelnotecTurnplate().Select("Name='SU97空转盘'")[0]["ID"]), false));
             Assert.Equal(0, WheelAdmin.GetSelnotecTurnplate().Select("Name like 'SU97%'").Length);
             Assert.Equal("礼品卡", WheelAdmin.GetPrizeType(2));
+        }
+
+        [Fact]
+        public void GiftsCampaignCodesAndPriceProtectionAtCheckout()
+        {
+            DateTime now = DateTime.Now;
+            Premium.Delete("ProductCode like 'SU97%'");
+            Assert.True(Premium.Insert(new DC.Premium { ProductCode = "SU97P2", PremiumPrice = 200, PremiumStart = now.AddDays(-1), PremiumEnd = now.AddDays(1) }));
+            Assert.True(Premium.Insert(new DC.Premium { ProductCode = "SU97P3", PremiumPrice = 500, PremiumStart = now.AddDays(-1), PremiumEnd = now.AddDays(1) }));
+            Sql("DELETE FROM Storage WHERE ProductCode like 'SU97%'; INSERT INTO Storage (ProductCode, HouseCode, ForOrder) VALUES ('SU97P1M', '0101', 4), ('SU97P2M', '0101', 2)");
+
+            // Gifts a cart of 300 can take, checked for sum and count, with their sizes in stock.
+            Assert.Equal(new object[] { "SU97P2" }, Select.getsalesdata("SU97P1", 300).Rows.Cast<DataRow>().Select(r => r["ProductCode"]).Where(c => ((string)c).StartsWith("SU97")));
+            Assert.True(Select.check_non_Product("SU97P2", 300, 1));
+            Assert.False(Select.check_non_Product("SU97P3", 300, 1));
+            Assert.False(Select.check_non_Product("SU97P2,SU97P3", 600, 1));
+            Assert.Equal("SU97P2M", Select.get_non_data_fororder("SU97P2,SU97P3", "0101").Rows.Cast<DataRow>().Single()["ClothesCode"]);
+            Assert.Equal(2, Select.Prize_Product_fororder("SU97P1,SU97P2", "0101").Rows.Count);
+
+            // Presents for a product or a category bought; today's sale of its category.
+            Sql("DELETE FROM Present WHERE PresentCode like 'SU97%'; INSERT INTO Present (ProductCode, PCID, PresentCode, BeginTime, EndTime) VALUES "
+                + "('SU97P2', NULL, 'SU97P3', @from, @to), (NULL, " + Category + ", 'SU97P2', @from, @to)");
+            Assert.Equal(new object[] { "SU97P3", "SU97P2" }, Present.GetPresentByProductIDsAndCateIds("SU97P2", Category.ToString()).Rows.Cast<DataRow>().Select(r => r["PresentCode"]));
+            Assert.Equal(1, Present.GetPresentByProductIDsAndCateIds("SU97P2", null).Rows.Count);
+            w_TodaySales.Delete("SalesName like 'SU97%'");
+            Assert.True(w_TodaySales.Insert(new DC.w_TodaySales { PCID = Category, SalesName = "SU97特惠", StartDate = now.AddHours(-1), EndDate = now.AddHours(1) }));
+            Assert.Equal("SU97特惠", TodaySales.SelectByPro("SU97P1").Tables[0].Rows[0]["SalesName"]);
+            Assert.Equal(0, TodaySales.SelectByPro("SU97P2").Tables[0].Rows.Count);
+            Sql("DELETE FROM w_CateSelect WHERE PCID=" + Category + "; INSERT INTO w_CateSelect (PCID, w_P_PCID) VALUES (" + Category + ", 1)");
+            Assert.Contains(PointCate.PointCateList().Rows.Cast<DataRow>(), r => (string)r["CategoryName"] == "SU97上衣");
+
+            // Campaign codes while their window is open.
+            Sql("DELETE FROM PromotionCodes WHERE Code like 'SU97%'; INSERT INTO PromotionCodes (Campaign, Slot, Code, BeginTime, EndTime) VALUES "
+                + "('0825', 2, 'SU97P2', @from, @to), ('TenPay', 0, 'SU97P3', @from, @to),"
+                + "('0408', 0, 'SU97Q1', @from, @to), ('0506', 0, 'SU97Q2', @from, @to),"
+                + "('0727', 0, 'SU97Q3', @gone, @from)");
+            Assert.Equal("SU97P2", Select.getSalesProductID(2));
+            Assert.Equal("", Select.getSalesProductID(3));
+            Assert.Equal("SU97P3", Select.get_TenPay_SalesProductID());
+            Assert.False(Select.GetTime());
+            Assert.Equal("SU97Q1", Select.GetCodes_0408().Rows[0]["Code"]);
+            Assert.Equal("SU97Q2", Select.GetCodes_0506().Rows[0]["Code"]);
+            Assert.Equal(0, Select.GetCodes_0727().Tables[0].Rows.Count);
+
+            // An order of 300 reaches the 200 tier of the 0621 coupons: its user gets one card, once.
+            int user = NewUser("su97buyer", 0);
+            OrderForm.Delete("FormCode=9701");
+            OrderDetail.Delete("FormCode=9701");
+            Sql("INSERT INTO OrderForm (FormCode, UserID, Price) VALUES (9701, " + user + ", 300)");
+            Sql("DELETE FROM SP_Card_Exp WHERE CardID like 'SU97K%'; INSERT INTO SP_Card_Exp (CardID, CardPassword, ActivitiesID) VALUES "
+                + "('SU97K1', 'k1', 97001), ('SU97K2', 'k2', 97001), ('SU97K3', 'k3', 97002);"
+                + "INSERT INTO PromotionCodes (Campaign, Code, Price, BeginTime, EndTime) VALUES ('0621', '97001', 200, @from, @to),"
+                + "('0621', '97002', 1000, @from, @to)");
+            Assert.Equal("SU97K1", Select.GetCodes_0621(300, 9701).Rows.Cast<DataRow>().Single()["CardID"]);
+            Assert.Equal("SU97K1", Select.GetCodes_0621(300, 9701).Rows.Cast<DataRow>().Single()["CardID"]);
+            Assert.Equal(1, Select.getUserCardInfo(user).Rows.Count);
+            Sql("DELETE FROM PromotionCodes WHERE Campaign='0621' AND Code like '9700%'");
+
+            // Price protection: a line paid above today's price is protected, one paid at it is not.
+            Assert.True(OrderDetail.Insert(new DC.OrderDetail { FormCode = 9701, ProductCode = "SU97P1", ProductName = "衬衫", OrderAmount = 1, SellPrice = 130, SuitCode = "0" }));
+            Assert.True(OrderDetail.Insert(new DC.OrderDetail { FormCode = 9701, ProductCode = "SU97P2", ProductName = "衬衫", OrderAmount = 1, SellPrice = 100, SuitCode = "0" }));
+            var pp = new P.PriceProtection { UserID = user, Status = 1, IndexPage = 1, PageSize = 10 };
+            DataTable protectedLines = PriceProtection.GetPriceProtectionOrderByUserID(ref pp);
+            Assert.Equal(1, pp.RecordCount);
+            Assert.Equal(30m, protectedLines.Rows[0]["Difference"]);
+            pp.Status = 0;
+            Assert.Equal("SU97P2", PriceProtection.GetPriceProtectionOrderByUserID(ref pp).Rows[0]["ProductCode"]);
+        }
+
+        [Fact]
+        public void MarketingCampaignItemsAreTiedToTheirOrder()
+        {
+            Sql("DELETE FROM w_CampaignAndOrderFormRelation WHERE CampaignId=97; DELETE FROM w_PointAuction WHERE PAId=97;"
+                + "DELETE FROM w_PointAuctionConfig WHERE PACId=97; INSERT INTO w_PointAuctionConfig (PACId) VALUES (97)");
+            int user = NewUser("su97bidder", 0);
+            Sql("INSERT INTO w_PointAuction (PAId, PACId, userid, ClothesCode) VALUES (97, 97, " + user + ", 'SU97P1M')");
+            Assert.Equal(1, w_MarketCampaign.GetAuctionProductTable(97, user, "SU97P1M").Rows.Count);
+
+            ActivitiesComm.CreateOrderFormRelation(new DC.ActivitiesComm { CampaignId = 97, OperId = 1, UserId = user, ClothesCode = "SU97P1M", Amount = 1, IsNormal = true });
+            Assert.Equal("衬衫SU97P1", ActivitiesComm.GetUsersResultInfo(97, user).Rows[0]["ProductName"]);
+            Assert.Equal(1, w_MarketCampaign.GetCampaignResultInfo(97, 1, user).Rows.Count);
+            w_MarketCampaign.SetOrderFormTime(97, 1, 9702, user);
+            Assert.Equal(0, w_MarketCampaign.GetCampaignResultInfo(97, 1, user).Rows.Count);
+            Assert.Equal(0, ActivitiesComm.GetUsersResultInfo(97, user).Rows.Count);
+
+            Sql("DELETE FROM PromotionOrders WHERE FormCode=9702");
+            Assert.True(PromotionOrders.Insert(9702));
+            Assert.False(PromotionOrders.Insert(9702));
+            int activity = w_ActivitiesTable.Insert("SU97活动", "满减", 1, "{0}");
+            Assert.Equal(activity + 1, w_ActivitiesTable.InsertSelnotecTurnplateDetail("SU97活动", 20));
+            Assert.Equal("积分兑换礼片卡(20元)", w_ActivitiesTableNote(activity + 1));
         }
 
         static string w_ActivitiesTableNote(int id)
