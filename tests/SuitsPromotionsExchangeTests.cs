@@ -10,6 +10,7 @@ using P = Selnotec.www.DatasInfo.Proc.Parameter;
 using Categorys = Selnotec.www.DatasInfo.DataLayer.DBOper.w_ProductCategorys;
 using Wheel = Selnotec.www.DatasInfo.DataLayer.DBOper.w_SelnotecTurnplate;
 using WheelAdmin = Selnotec.www.DatasInfo.Proc.w_SelnotecTurnplate;
+using Cards = Selnotec.www.DatasInfo.DataLayer.DBOper.P_Exchange_Card;
 
 namespace Selnotec.www.DatasInfo.Tests
 {
@@ -338,6 +339,67 @@ namespace Selnotec.www.DatasInfo.Tests
             int activity = w_ActivitiesTable.Insert("SU97活动", "满减", 1, "{0}");
             Assert.Equal(activity + 1, w_ActivitiesTable.InsertSelnotecTurnplateDetail("SU97活动", 20));
             Assert.Equal("积分兑换礼片卡(20元)", w_ActivitiesTableNote(activity + 1));
+        }
+
+        /// <summary>A partner's campaign of 100 points a card with the cards of batch block.</summary>
+        static int NewExchangeCampaign(string block, int cards, int dayLimit)
+        {
+            P_Exchange_Detail.Delete("PEIID in (select PEIID from P_Exchange_Infomation where Name='" + block + "')");
+            Cards.Delete("Block='" + block + "'");
+            P_Exchange_Infomation.Delete("Name='" + block + "'");
+            P_Exchange_Partner.Delete("Name='" + block + "'");
+            Assert.True(P_Exchange_Partner.Insert(new DC.P_Exchange_Partner { Name = block, Url = "http://partner.example/" }));
+            int partner = Convert.ToInt32(P_Exchange_Partner.Select("Name='" + block + "'").Rows[0]["PEPID"]);
+            Assert.True(P_Exchange_Infomation.Insert(new DC.P_Exchange_Infomation
+            {
+                PEPID = partner, Name = block, Title = "礼品卡", Point = 100, Amount = cards, AvailableNum = cards, DayLimit = dayLimit,
+                IsEnable = 1, StartTime = DateTime.Now.AddDays(-1), EndTime = DateTime.Now.AddDays(30)
+            }));
+            int campaign = Convert.ToInt32(P_Exchange_Infomation.Select("Name='" + block + "'").Rows[0]["PEIID"]);
+            for (int i = 1; i <= cards; i++)
+                Assert.True(Cards.Insert(new DC.P_Exchange_Card
+                {
+                    PEIID = campaign, CardNO = block + "-" + i, Password = "pw" + i, Block = block, IsAvailable = 1, IsExchanged = 1,
+                    StartTime = DateTime.Now.AddDays(-1), EndTime = DateTime.Now.AddDays(60)
+                }));
+            return campaign;
+        }
+
+        [Fact]
+        public void ExchangeAUsersPointsForAGiftCard()
+        {
+            int campaign = NewExchangeCampaign("SU97B1", 2, 0);
+            int user = NewUser("su97points", 250);
+            Assert.Equal(0, Exchange.ExchangeGiftCard(user, "SU97B1"));
+
+            DC.P_Exchange_Detail detail = new DC.P_Exchange_Detail(P_Exchange_Detail.Select("UserID=" + user).Rows[0]);
+            Assert.Equal(100, detail.Points);
+            Assert.Equal(0, new DC.P_Exchange_Card(Cards.Select("PECID=" + detail.PECID).Rows[0]).IsExchanged);
+            Assert.Equal(1, new DC.P_Exchange_Infomation(P_Exchange_Infomation.Select("PEIID=" + campaign).Rows[0]).AvailableNum);
+            Assert.Equal(150, new SqlConn().sqlExecute("SELECT Points FROM Bank WHERE UserID=" + user).Rows[0][0]);
+            Assert.True(P_Exchange_Log.Insert(new DC.P_Exchange_Log { PEIID = campaign, OperUser = "su97", Content = "兑换" }));
+
+            string msg, content, title, email, key;
+            Assert.True(Proc.P_Exchange_Card.SendCardMail((int)detail.PEDID, out msg, out content, out title, out email, out key));
+            Assert.Contains("SU97B1-1", content);
+            Assert.Contains("http://partner.example/", content);
+            Assert.Equal("su97points@example.com", email);
+            Assert.Equal(32, key.Length);
+        }
+
+        [Fact]
+        public void AnExchangeIsRefusedWithoutPointsCardsOrDayLimitLeft()
+        {
+            NewExchangeCampaign("SU97B2", 1, 1);
+            NewExchangeCampaign("SU97B3", 2, 1);
+            int poor = NewUser("su97poor", 99), rich = NewUser("su97rich", 1000);
+            Assert.Equal(1, Exchange.ExchangeGiftCard(rich, "SU97NONE"));
+            Assert.Equal(3, Exchange.ExchangeGiftCard(poor, "SU97B2"));
+            Assert.Equal(0, Exchange.ExchangeGiftCard(rich, "SU97B2"));
+            Assert.Equal(2, Exchange.ExchangeGiftCard(NewUser("su97late", 1000), "SU97B2"));
+            Assert.Equal(0, Exchange.ExchangeGiftCard(rich, "SU97B3"));
+            Assert.Equal(4, Exchange.ExchangeGiftCard(rich, "SU97B3"));
+            Assert.Equal(800, new SqlConn().sqlExecute("SELECT Points FROM Bank WHERE UserID=" + rich).Rows[0][0]);
         }
 
         static string w_ActivitiesTableNote(int id)
