@@ -42,7 +42,7 @@ namespace Selnotec.www.DatasInfo.Tests
             Suit.Delete("SuitCode='SU97S1'");
             SuitProduct.Delete("SuitCode='SU97S1'");
             w_SuitPhotos.Delete("SuitCode='SU97S1'");
-            Assert.True(Suit.Insert(new DC.Suit { SuitCode = "SU97S1", SuitName = "通勤套装", Price = 180, VPrice = 220, IsShow = 1 }));
+            Assert.True(Suit.Insert(new DC.Suit { SuitCode = "SU97S1", SuitName = "通勤套装", Price = 180, VPrice = 220, IsShow = 1, AddTime = DateTime.Now }));
             foreach (string code in new[] { "SU97P1", "SU97P2" })
                 Assert.True(SuitProduct.Insert(new DC.SuitProduct
                 {
