@@ -213,6 +213,24 @@ CREATE TABLE Day_Payment_Statistics_Detail (
     PRIMARY KEY (Datatime_Day, PaymentTypeID)
 );
 
+-- Snapshots of a delivery address (Addressee) before and after a change; ProcDeliverInfoLogInsert
+-- writes them.
+CREATE TABLE DeliverInfoLog (
+    LogID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    InfoID int NOT NULL,
+    InfoType varchar(3) NOT NULL,
+    Addressee varchar(50),
+    Province varchar(60),
+    City varchar(60),
+    Area varchar(60),
+    Address varchar(200),
+    Postalcode varchar(10),
+    Phone varchar(50),
+    MobilePhone varchar(20),
+    Email varchar(100),
+    LogTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
 CREATE TABLE DictCategory (
     CategoryCode char(4) NOT NULL,
     RootCode char(2) NOT NULL,
@@ -311,6 +329,26 @@ CREATE TABLE LostPassWordCode (
     IsLock int NOT NULL DEFAULT 0,
     LoginTime datetime NULL,
     PRIMARY KEY (ID)
+);
+
+-- A user's request to be told of a product (DisplayType 1 back in stock, 2 price cut, 3 on sale),
+-- and whether the user has been told (IsNotice).
+CREATE TABLE N_ProductSaleOut (
+    ID int NOT NULL AUTO_INCREMENT,
+    UserID int NOT NULL DEFAULT 0,
+    ProductCode varchar(20) NULL,
+    DisplayType int NOT NULL DEFAULT 0,
+    IsNotice int NOT NULL DEFAULT 0,
+    AddTime datetime NULL DEFAULT CURRENT_TIMESTAMP,
+    NoticeTime datetime NULL,
+    PRIMARY KEY (ID)
+);
+
+-- The requests pushed to the mailing on a day.
+CREATE TABLE N_ProductSaleOut_D (
+    ID int NOT NULL,
+    CopyDate date NOT NULL,
+    PRIMARY KEY (ID, CopyDate)
 );
 
 CREATE TABLE N_Question (
@@ -745,6 +783,20 @@ CREATE TABLE OrderFormCancel (
     PRIMARY KEY (AutoID)
 );
 
+-- The last order number given per source and day (ProcOrderFormGetNo_Web).
+CREATE TABLE OrderFormNo (
+    Source int NOT NULL,
+    NoDate date NOT NULL,
+    LatestNo int NOT NULL,
+    PRIMARY KEY (Source, NoDate)
+);
+
+-- The last order glide number given (getOrderGlideID); one row, made by the first call.
+CREATE TABLE OrderGlide (
+    ID int NOT NULL PRIMARY KEY,
+    LatestID int NOT NULL
+);
+
 CREATE TABLE OrderLog (
     LogID int NOT NULL AUTO_INCREMENT,
     FormCode bigint NOT NULL DEFAULT 0,
@@ -923,6 +975,15 @@ CREATE TABLE Payments (
     PRIMARY KEY (PaymentTypeID)
 );
 
+-- Products sold for points: PointPrice money plus Points points, or ChangePoint points alone
+-- (0: not to be had for points alone).
+CREATE TABLE PointProduct (
+    ProductCode varchar(20) NOT NULL PRIMARY KEY,
+    PointPrice decimal(18,2) NOT NULL DEFAULT 0,
+    Points int NOT NULL DEFAULT 0,
+    ChangePoint int NOT NULL DEFAULT 0
+);
+
 CREATE TABLE Premium (
     PremiumID int NOT NULL AUTO_INCREMENT,
     ProductCode varchar(20),
@@ -1016,6 +1077,7 @@ CREATE TABLE ProductComments (
     AdminID int,
     ISRe int,
     IsOff int,
+    IsHot int,
     UpdateTime datetime,
     PRIMARY KEY (Id)
 );
@@ -1066,6 +1128,14 @@ CREATE TABLE rs_product_by_user_browse (
     rsProductCode varchar(20) NOT NULL,
     rsOrder int,
     PRIMARY KEY (productCode, rsProductCode)
+);
+
+-- The numbering series of ProcGetIDFromSerial: the last id handed out per SysFlag (1 StyleID,
+-- 3 SizeID).
+CREATE TABLE Serial (
+    SysFlag int NOT NULL,
+    SerialID int NOT NULL DEFAULT 0,
+    PRIMARY KEY (SysFlag)
 );
 
 CREATE TABLE Source_Feedback (
@@ -1187,6 +1257,54 @@ CREATE TABLE User_Vote (
     UserID int NULL
 );
 
+-- A user's account: money balance and points (ProcBankGetUserMoney, ProcBankSetUserMoneyEx*,
+-- ProcBankSetPoints2), and the logs of their changes.
+CREATE TABLE UserBank (
+    UserID int NOT NULL PRIMARY KEY,
+    UserMoney decimal(18,2) NOT NULL DEFAULT 0,
+    Points int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE UserMoneyLog (
+    ID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    UserID int NOT NULL,
+    Money decimal(18,2) NOT NULL,
+    GiftSum decimal(18,2) NOT NULL DEFAULT 0,
+    Balance decimal(18,2) NOT NULL,
+    FormCode bigint,
+    PaymentTypeID char(2),
+    InputMan varchar(20),
+    ByPeople varchar(20),
+    Remark varchar(1000),
+    IP varchar(20),
+    AddTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+CREATE TABLE UserPointsLog (
+    ID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    UserID int NOT NULL,
+    Points int NOT NULL,
+    Balance int NOT NULL,
+    RelateCode varchar(50),
+    InputMan varchar(20),
+    ByPeople varchar(20),
+    Remark varchar(1000),
+    IP varchar(20),
+    IOType int,
+    Consume decimal(18,2),
+    PointRate decimal(18,2),
+    AddTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- The blacklist CheckUserInblacklist reads (by user name, or user id when one is given); no code
+-- here writes it.
+CREATE TABLE UserBlacklist (
+    ID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    UserID int NULL,
+    UserName varchar(100) NULL,
+    AddTime datetime NULL DEFAULT CURRENT_TIMESTAMP
+);
+
 CREATE TABLE UserDetail (
     UserID int NOT NULL PRIMARY KEY,
     Birthday datetime NULL,
@@ -1212,6 +1330,17 @@ CREATE TABLE UserLevel (
     LevelID int NOT NULL PRIMARY KEY,
     LevelName varchar(50) NULL,
     Discount decimal(18,2) NOT NULL DEFAULT 0
+);
+
+-- A user's VIP level and its validity (ProcUserLevelInfo writes, ProcUserLevelInfoGet reads).
+CREATE TABLE UserLevelInfo (
+    UserID int NOT NULL PRIMARY KEY,
+    LevelID int NULL,
+    UsefulLife int NULL,
+    BeginTime datetime NULL,
+    EndTime datetime NULL,
+    Remark varchar(200) NULL,
+    SetTime datetime NULL DEFAULT CURRENT_TIMESTAMP
 );
 
 CREATE TABLE UserLoginLog (
@@ -1299,6 +1428,16 @@ CREATE TABLE WebSource_Category (
     CategoryID int NOT NULL PRIMARY KEY,
     CategoryName varchar(50) NULL,
     CategoryText varchar(500) NULL,
+    AddTime datetime NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- A member's activity codes and the source URL each came from (w_Insert_WebSource_MemberActivities).
+CREATE TABLE WebSource_MemberActivities (
+    ID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    UserID int NULL,
+    UserName varchar(50) NULL,
+    ActiveNumber varchar(70) NULL,
+    SourceURL varchar(50) NULL,
     AddTime datetime NULL DEFAULT CURRENT_TIMESTAMP
 );
 
@@ -1991,6 +2130,14 @@ CREATE TABLE w_UserUpFile (
 CREATE TABLE w_Vip_Products (
     ProductCode varchar(20) NOT NULL,
     PRIMARY KEY (ProductCode)
+);
+
+-- Orders with VIP products (w_SetVipOrder).
+CREATE TABLE w_Vip_Orders (
+    OrderCode bigint NOT NULL PRIMARY KEY,
+    UserId int NOT NULL,
+    IsPoint int NOT NULL DEFAULT 0,
+    AddTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
 -- MSN referral detail (Proc/Admin_w_MSNRecommend.cs filters RecommendUserID and RegTime); definition inferred.

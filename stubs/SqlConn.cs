@@ -28,10 +28,17 @@ namespace Selnotec.PMethod.Sql
             this.configKey = configKey;
         }
 
+        /// <summary>The connection strings of the application's config file, read from the file itself:
+        /// under Mono, System.Web takes ConfigurationManager over for good once an HttpContext is made,
+        /// and the web configuration it reads then has none of them.</summary>
+        private static readonly Lazy<ConnectionStringSettingsCollection> ConnectionStrings = new Lazy<ConnectionStringSettingsCollection>(() =>
+            ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile },
+                ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings);
+
         /// <summary>The connection string this object works with.</summary>
         public string getStringConnention()
         {
-            ConnectionStringSettings setting = ConfigurationManager.ConnectionStrings[configKey];
+            ConnectionStringSettings setting = ConnectionStrings.Value[configKey];
             if (setting == null)
                 throw new ConfigurationErrorsException("No connection string named " + configKey);
             return setting.ConnectionString;
@@ -94,11 +101,41 @@ namespace Selnotec.PMethod.Sql
                     {
                         ds.ExtendedProperties["RowsAffected"] = my.ExecuteNonQuery();
                     }
+                    if (my.CommandText.Contains(TSqlDialect.Dynamic))
+                        RunDynamic(conn, ds, fill);
                 }
                 if (outputs.Count > 0)
                     ReadOutputs(conn, outputs);
             }
             return ds;
+        }
+
+        /// <summary>Runs the T-SQL text that a batch built for EXEC (@sql), in MariaDB's words:
+        /// its result sets follow the batch's, its changed rows add to the batch's.</summary>
+        private static void RunDynamic(MySqlConnection conn, DataSet ds, bool fill)
+        {
+            using (MySqlCommand dynamic = new MySqlCommand("SELECT " + TSqlDialect.Dynamic, conn))
+            {
+                object value = dynamic.ExecuteScalar();
+                string text = value is byte[] ? System.Text.Encoding.UTF8.GetString((byte[])value) : value as string;
+                if (text == null) return;
+                dynamic.CommandText = TSqlDialect.ToMariaDb(text);
+                if (!fill)
+                {
+                    ds.ExtendedProperties["RowsAffected"] = (int)ds.ExtendedProperties["RowsAffected"] + dynamic.ExecuteNonQuery();
+                    return;
+                }
+                DataSet more = new DataSet();
+                using (MySqlDataAdapter da = new MySqlDataAdapter(dynamic))
+                    da.Fill(more);
+                while (more.Tables.Count > 0)
+                {
+                    DataTable t = more.Tables[0];
+                    more.Tables.Remove(t);
+                    t.TableName = ds.Tables.Count == 0 ? "Table" : "Table" + ds.Tables.Count;
+                    ds.Tables.Add(t);
+                }
+            }
         }
 
         /// <summary>The command's text in MariaDB's words, with its parameters. Output parameters
@@ -112,13 +149,14 @@ namespace Selnotec.PMethod.Sql
                     strings.Add(ParameterName(p));
             HashSet<string> assigned = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             HashSet<string> used = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-            MySqlCommand my = new MySqlCommand(translate ? TSqlDialect.ToMariaDb(cmd.CommandText, strings, assigned, used) : cmd.CommandText, conn);
+            MySqlCommand my = new MySqlCommand(translate ? TSqlDialect.ToMariaDb(cmd.CommandText, strings, assigned, used,
+                table => InsertColumns(conn, table)) : cmd.CommandText, conn);
             foreach (SqlParameter p in cmd.Parameters) used.Remove("@" + ParameterName(p));
             foreach (string variable in used)
                 if (!assigned.Contains(variable)) // as SQL Server, refuse a variable that nothing gives a value
                     throw new InvalidOperationException("Must declare the scalar variable \"" + variable + "\".");
             if (cmd.CommandTimeout > 0) my.CommandTimeout = cmd.CommandTimeout;
-            string prologue = "";
+            string prologue = my.CommandText.Contains(TSqlDialect.Dynamic) ? "SET " + TSqlDialect.Dynamic + " = NULL;\n" : "";
             foreach (SqlParameter p in cmd.Parameters)
             {
                 string name = ParameterName(p);
@@ -148,6 +186,26 @@ namespace Selnotec.PMethod.Sql
             }
             my.CommandText = prologue + my.CommandText;
             return my;
+        }
+
+        /// <summary>The columns of table other than its identity (AUTO_INCREMENT) column, in their
+        /// order; null when it has none.</summary>
+        private static string InsertColumns(MySqlConnection conn, string table)
+        {
+            List<string> columns = new List<string>();
+            bool identity = false;
+            using (MySqlCommand q = new MySqlCommand("SELECT COLUMN_NAME, EXTRA FROM information_schema.COLUMNS" +
+                " WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @table ORDER BY ORDINAL_POSITION", conn))
+            {
+                q.Parameters.AddWithValue("@table", table);
+                using (MySqlDataReader r = q.ExecuteReader())
+                    while (r.Read())
+                    {
+                        if (r.GetString(1).IndexOf("auto_increment", StringComparison.OrdinalIgnoreCase) >= 0) identity = true;
+                        else columns.Add("`" + r.GetString(0) + "`");
+                    }
+            }
+            return identity ? string.Join(", ", columns.ToArray()) : null;
         }
 
         /// <summary>CALL of the stored procedure that cmd names, each declared parameter taken by
