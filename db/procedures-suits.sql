@@ -381,11 +381,14 @@ BEGIN
     LIMIT skip, size;
 END //
 
--- The categories that point to others (w_CateSelect), as the points area lists them.
+-- The categories of the points area: those holding products sold for points (PointProduct),
+-- with how many.
 CREATE PROCEDURE w_PointCate()
 BEGIN
-    SELECT c.PCID, c.CategoryName, c.ParentID FROM w_ProductCategorys c
-    WHERE c.PCID IN (SELECT s.PCID FROM w_CateSelect s)
+    SELECT c.PCID, c.CategoryName, c.ParentID, COUNT(DISTINCT pc.ProductCode) AS ProductCount
+    FROM w_ProductCategorys c JOIN w_ProductsAndCategorys pc ON pc.PCID = c.PCID
+    JOIN PointProduct pp ON pp.ProductCode = pc.ProductCode
+    GROUP BY c.PCID, c.CategoryName, c.ParentID
     ORDER BY c.PCID;
 END //
 
@@ -448,9 +451,10 @@ END //
 -- Exchange.
 -- ---------------------------------------------------------------------------------------------
 
--- The user UserID spends points (the campaign's Point) for a gift card of the import batch
--- CardNoBatch (P_Exchange_Card.Block). The card leaves the exchangeable ones (IsExchanged 0), an
--- exchange row is written and the campaign's AvailableNum goes down. The first cell is the
+-- The user UserID spends points (the campaign's Point, from UserBank through ProcBankSetPoints2,
+-- which logs it) for a gift card of the import batch CardNoBatch (P_Exchange_Card.Block). The card
+-- leaves the exchangeable ones (IsExchanged 0), an exchange row is written and the campaign's
+-- AvailableNum goes down. The first cell is the
 -- status: 0 done, 1 no such batch or its campaign is not running, 2 no card left, 3 too few
 -- points, 4 the user's exchanges of the campaign today reach its DayLimit.
 CREATE PROCEDURE C_ExchangeGiftCardOnPoints(IN UserID int, IN CardNoBatch varchar(20))
@@ -460,13 +464,14 @@ proc: BEGIN
     DECLARE daylimit int;
     DECLARE card bigint;
     DECLARE have int DEFAULT 0;
+    DECLARE rs int DEFAULT 0;
     SELECT i.PEIID, IFNULL(i.Point, 0), IFNULL(i.DayLimit, 0) INTO campaign, cost, daylimit
     FROM P_Exchange_Infomation i
     WHERE i.PEIID = (SELECT c.PEIID FROM P_Exchange_Card c WHERE c.Block = CardNoBatch LIMIT 1)
       AND i.IsEnable = 1 AND IFNULL(i.IsDel, 0) = 0 AND NOW() BETWEEN i.StartTime AND i.EndTime;
     IF campaign IS NULL THEN SELECT 1 AS ErrNo; LEAVE proc; END IF;
     START TRANSACTION;
-    SELECT b.Points INTO have FROM Bank b WHERE b.UserID = UserID FOR UPDATE;
+    SELECT b.Points INTO have FROM UserBank b WHERE b.UserID = UserID FOR UPDATE;
     IF IFNULL(have, 0) < cost THEN ROLLBACK; SELECT 3 AS ErrNo; LEAVE proc; END IF;
     IF daylimit > 0 AND (SELECT COUNT(*) FROM P_Exchange_Detail x
                          WHERE x.PEIID = campaign AND x.UserID = UserID AND x.Time >= CURDATE()) >= daylimit THEN
@@ -477,7 +482,7 @@ proc: BEGIN
     ORDER BY c.PECID LIMIT 1 FOR UPDATE;
     IF card IS NULL THEN ROLLBACK; SELECT 2 AS ErrNo; LEAVE proc; END IF;
     UPDATE P_Exchange_Card c SET c.IsExchanged = 0 WHERE c.PECID = card;
-    UPDATE Bank b SET b.Points = b.Points - cost WHERE b.UserID = UserID;
+    CALL ProcBankSetPoints2(UserID, cost, CardNoBatch, '', '', '积分兑换礼品卡', '', 2, 0, 1, rs);
     INSERT INTO P_Exchange_Detail (PEIID, PECID, UserID, Points, Time) VALUES (campaign, card, UserID, cost, NOW());
     UPDATE P_Exchange_Infomation i SET i.AvailableNum = GREATEST(IFNULL(i.AvailableNum, 0) - 1, 0) WHERE i.PEIID = campaign;
     COMMIT;

@@ -146,13 +146,6 @@ CREATE TABLE Admin_Users_Log (
     PRIMARY KEY (ID)
 );
 
--- A user's account: money and points (C_ExchangeGiftCardOnPoints spends the points).
-CREATE TABLE Bank (
-    UserID int NOT NULL PRIMARY KEY,
-    Money decimal(18,2) NOT NULL DEFAULT 0,
-    Points int NOT NULL DEFAULT 0
-);
-
 CREATE TABLE Brand (
     BrandID int NOT NULL AUTO_INCREMENT,
     Brand varchar(50) NULL,

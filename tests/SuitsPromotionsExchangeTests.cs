@@ -125,7 +125,7 @@ namespace Selnotec.www.DatasInfo.Tests
             Users.Delete("UserName='" + name + "'");
             Assert.True(Users.Insert(new DC.Users { UserName = name, Email = name + "@example.com" }));
             int id = Convert.ToInt32(Users.Select("UserName='" + name + "'").Rows[0]["UserID"]);
-            Sql("DELETE FROM Bank WHERE UserID=" + id + "; INSERT INTO Bank (UserID, Points) VALUES (" + id + ", " + points + ")");
+            if (points > 0) Assert.Equal(1, Proc.points.addUserPoint(id, points, "SU97", "", 0));
             return id;
         }
 
@@ -276,7 +276,7 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.True(w_TodaySales.Insert(new DC.w_TodaySales { PCID = Category, SalesName = "SU97特惠", StartDate = now.AddHours(-1), EndDate = now.AddHours(1) }));
             Assert.Equal("SU97特惠", TodaySales.SelectByPro("SU97P1").Tables[0].Rows[0]["SalesName"]);
             Assert.Equal(0, TodaySales.SelectByPro("SU97P2").Tables[0].Rows.Count);
-            Sql("DELETE FROM w_CateSelect WHERE PCID=" + Category + "; INSERT INTO w_CateSelect (PCID, w_P_PCID) VALUES (" + Category + ", 1)");
+            Sql("DELETE FROM PointProduct WHERE ProductCode='SU97P1'; INSERT INTO PointProduct (ProductCode, ChangePoint) VALUES ('SU97P1', 500)");
             Assert.Contains(PointCate.PointCateList().Rows.Cast<DataRow>(), r => (string)r["CategoryName"] == "SU97上衣");
 
             // Campaign codes while their window is open.
@@ -376,7 +376,7 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.Equal(100, detail.Points);
             Assert.Equal(0, new DC.P_Exchange_Card(Cards.Select("PECID=" + detail.PECID).Rows[0]).IsExchanged);
             Assert.Equal(1, new DC.P_Exchange_Infomation(P_Exchange_Infomation.Select("PEIID=" + campaign).Rows[0]).AvailableNum);
-            Assert.Equal(150, new SqlConn().sqlExecute("SELECT Points FROM Bank WHERE UserID=" + user).Rows[0][0]);
+            Assert.Equal(150, new SqlConn().sqlExecute("SELECT Points FROM UserBank WHERE UserID=" + user).Rows[0][0]);
             Assert.True(P_Exchange_Log.Insert(new DC.P_Exchange_Log { PEIID = campaign, OperUser = "su97", Content = "兑换" }));
 
             string msg, content, title, email, key;
@@ -399,7 +399,7 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.Equal(2, Exchange.ExchangeGiftCard(NewUser("su97late", 1000), "SU97B2"));
             Assert.Equal(0, Exchange.ExchangeGiftCard(rich, "SU97B3"));
             Assert.Equal(4, Exchange.ExchangeGiftCard(rich, "SU97B3"));
-            Assert.Equal(800, new SqlConn().sqlExecute("SELECT Points FROM Bank WHERE UserID=" + rich).Rows[0][0]);
+            Assert.Equal(800, new SqlConn().sqlExecute("SELECT Points FROM UserBank WHERE UserID=" + rich).Rows[0][0]);
         }
 
         static string w_ActivitiesTableNote(int id)
