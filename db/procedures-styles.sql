@@ -10,12 +10,6 @@ BEGIN
     SELECT LAST_INSERT_ID() AS ID;
 END //
 
--- A minimal stand-in of the catalogue's function, for the colours of a style page: the colour a
--- product's name ends with, after its last '-' ('' when it has none). IF NOT EXISTS keeps the
--- catalogue's own when that is loaded first.
-CREATE FUNCTION IF NOT EXISTS w_GetProdColor(ProductName varchar(100)) RETURNS varchar(100) DETERMINISTIC
-RETURN CASE WHEN LOCATE('-', ProductName) > 0 THEN SUBSTRING_INDEX(ProductName, '-', -1) ELSE '' END //
-
 -- The attributes (property and value) of the styles of a comma list of style IDs, which callers
 -- end with a comma ("12,34,").
 CREATE PROCEDURE N_ProductsPropList(IN StyleIDs varchar(2000))

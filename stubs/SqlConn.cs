@@ -53,7 +53,10 @@ namespace Selnotec.PMethod.Sql
         public DataTable sqlExecute(SqlCommand cmd)
         {
             DataSet ds = Run(cmd, true);
-            return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
+            if (ds.Tables.Count == 0) return new DataTable();
+            DataTable first = ds.Tables[0];
+            ds.Tables.Remove(first); // a table of its own, which a caller may add to a DataSet
+            return first;
         }
 
         /// <summary>The first result set of a text already in MariaDB's words.</summary>
@@ -68,7 +71,8 @@ namespace Selnotec.PMethod.Sql
             return sqlUpdate(new SqlCommand(sql));
         }
 
-        /// <summary>Runs the command; the number of rows it changed.</summary>
+        /// <summary>Runs the command; the number of rows it changed (a text that runs no INSERT,
+        /// UPDATE or DELETE: -1).</summary>
         public int sqlUpdate(SqlCommand cmd)
         {
             return (int)Run(cmd, false).ExtendedProperties["RowsAffected"];
@@ -97,9 +101,19 @@ namespace Selnotec.PMethod.Sql
                         using (MySqlDataAdapter da = new MySqlDataAdapter(my))
                             da.Fill(ds);
                     }
-                    else
+                    else if (cmd.CommandType == CommandType.StoredProcedure)
                     {
                         ds.ExtendedProperties["RowsAffected"] = my.ExecuteNonQuery();
+                    }
+                    else
+                    {
+                        // As SQL Server, -1 for a text that ran no INSERT, UPDATE or DELETE.
+                        my.CommandText = "SET @__dml = (" + DmlStatements + ");\n" + my.CommandText;
+                        int rows = my.ExecuteNonQuery();
+                        if (rows == 0)
+                            using (MySqlCommand q = new MySqlCommand("SELECT (" + DmlStatements + ") - @__dml", conn))
+                                if (Convert.ToInt64(q.ExecuteScalar()) == 0) rows = -1;
+                        ds.ExtendedProperties["RowsAffected"] = rows;
                     }
                     if (my.CommandText.Contains(TSqlDialect.Dynamic))
                         RunDynamic(conn, ds, fill);
@@ -122,7 +136,7 @@ namespace Selnotec.PMethod.Sql
                 dynamic.CommandText = TSqlDialect.ToMariaDb(text);
                 if (!fill)
                 {
-                    ds.ExtendedProperties["RowsAffected"] = (int)ds.ExtendedProperties["RowsAffected"] + dynamic.ExecuteNonQuery();
+                    ds.ExtendedProperties["RowsAffected"] = Math.Max((int)ds.ExtendedProperties["RowsAffected"], 0) + dynamic.ExecuteNonQuery();
                     return;
                 }
                 DataSet more = new DataSet();
@@ -137,6 +151,10 @@ namespace Selnotec.PMethod.Sql
                 }
             }
         }
+
+        // The count of INSERT, UPDATE and DELETE statements the session has run.
+        private const string DmlStatements = "SELECT SUM(VARIABLE_VALUE) FROM information_schema.SESSION_STATUS WHERE VARIABLE_NAME IN"
+            + " ('COM_INSERT', 'COM_INSERT_SELECT', 'COM_UPDATE', 'COM_UPDATE_MULTI', 'COM_DELETE', 'COM_DELETE_MULTI', 'COM_REPLACE', 'COM_REPLACE_SELECT')";
 
         /// <summary>The command's text in MariaDB's words, with its parameters. Output parameters
         /// of a text batch are user variables of the session, read back after it ran.</summary>
