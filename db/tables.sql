@@ -2029,8 +2029,7 @@ CREATE TABLE w_SelnotecTurnplateResult (
     PRIMARY KEY (ID)
 );
 
--- single-row counter (no key); the code expects one seeded row
--- one row: GetTotalRound adds one to it and reads it back, and nothing in the code creates it
+-- single-row counter (no key); the code expects one seeded row, and nothing in the code creates it
 CREATE TABLE w_SelnotecTurnPlateTotalRound (
     TotalRound int NOT NULL DEFAULT 0
 );
