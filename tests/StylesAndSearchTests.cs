@@ -91,7 +91,7 @@ namespace Selnotec.www.DatasInfo.Tests
         [Fact]
         public void StyleIsCreatedWithItsDataAndShownOnItsPage()
         {
-            Product("T5A1", "T5衬衫-红", 100, 5, 0);
+            Product("T5A1", "T5衬衫 红", 100, 5, 0);
             Product("T5A2", "T5衬衫-蓝", 120, 0, 0);
             int sid = Style("T5甲", "9500,9501", "'T5A1','T5A2'");
             Assert.True(Styles.BingCvp(sid, "9500"));
