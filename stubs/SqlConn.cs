@@ -55,7 +55,8 @@ namespace Selnotec.PMethod.Sql
             DataSet ds = Run(cmd, true);
             if (ds.Tables.Count == 0) return new DataTable();
             DataTable first = ds.Tables[0];
-            ds.Tables.Remove(first); // a table of its own, which a caller may add to a DataSet
+            ds.Tables.Remove(first); // a table of its own, unnamed, which a caller may add to a DataSet
+            first.TableName = "";
             return first;
         }
 

@@ -139,11 +139,12 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.Equal(2, Product.GetProductsTopN("T4A01,T4A02").Rows.Count);
 
             string[] counts;
-            DataSet hot = Product.GetHotProductsByCId(new[] { root }, 5, out counts);
-            Assert.Equal(3, hot.Tables[0].Rows.Count);
-            Assert.Equal("3", counts[0]);
-            DataSet perProp = Product.GetProductsCountByCIdAndProp(new[] { root }, new[] { new Dictionary<string, string> { { "77", "" } } });
-            Assert.Equal(1, System.Convert.ToInt32(perProp.Tables[0].Rows[0][0]));
+            DataSet hot = Product.GetHotProductsByCId(new[] { root, t[1].ToString() }, 5, out counts);
+            Assert.Equal(new[] { 3, 3 }, hot.Tables.Cast<DataTable>().Select(x => x.Rows.Count).ToArray());
+            Assert.Equal(new[] { "3", "3" }, counts);
+            var prop = new Dictionary<string, string> { { "77", "" } };
+            DataSet perProp = Product.GetProductsCountByCIdAndProp(new[] { root, t[1].ToString() }, new[] { prop, prop });
+            Assert.Equal(new[] { 1, 1 }, perProp.Tables.Cast<DataTable>().Select(x => System.Convert.ToInt32(x.Rows[0][0])).ToArray());
             Assert.Equal("T4A01", Product_Sales.GetProductSales7DayHot(root, 1).Rows[0]["ProductCode"]);
 
             Assert.Contains(ClearCate.ClearCateList(0).Rows.Cast<DataRow>(), r => (int)r["PCID"] == t[0] && System.Convert.ToInt32(r["ProductCount"]) == 3);
