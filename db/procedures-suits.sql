@@ -362,7 +362,7 @@ BEGIN
     ORDER BY t.PresentID;
 END //
 
--- Price protection: one page of the user's order lines whose product now sells for less than the
+-- Price protection: one page of the user's order lines (clothes codes) whose product now sells for less than the
 -- line was paid (Status 1) or not (Status 0), newest order first, with the difference; Recount
 -- gets the count.
 CREATE PROCEDURE ProcProtectivePriceList(IN UserID int, IN Status tinyint, IN IndexPage int, IN PageSize int,
@@ -371,11 +371,12 @@ BEGIN
     DECLARE size int DEFAULT IF(PageSize > 0, PageSize, 20);
     DECLARE skip int DEFAULT (GREATEST(IFNULL(IndexPage, 1), 1) - 1) * size;
     SELECT COUNT(*) INTO Recount FROM OrderForm o JOIN OrderDetail d ON d.FormCode = o.FormCode
-    JOIN Product p ON p.ProductCode = d.ProductCode
+    JOIN Clothes c ON c.ClothesCode = d.ProductCode JOIN Product p ON p.ProductCode = c.ProductCode
     WHERE o.UserID = UserID AND (p.Price < d.SellPrice) = (IFNULL(Status, 1) <> 0);
     SELECT o.FormCode, o.PostTime, d.ProductCode, d.ProductName, d.OrderAmount, d.SellPrice, p.Price,
            GREATEST(d.SellPrice - p.Price, 0) AS Difference
-    FROM OrderForm o JOIN OrderDetail d ON d.FormCode = o.FormCode JOIN Product p ON p.ProductCode = d.ProductCode
+    FROM OrderForm o JOIN OrderDetail d ON d.FormCode = o.FormCode
+    JOIN Clothes c ON c.ClothesCode = d.ProductCode JOIN Product p ON p.ProductCode = c.ProductCode
     WHERE o.UserID = UserID AND (p.Price < d.SellPrice) = (IFNULL(Status, 1) <> 0)
     ORDER BY o.PostTime DESC, o.FormCode DESC, d.ProductCode
     LIMIT skip, size;

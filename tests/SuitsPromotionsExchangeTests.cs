@@ -306,15 +306,15 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.Equal(1, Select.getUserCardInfo(user).Rows.Count);
             Sql("DELETE FROM PromotionCodes WHERE Campaign='0621' AND Code like '9700%'");
 
-            // Price protection: a line paid above today's price is protected, one paid at it is not.
-            Assert.True(OrderDetail.Insert(new DC.OrderDetail { FormCode = 9701, ProductCode = "SU97P1", ProductName = "衬衫", OrderAmount = 1, SellPrice = 130, SuitCode = "0" }));
-            Assert.True(OrderDetail.Insert(new DC.OrderDetail { FormCode = 9701, ProductCode = "SU97P2", ProductName = "衬衫", OrderAmount = 1, SellPrice = 100, SuitCode = "0" }));
+            // Price protection: a line (a clothes code) paid above its product's price today is protected, one paid at it is not.
+            Assert.True(OrderDetail.Insert(new DC.OrderDetail { FormCode = 9701, ProductCode = "SU97P1M", ProductName = "衬衫", OrderAmount = 1, SellPrice = 130, SuitCode = "0" }));
+            Assert.True(OrderDetail.Insert(new DC.OrderDetail { FormCode = 9701, ProductCode = "SU97P2M", ProductName = "衬衫", OrderAmount = 1, SellPrice = 100, SuitCode = "0" }));
             var pp = new P.PriceProtection { UserID = user, Status = 1, IndexPage = 1, PageSize = 10 };
             DataTable protectedLines = PriceProtection.GetPriceProtectionOrderByUserID(ref pp);
             Assert.Equal(1, pp.RecordCount);
             Assert.Equal(30m, protectedLines.Rows[0]["Difference"]);
             pp.Status = 0;
-            Assert.Equal("SU97P2", PriceProtection.GetPriceProtectionOrderByUserID(ref pp).Rows[0]["ProductCode"]);
+            Assert.Equal("SU97P2M", PriceProtection.GetPriceProtectionOrderByUserID(ref pp).Rows[0]["ProductCode"]);
         }
 
         [Fact]
