@@ -1920,7 +1920,7 @@ CREATE TABLE w_PublishChannelArea (
 CREATE TABLE w_PublishChannelAreaAdverPic (
     AreaID int NOT NULL,
     LabelDescription varchar(200) NULL,
-    MultPicture tinyint(1) NULL,
+    MultPicture int NULL,
     HtmlID varchar(50) NULL,
     PRIMARY KEY (AreaID)
 );

@@ -173,16 +173,16 @@ namespace Selnotec.www.DatasInfo.Tests
             var areas = new PP.Publish_AreaList { IndexPage = 1, PageSize = 10, ChannelID = channel.ToString() };
             Assert.Equal(area, Convert.ToInt32(Publis_AreaList.Publish_AreaData(areas).Rows[0]["AreaID"]));
 
-            Assert.True(w_PublishChannelAreaAdverPic.AddPublishChannelAreaAdverPic(area, "春季", false, "acctAd"));
+            Assert.True(w_PublishChannelAreaAdverPic.AddPublishChannelAreaAdverPic(area, "春季", true, "acctAd"));
             Assert.True(w_PublishChannelAreaAdverPic.AddPublishChannelAreaAdverPic(area, "/img/a.jpg", "/a.html", 3));
             Assert.True(w_PublishChannelAreaAdverPic.AddPublishChannelAreaAdverPic(area, "/img/b.jpg", "/b.html", 1));
             string script = w_PublishChannelAreaAdverPic.GenerateJs(publId, area, false);
             string js = File.ReadAllText(Site + script);
             Assert.Contains("imglist.Add(\"/img/b.jpg\",1,\"/b.html\");", js);
-            Assert.Contains("$(\"#acctAd\").html(imglist.GetFirstImgHTML( ));", js);
+            Assert.Contains("$(\"#acctAd\").html(imglist.GetImgHtml( ));", js);
             string label, htmlId; bool many; DataTable pictures;
             Assert.True(w_PublishChannelAreaAdverPic.getPublishChannelAreaAdverPic(area, out label, out many, out htmlId, out pictures));
-            Assert.Equal(new object[] { "春季", false, 2 }, new object[] { label, many, pictures.Rows.Count });
+            Assert.Equal(new object[] { "春季", true, 2 }, new object[] { label, many, pictures.Rows.Count });
 
             Assert.True(w_PublishChannelAreaSplitAdver.AddPublishChannelAreaSplitAdverPic(area, "/img/c.jpg", "/c.html", "第一张", 1));
             Assert.True(w_PublishChannelAreaSplitAdver.AddPublishChannelAreaSplitAdverPic(area, "/img/d.jpg", "/d.html", "第二张", 2));
