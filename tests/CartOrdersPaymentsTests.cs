@@ -189,6 +189,7 @@ namespace Selnotec.www.DatasInfo.Tests
             new SqlConn().sqlUpdate("delete from OrderPayRequest where FormCode=6000000041");
             int logId = Insert1.InsertOrderPay_Log(new PR.InsertOrderPay_Log { OrderCode = 6000000041, PayMoney = 70, PaymentTypeId = "21" });
             Assert.True(logId > 0);
+            Assert.False(OrderPayRequest.Pay_ChinaBank(new PR.Pay_ChinaBank { PayLogID = logId, paymoney = 60, FormCode = 6000000041, PaymentID = "21" })); // not the amount logged
             Assert.True(OrderPayRequest.Pay_ChinaBank(new PR.Pay_ChinaBank { PayLogID = logId, paymoney = 70, FormCode = 6000000041, PaymentID = "21", PaymentBank = "中国银行" }));
             Assert.Equal(70d, OrderPayRequest.OrderPaidPrice(6000000041)); // not in the main database: the web requests
             Assert.Equal(70d, OrderPayRequest.OrderPaidPrice_One(6000000041));

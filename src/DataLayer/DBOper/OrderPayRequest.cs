@@ -31,6 +31,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             }
             catch (Exception ex)
             {
+                a = -1;
                 try
                 {
                     ILog log = LogManager.GetLogger("logger");
