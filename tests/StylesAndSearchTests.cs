@@ -253,8 +253,10 @@ namespace Selnotec.www.DatasInfo.Tests
             Product("T5E3", "T5外套-紫", 300, 1, 0);
             int sid = Style("T5戊", "", "'T5E1','T5E2','T5E3'");
             SqlConns conn = new SqlConns();
+            Assert.True(N_Style_Product.BindProductToCategory("T5X1", "9502,9503")); // a product of no style
 
             Assert.True(N_Style_Product.CancelBindProduct(sid, "'T5E3','T5E2'"));
+            Assert.Equal(2, w_ProductsAndCategorys.Select("ProductCode = 'T5X1'").Rows.Count);
             DataTable kept = N_Style_Product.GetProwuctsByStyleID(sid, conn);
             Assert.Equal(new[] { "T5E2", "T5E3" }, Column(kept, "productcode"));
             Assert.Equal(new[] { "1", "2" }, Column(kept, "SortVal"));

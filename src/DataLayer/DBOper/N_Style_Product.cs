@@ -692,7 +692,10 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                             WHERE  pcid IN (SELECT pcid
                                             FROM   N_Style_Category nsc
                                             WHERE  nsc.StyleID = @StyleID)
-                                   AND ProductCode NOT IN (" + nowIdList + ")");
+                                   AND ProductCode NOT IN (" + nowIdList + @")
+                                   AND ProductCode IN (SELECT ProductCode
+                                                   FROM   N_Style_Product nsp
+                                                   WHERE  NSP.StyleID = @StyleID)");
                 }
                 else
                 {
