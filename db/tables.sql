@@ -1708,16 +1708,17 @@ CREATE TABLE w_ProDisplay (
     PConIDs varchar(128) NULL
 );
 
--- ProductID/Url are the live columns (N_Style_Product, N_Product); the rest come from the generated DM/DC/DBOper, a copy of Product_Color_Photo
+-- ProductID/Url are the live columns (N_Style_Product, N_Product); the rest come from the generated DM/DC/DBOper, a copy of Product_Color_Photo,
+-- whose rows have no ProductID (NULL, which the unique key lets stand more than once)
 CREATE TABLE w_Product_Color_Photo (
-    ProductID varchar(20) NOT NULL,
+    ProductID varchar(20) NULL,
     Url varchar(255) NULL,
     RootCode char(2) NULL,
     CategoryCode char(4) NULL,
     ParaNo int NOT NULL DEFAULT 0,
     Prodcutcode varchar(20) NULL,
     PropCode varchar(20) NULL,
-    PRIMARY KEY (ProductID)
+    UNIQUE KEY (ProductID)
 );
 
 CREATE TABLE w_Product_RecentSale_Detil (

@@ -305,6 +305,10 @@ namespace Selnotec.www.DatasInfo.Tests
             DataRow prop = w_Product.getProperty("T4A05").Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "颜色", "蓝", "bl.jpg" }, new[] { prop["PropTitle"], prop["PropName"], prop["Url"] });
 
+            w_Product_Color_Photo.Delete("Prodcutcode='T4A05'");
+            Assert.True(w_Product_Color_Photo.Insert(new DC.w_Product_Color_Photo { RootCode = "T4", ParaNo = 1, Prodcutcode = "T4A05", PropCode = "BL", Url = "bl.jpg" }));
+            Assert.True(w_Product_Color_Photo.Insert(new DC.w_Product_Color_Photo { RootCode = "T4", ParaNo = 1, Prodcutcode = "T4A05", PropCode = "RD", Url = "rd.jpg" }, true));
+            Assert.Equal(2, w_Product_Color_Photo.Select("Prodcutcode='T4A05'").Rows.Count);
             new SqlConn().sqlUpdate("DELETE FROM w_Product_Color_Photo WHERE ProductID='T4A05'");
             new SqlConn().sqlUpdate("INSERT INTO w_Product_Color_Photo (ProductID, Url) VALUES ('T4A05', 'c5.jpg')");
             Assert.Equal("蓝色", N_Product.GetStyleColors(94005).Rows.Cast<DataRow>().Single()["Color"]);   // from the name

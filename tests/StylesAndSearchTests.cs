@@ -184,11 +184,11 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.Equal(new[] { "T5C1", "T5C2" }, Column(ChannelList.SearchProductByStyleIDs(longs + "," + shorts, 0, "", "长裤"), "ProductCode"));
             Assert.Equal(new[] { "T5C1" }, Column(N_SearchColorByStyleID.Search(longs.ToString(), 1), "ProductCode"));
 
-            // Products by words (split by the word breaker), price and category.
+            // Products by words (split by the word breaker), price and category (the trousers: another test's black skirt is in 9502).
             int count;
             DataTable found = N_SearchProductList.Search(new[]
             {
-                new SqlParameter("@SearchWord", "T5黑"), new SqlParameter("@PCID", "9500"), new SqlParameter("@OrderType", 2),
+                new SqlParameter("@SearchWord", "T5黑"), new SqlParameter("@PCID", "9503"), new SqlParameter("@OrderType", 2),
                 new SqlParameter("@IndexPage", 1), new SqlParameter("@PageSize", 10),
                 new SqlParameter("@RecordCount", SqlDbType.Int) { Direction = ParameterDirection.Output }
             }, out count);
