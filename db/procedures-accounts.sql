@@ -2,10 +2,10 @@
 -- what the C# callers pass and read. A parameter that a caller leaves out arrives as NULL.
 DELIMITER //
 
--- Helpers of the paged lists below. One page of the rows of the temporary table Source, in the
--- order of the caller's sort text OrderField (DefaultOrder when it is empty), descending when isDesc
--- is 1; IndexPage counts from 1, and a PageSize under 1 gives every row. RecordCount gets the count
--- of all the rows.
+-- Helpers of the paged lists below, and of the back office's order and pay-log lists (procedures-cart.sql).
+-- One page of the rows of the temporary table Source, in the order of the caller's sort text OrderField
+-- (DefaultOrder when it is empty), descending when isDesc is 1; IndexPage counts from 1, and a PageSize
+-- under 1 gives every row. RecordCount gets the count of all the rows.
 CREATE PROCEDURE Accounts_PageOfRows(IN Source varchar(64), IN OrderField varchar(200), IN DefaultOrder varchar(200),
                                      IN isDesc int, IN IndexPage int, IN PageSize int, OUT RecordCount int)
 BEGIN

@@ -292,25 +292,22 @@ CREATE PROCEDURE Admin_Order_List(IN IndexPage int, IN PageSize int, INOUT Recor
                                   IN UserName varchar(20), IN BeginTime varchar(30), IN EndTime varchar(30),
                                   IN OrderField varchar(50), IN isDesc int)
 BEGIN
-    DECLARE skip int;
-    IF IndexPage IS NULL OR IndexPage < 1 THEN SET IndexPage = 1; END IF;
+    DECLARE fromTime datetime DEFAULT w_TimeFrom(BeginTime);
+    DECLARE toTime datetime DEFAULT w_TimeTo(EndTime);
     IF PageSize IS NULL OR PageSize < 1 THEN SET PageSize = 20; END IF;
-    SET skip = (IndexPage - 1) * PageSize;
-    SET @w_FormCode = IFNULL(FormCode, 0), @w_FormType = IFNULL(FormType, 0), @w_Status = IFNULL(Select_Field, -10),
-        @w_Source = NULLIF(WebSourceUserName, ''), @w_User = NULLIF(UserName, ''),
-        @w_From = w_TimeFrom(BeginTime), @w_To = w_TimeTo(EndTime);
-    SET @w_sql = CONCAT(' FROM (SELECT o.*, st.statusname AS StatusName FROM OrderForm o',
-                        ' LEFT JOIN orderstatus st ON st.statusid = o.Status',
-                        ' WHERE (@w_FormCode = 0 OR o.FormCode = @w_FormCode OR o.FatherCode = @w_FormCode)',
-                        ' AND (@w_FormType = 0 OR o.FormType = @w_FormType) AND (@w_Status = -10 OR o.Status = @w_Status)',
-                        ' AND (@w_Source IS NULL OR o.WebSourceUserName = @w_Source) AND (@w_User IS NULL OR o.UserName = @w_User)',
-                        ' AND (@w_From IS NULL OR o.PostTime >= @w_From) AND (@w_To IS NULL OR o.PostTime < @w_To)) x');
-    SET @w_stmt = CONCAT('SELECT COUNT(*) INTO @w_count', @w_sql);
-    PREPARE st FROM @w_stmt; EXECUTE st; DEALLOCATE PREPARE st;
-    SET RecordCount = @w_count;
-    SET @w_sql = CONCAT('SELECT *', @w_sql, ' ORDER BY ', IFNULL(NULLIF(TRIM(OrderField), ''), 'FormCode'),
-                        IF(IFNULL(isDesc, 0) = 0, '', ' DESC'), ' LIMIT ?, ?');
-    PREPARE st FROM @w_sql; EXECUTE st USING skip, PageSize; DEALLOCATE PREPARE st;
+    DROP TEMPORARY TABLE IF EXISTS tmp_Admin_Order_List;
+    CREATE TEMPORARY TABLE tmp_Admin_Order_List AS
+    SELECT o.*, st.statusname AS StatusName FROM OrderForm o
+    LEFT JOIN orderstatus st ON st.statusid = o.Status
+    WHERE (IFNULL(FormCode, 0) = 0 OR o.FormCode = FormCode OR o.FatherCode = FormCode)
+      AND (IFNULL(FormType, 0) = 0 OR o.FormType = FormType) AND (IFNULL(Select_Field, -10) = -10 OR o.Status = Select_Field)
+      AND (IFNULL(WebSourceUserName, '') = '' OR o.WebSourceUserName = WebSourceUserName)
+      AND (IFNULL(UserName, '') = '' OR o.UserName = UserName)
+      AND (fromTime IS NULL OR o.PostTime >= fromTime)
+      AND (toTime IS NULL OR o.PostTime < toTime);
+    CALL Accounts_PageOfRows('tmp_Admin_Order_List', OrderField, 'FormCode', IFNULL(isDesc, 0) <> 0, IndexPage, PageSize,
+                             RecordCount);
+    DROP TEMPORARY TABLE tmp_Admin_Order_List;
 END //
 
 -- A user cancels an order (oper: the user's name) with a reason: the order and its child orders
@@ -627,25 +624,21 @@ CREATE PROCEDURE Admin_OrderPay_Log_List(IN IndexPage int, IN PageSize int, INOU
                                          IN IsPay int, IN PayID int, IN BeginTime varchar(30), IN EndTime varchar(30),
                                          IN OrderField varchar(50), IN isDesc int)
 BEGIN
-    DECLARE skip int;
-    IF IndexPage IS NULL OR IndexPage < 1 THEN SET IndexPage = 1; END IF;
+    DECLARE fromTime datetime DEFAULT w_TimeFrom(BeginTime);
+    DECLARE toTime datetime DEFAULT w_TimeTo(EndTime);
     IF PageSize IS NULL OR PageSize < 1 THEN SET PageSize = 20; END IF;
-    SET skip = (IndexPage - 1) * PageSize;
-    SET @w_OrderCode = IFNULL(OrderCode, 0), @w_IsPay = IFNULL(IsPay, -1), @w_PayID = IFNULL(PayID, 0),
-        @w_From = w_TimeFrom(BeginTime), @w_To = w_TimeTo(EndTime);
-    SET @w_sql = CONCAT(' FROM (SELECT l.ID, l.OrderCode, l.PayMoney, l.IsPay, l.PayDateTime, d.PaymentTypeID, pm.PaymentType,',
-                        ' d.Amt_Txn, d.Amt_Red, d.Amt_Vch, d.Amt_Pot, o.UserID, o.UserName FROM OrderPay_Log l',
-                        ' LEFT JOIN OrderPay_Log_Detail d ON d.PayLogID = l.ID LEFT JOIN Payments pm ON pm.PaymentTypeID = d.PaymentTypeID',
-                        ' LEFT JOIN OrderForm o ON o.FormCode = l.OrderCode',
-                        ' WHERE (@w_OrderCode = 0 OR l.OrderCode = @w_OrderCode) AND (@w_IsPay = -1 OR l.IsPay = @w_IsPay)',
-                        ' AND (@w_PayID = 0 OR l.ID = @w_PayID) AND (@w_From IS NULL OR l.PayDateTime >= @w_From)',
-                        ' AND (@w_To IS NULL OR l.PayDateTime < @w_To)) x');
-    SET @w_stmt = CONCAT('SELECT COUNT(*) INTO @w_count', @w_sql);
-    PREPARE st FROM @w_stmt; EXECUTE st; DEALLOCATE PREPARE st;
-    SET RecordCount = @w_count;
-    SET @w_sql = CONCAT('SELECT *', @w_sql, ' ORDER BY ', IFNULL(NULLIF(TRIM(OrderField), ''), 'ID'),
-                        IF(IFNULL(isDesc, 0) = 0, '', ' DESC'), ' LIMIT ?, ?');
-    PREPARE st FROM @w_sql; EXECUTE st USING skip, PageSize; DEALLOCATE PREPARE st;
+    DROP TEMPORARY TABLE IF EXISTS tmp_Admin_OrderPay_Log_List;
+    CREATE TEMPORARY TABLE tmp_Admin_OrderPay_Log_List AS
+    SELECT l.ID, l.OrderCode, l.PayMoney, l.IsPay, l.PayDateTime, d.PaymentTypeID, pm.PaymentType,
+           d.Amt_Txn, d.Amt_Red, d.Amt_Vch, d.Amt_Pot, o.UserID, o.UserName FROM OrderPay_Log l
+    LEFT JOIN OrderPay_Log_Detail d ON d.PayLogID = l.ID LEFT JOIN Payments pm ON pm.PaymentTypeID = d.PaymentTypeID
+    LEFT JOIN OrderForm o ON o.FormCode = l.OrderCode
+    WHERE (IFNULL(OrderCode, 0) = 0 OR l.OrderCode = OrderCode) AND (IFNULL(IsPay, -1) = -1 OR l.IsPay = IsPay)
+      AND (IFNULL(PayID, 0) = 0 OR l.ID = PayID) AND (fromTime IS NULL OR l.PayDateTime >= fromTime)
+      AND (toTime IS NULL OR l.PayDateTime < toTime);
+    CALL Accounts_PageOfRows('tmp_Admin_OrderPay_Log_List', OrderField, 'ID', IFNULL(isDesc, 0) <> 0, IndexPage, PageSize,
+                             RecordCount);
+    DROP TEMPORARY TABLE tmp_Admin_OrderPay_Log_List;
 END //
 
 -- Back office receipts of PaymentTime in BeginTime..EndTime, of one payment type (empty: all),
