@@ -609,29 +609,8 @@ CREATE TABLE OrderDetail (
     PRIMARY KEY (FormCode, ProductCode, SuitCode, SuitRowNo)
 );
 
--- Insert/Select only; key taken from OrderDetail.
-CREATE TABLE OrderDetail1 (
-    FormCode bigint NOT NULL,
-    ProductCode varchar(25) NOT NULL,
-    ProductName varchar(255),
-    Unit varchar(255),
-    OrderAmount int NOT NULL DEFAULT 0,
-    SellPrice decimal(18,2) NOT NULL DEFAULT 0,
-    PremiumID int,
-    Size varchar(255),
-    SuitCode varchar(25) NOT NULL DEFAULT '0',
-    SuitRowNo int NOT NULL DEFAULT 0,
-    AfterSales int NOT NULL DEFAULT 0,
-    ReturnsNum int NOT NULL DEFAULT 0,
-    DistributeAmount int,
-    Discount decimal(9,2),
-    Points int,
-    PresentPoint int,
-    IsLargess int,
-    IsSpecial int,
-    IsShortInSize int,
-    PRIMARY KEY (FormCode, ProductCode, SuitCode, SuitRowNo)
-);
+-- Insert/Select only; the columns and key of OrderDetail.
+CREATE TABLE OrderDetail1 LIKE OrderDetail;
 
 CREATE TABLE OrderForm (
     FormCode bigint NOT NULL,
@@ -699,72 +678,8 @@ CREATE TABLE OrderForm (
     PRIMARY KEY (FormCode)
 );
 
--- Same columns as OrderForm (the code writes it from DataClasses.OrderForm); key taken from OrderForm.
-CREATE TABLE OrderForm1 (
-    FormCode bigint NOT NULL,
-    UserID int NOT NULL DEFAULT 0,
-    UserName varchar(50),
-    UserTrueName varchar(50),
-    UserType int,
-    MoneyType varchar(10),
-    Price decimal(18,2) NOT NULL DEFAULT 0,
-    PaidPrice decimal(18,2) NOT NULL DEFAULT 0,
-    Addressee varchar(50),
-    CountryID char(3),
-    Province varchar(60),
-    City varchar(60),
-    Area varchar(60),
-    AreaID varchar(20),
-    Address varchar(255),
-    Postalcode varchar(10),
-    Phone varchar(50),
-    MobilePhone varchar(50),
-    TransferID char(2),
-    TransferWay varchar(50),
-    TransferPrice decimal(18,2) NOT NULL DEFAULT 0,
-    AdditionalPrice decimal(18,2) NOT NULL DEFAULT 0,
-    CallBefore tinyint(1) NOT NULL DEFAULT 0,
-    ReceiveTime varchar(50),
-    PostTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
-    UpdateTime datetime DEFAULT CURRENT_TIMESTAMP,
-    DeliverTime datetime,
-    FinishTime datetime,
-    Status int NOT NULL DEFAULT 0,
-    NeedInvoice tinyint(1) NOT NULL DEFAULT 0,
-    InvoiceTitle varchar(100),
-    InvoiceType varchar(50),
-    SysInvoiceNo varchar(50),
-    TaxInvoiceNo varchar(50),
-    Comment varchar(500),
-    Email varchar(100),
-    PaymentTypeID char(2),
-    PaymentType varchar(50),
-    IsCasing tinyint(1) NOT NULL DEFAULT 0,
-    Words varchar(500),
-    FormType tinyint unsigned NOT NULL DEFAULT 0,
-    CSNo varchar(20),
-    CSName varchar(50),
-    HouseCode varchar(20),
-    MediaCode varchar(50),
-    WebSource int,
-    IsModify tinyint(1) NOT NULL DEFAULT 0,
-    GotoCancel tinyint(1) NOT NULL DEFAULT 0,
-    IsUrgent tinyint(1) NOT NULL DEFAULT 0,
-    AfterSales int NOT NULL DEFAULT 0,
-    ExpressCompanyID int,
-    IsDistribute int,
-    WebSourceSon_UserName varchar(50),
-    WebSourceUserName varchar(50),
-    IsNew int,
-    PremiumPartPrice decimal(18,2),
-    UserLevel int,
-    Points int,
-    PaidPoint int,
-    CashonDeliveryType int,
-    FatherCode bigint,
-    OrderType int,
-    PRIMARY KEY (FormCode)
-);
+-- The columns and key of OrderForm (the code writes it from DataClasses.OrderForm).
+CREATE TABLE OrderForm1 LIKE OrderForm;
 
 -- Only read here (written by procedures w_OrderForm1_UserCancel / ProcOrderFormUserCancel2); AutoID identity assumed.
 CREATE TABLE OrderFormCancel (
@@ -810,14 +725,7 @@ CREATE TABLE OrderPay_Log (
     PRIMARY KEY (ID)
 );
 
-CREATE TABLE OrderPay_Log1 (
-    ID int NOT NULL AUTO_INCREMENT,
-    OrderCode bigint NOT NULL DEFAULT 0,
-    PayMoney decimal(18,2) NOT NULL DEFAULT 0,
-    IsPay tinyint(1) NOT NULL DEFAULT 0,
-    PayDateTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
-    PRIMARY KEY (ID)
-);
+CREATE TABLE OrderPay_Log1 LIKE OrderPay_Log;
 
 -- Key is Autoid (read, never inserted); the generated Update is keyed by PayLogID instead.
 CREATE TABLE OrderPay_Log_Detail (
@@ -885,16 +793,8 @@ CREATE TABLE OrderSuit (
     PRIMARY KEY (FormCode, SuitRowNo, SuitCode)
 );
 
--- Insert/Select only; key taken from OrderSuit.
-CREATE TABLE OrderSuit1 (
-    FormCode bigint NOT NULL,
-    SuitRowNo int NOT NULL,
-    SuitCode varchar(25) NOT NULL,
-    SuitName varchar(100),
-    VPrice decimal(18,2) NOT NULL DEFAULT 0,
-    Price decimal(18,2) NOT NULL DEFAULT 0,
-    PRIMARY KEY (FormCode, SuitRowNo, SuitCode)
-);
+-- Insert/Select only; the columns and key of OrderSuit.
+CREATE TABLE OrderSuit1 LIKE OrderSuit;
 
 CREATE TABLE P_Exchange_Card (
     PECID bigint NOT NULL AUTO_INCREMENT,
