@@ -159,7 +159,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             newdt.Columns.Add(c7);
             foreach (DataRow drin in dt.Rows)
             {
-                if (drin[5].ToString() == "False")
+                if (drin[5].ToString() == "True")
                 {
                     newdt.Rows.Add(new string[] { drin[0].ToString(), drin[1].ToString(), drin[2].ToString(), drin[4].ToString(), "正常", drin[6].ToString(),"False" });
                 }
