@@ -498,15 +498,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     strValues += "messges=@messges";
                 }
             }
-            cmd.Parameters.AddWithValue("@addtime", complaints_obj.addtime);//时间
-            cmd.Parameters["@addtime"].SqlDbType = SqlDbType.DateTime;
-            if (strValues != "")
+            if (complaints_obj.addtime > new DateTime(1753, 1, 2))//时间
             {
-                strValues += ",addtime=@addtime";
-            }
-            else
-            {
-                strValues += "addtime=@addtime";
+                cmd.Parameters.AddWithValue("@addtime", complaints_obj.addtime);
+                cmd.Parameters["@addtime"].SqlDbType = SqlDbType.DateTime;
+                if (strValues != "")
+                {
+                    strValues += ",addtime=@addtime";
+                }
+                else
+                {
+                    strValues += "addtime=@addtime";
+                }
             }
 
             cmd.CommandText = "Update Complaints Set " + strValues + " Where " + strWhere;
@@ -617,15 +620,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     strValues += "messges=@messges";
                 }
             }
-            cmd.Parameters.AddWithValue("@addtime", complaints_obj.addtime);//时间
-            cmd.Parameters["@addtime"].SqlDbType = SqlDbType.DateTime;
-            if (strValues != "")
+            if (complaints_obj.addtime > new DateTime(1753, 1, 2))//时间
             {
-                strValues += ",addtime=@addtime";
-            }
-            else
-            {
-                strValues += "addtime=@addtime";
+                cmd.Parameters.AddWithValue("@addtime", complaints_obj.addtime);
+                cmd.Parameters["@addtime"].SqlDbType = SqlDbType.DateTime;
+                if (strValues != "")
+                {
+                    strValues += ",addtime=@addtime";
+                }
+                else
+                {
+                    strValues += "addtime=@addtime";
+                }
             }
 
             if (isRowlock)
