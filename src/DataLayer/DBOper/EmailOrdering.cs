@@ -316,6 +316,19 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             }
             string strFileds = "";
             string strValues = "";
+            if (emailordering_obj.UserID != 0)
+            {
+                if (strFileds != "")
+                {
+                    strFileds += ",UserID";
+                    strValues += ",@UserID";
+                }
+                else
+                {
+                    strFileds = "UserID";
+                    strValues = "@UserID";
+                }
+            }
             if (emailordering_obj.UserName != null)
             {
                 if (strFileds != "")
