@@ -277,15 +277,18 @@ string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
                 }
             }
 
-            myCommand.Parameters.AddWithValue("@AddTime", email_subscribe_obj.AddTime);
-            myCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (strField != "")
+            if (email_subscribe_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                strField = strField + ",AddTime=@AddTime";
-            }
-            else
-            {
-                strField = strField + "AddTime=@AddTime";
+                myCommand.Parameters.AddWithValue("@AddTime", email_subscribe_obj.AddTime);
+                myCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (strField != "")
+                {
+                    strField = strField + ",AddTime=@AddTime";
+                }
+                else
+                {
+                    strField = strField + "AddTime=@AddTime";
+                }
             }
 
 
@@ -338,15 +341,18 @@ string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
                 }
             }
 
-            myCommand.Parameters.AddWithValue("@AddTime", email_subscribe_obj.AddTime);
-            myCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (strField != "")
+            if (email_subscribe_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                strField = strField + ",AddTime=@AddTime";
-            }
-            else
-            {
-                strField = strField + "AddTime=@AddTime";
+                myCommand.Parameters.AddWithValue("@AddTime", email_subscribe_obj.AddTime);
+                myCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (strField != "")
+                {
+                    strField = strField + ",AddTime=@AddTime";
+                }
+                else
+                {
+                    strField = strField + "AddTime=@AddTime";
+                }
             }
 
             if (isRowlock)
