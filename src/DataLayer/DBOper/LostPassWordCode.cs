@@ -328,15 +328,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     sqlSet = sqlSet + "UserName=@UserName";
                 }
             }
-            myCmd.Parameters.AddWithValue("@AddTime", lostpasswordcode_obj.AddTime);
-            myCmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (lostpasswordcode_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                sqlSet = sqlSet + ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "AddTime=@AddTime";
+                myCmd.Parameters.AddWithValue("@AddTime", lostpasswordcode_obj.AddTime);
+                myCmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "AddTime=@AddTime";
+                }
             }
             if (lostpasswordcode_obj.LoginCode != null)
             {
@@ -361,15 +364,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 sqlSet = sqlSet + "IsLock=@IsLock";
             }
-            myCmd.Parameters.AddWithValue("@LoginTime", lostpasswordcode_obj.LoginTime);
-            myCmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (lostpasswordcode_obj.LoginTime > new DateTime(1753, 1, 2))
             {
-                sqlSet = sqlSet + ",LoginTime=@LoginTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "LoginTime=@LoginTime";
+                myCmd.Parameters.AddWithValue("@LoginTime", lostpasswordcode_obj.LoginTime);
+                myCmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",LoginTime=@LoginTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "LoginTime=@LoginTime";
+                }
             }
             myCmd.CommandText = "Update LostPassWordCode Set " + sqlSet + " Where " + sqlWhere;
             return new SqlConn().sqlUpdate(myCmd);
@@ -416,15 +422,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     sqlSet = sqlSet + "UserName=@UserName";
                 }
             }
-            myCmd.Parameters.AddWithValue("@AddTime", lostpasswordcode_obj.AddTime);
-            myCmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (lostpasswordcode_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                sqlSet = sqlSet + ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "AddTime=@AddTime";
+                myCmd.Parameters.AddWithValue("@AddTime", lostpasswordcode_obj.AddTime);
+                myCmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "AddTime=@AddTime";
+                }
             }
             if (lostpasswordcode_obj.LoginCode != null)
             {
@@ -449,15 +458,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 sqlSet = sqlSet + "IsLock=@IsLock";
             }
-            myCmd.Parameters.AddWithValue("@LoginTime", lostpasswordcode_obj.LoginTime);
-            myCmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (lostpasswordcode_obj.LoginTime > new DateTime(1753, 1, 2))
             {
-                sqlSet = sqlSet + ",LoginTime=@LoginTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "LoginTime=@LoginTime";
+                myCmd.Parameters.AddWithValue("@LoginTime", lostpasswordcode_obj.LoginTime);
+                myCmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",LoginTime=@LoginTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "LoginTime=@LoginTime";
+                }
             }
             if (isRowlock == true)
             {
