@@ -520,15 +520,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             }
 
             // DataTime
-            cmd.Parameters.AddWithValue("@" + Maping.N_Question.AddTime, n_question_obj.AddTime);
-            cmd.Parameters["@" + Maping.N_Question.AddTime].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (FieldStr != "")
+            if (n_question_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                FieldStr += "," + Maping.N_Question.AddTime + "=@" + Maping.N_Question.AddTime;
-            }
-            else
-            {
-                FieldStr += Maping.N_Question.AddTime + "=@" + Maping.N_Question.AddTime;
+                cmd.Parameters.AddWithValue("@" + Maping.N_Question.AddTime, n_question_obj.AddTime);
+                cmd.Parameters["@" + Maping.N_Question.AddTime].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (FieldStr != "")
+                {
+                    FieldStr += "," + Maping.N_Question.AddTime + "=@" + Maping.N_Question.AddTime;
+                }
+                else
+                {
+                    FieldStr += Maping.N_Question.AddTime + "=@" + Maping.N_Question.AddTime;
+                }
             }
             // int
             cmd.Parameters.AddWithValue("@" + Maping.N_Question.IsShow, n_question_obj.IsShow);
@@ -567,7 +570,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 FieldStr += Maping.N_Question.Checkuser + "=@" + Maping.N_Question.Checkuser;
             }
 
-            if (n_question_obj.CheckTime.ToString().Substring(0, 3) != "000")
+            if (n_question_obj.CheckTime > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@" + Maping.N_Question.CheckTime, n_question_obj.CheckTime);
                 cmd.Parameters["@" + Maping.N_Question.CheckTime].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -581,15 +584,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
             // DataTime
-            cmd.Parameters.AddWithValue("@" + Maping.N_Question.TreatStartTime, n_question_obj.TreatStartTime);
-            cmd.Parameters["@" + Maping.N_Question.TreatStartTime].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (FieldStr != "")
+            if (n_question_obj.TreatStartTime > new DateTime(1753, 1, 2))
             {
-                FieldStr += "," + Maping.N_Question.TreatStartTime + "=@" + Maping.N_Question.TreatStartTime;
-            }
-            else
-            {
-                FieldStr += Maping.N_Question.TreatStartTime + "=@" + Maping.N_Question.TreatStartTime;
+                cmd.Parameters.AddWithValue("@" + Maping.N_Question.TreatStartTime, n_question_obj.TreatStartTime);
+                cmd.Parameters["@" + Maping.N_Question.TreatStartTime].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (FieldStr != "")
+                {
+                    FieldStr += "," + Maping.N_Question.TreatStartTime + "=@" + Maping.N_Question.TreatStartTime;
+                }
+                else
+                {
+                    FieldStr += Maping.N_Question.TreatStartTime + "=@" + Maping.N_Question.TreatStartTime;
+                }
             }
             cmd.CommandText = "Update " + Maping.N_Question.__TableName + " Set " + FieldStr + " Where " + WhereStr;
 
@@ -690,15 +696,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             }
 
             // DataTime
-            cmd.Parameters.AddWithValue("@" + Maping.N_Question.AddTime, n_question_obj.AddTime);
-            cmd.Parameters["@" + Maping.N_Question.AddTime].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (FieldStr != "")
+            if (n_question_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                FieldStr += "," + Maping.N_Question.AddTime + "=@" + Maping.N_Question.AddTime;
-            }
-            else
-            {
-                FieldStr += Maping.N_Question.AddTime + "=@" + Maping.N_Question.AddTime;
+                cmd.Parameters.AddWithValue("@" + Maping.N_Question.AddTime, n_question_obj.AddTime);
+                cmd.Parameters["@" + Maping.N_Question.AddTime].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (FieldStr != "")
+                {
+                    FieldStr += "," + Maping.N_Question.AddTime + "=@" + Maping.N_Question.AddTime;
+                }
+                else
+                {
+                    FieldStr += Maping.N_Question.AddTime + "=@" + Maping.N_Question.AddTime;
+                }
             }
             // int
             cmd.Parameters.AddWithValue("@" + Maping.N_Question.IsShow, n_question_obj.IsShow);
@@ -738,26 +747,32 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             }
 
             // DataTime
-            cmd.Parameters.AddWithValue("@" + Maping.N_Question.CheckTime, n_question_obj.CheckTime);
-            cmd.Parameters["@" + Maping.N_Question.CheckTime].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (FieldStr != "")
+            if (n_question_obj.CheckTime > new DateTime(1753, 1, 2))
             {
-                FieldStr += "," + Maping.N_Question.CheckTime + "=@" + Maping.N_Question.CheckTime;
-            }
-            else
-            {
-                FieldStr += Maping.N_Question.CheckTime + "=@" + Maping.N_Question.CheckTime;
+                cmd.Parameters.AddWithValue("@" + Maping.N_Question.CheckTime, n_question_obj.CheckTime);
+                cmd.Parameters["@" + Maping.N_Question.CheckTime].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (FieldStr != "")
+                {
+                    FieldStr += "," + Maping.N_Question.CheckTime + "=@" + Maping.N_Question.CheckTime;
+                }
+                else
+                {
+                    FieldStr += Maping.N_Question.CheckTime + "=@" + Maping.N_Question.CheckTime;
+                }
             }
             // DataTime
-            cmd.Parameters.AddWithValue("@" + Maping.N_Question.TreatStartTime, n_question_obj.TreatStartTime);
-            cmd.Parameters["@" + Maping.N_Question.TreatStartTime].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (FieldStr != "")
+            if (n_question_obj.TreatStartTime > new DateTime(1753, 1, 2))
             {
-                FieldStr += "," + Maping.N_Question.TreatStartTime + "=@" + Maping.N_Question.TreatStartTime;
-            }
-            else
-            {
-                FieldStr += Maping.N_Question.TreatStartTime + "=@" + Maping.N_Question.TreatStartTime;
+                cmd.Parameters.AddWithValue("@" + Maping.N_Question.TreatStartTime, n_question_obj.TreatStartTime);
+                cmd.Parameters["@" + Maping.N_Question.TreatStartTime].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (FieldStr != "")
+                {
+                    FieldStr += "," + Maping.N_Question.TreatStartTime + "=@" + Maping.N_Question.TreatStartTime;
+                }
+                else
+                {
+                    FieldStr += Maping.N_Question.TreatStartTime + "=@" + Maping.N_Question.TreatStartTime;
+                }
             }
             if (isRowlock)
             {
