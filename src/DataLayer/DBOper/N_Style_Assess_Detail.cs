@@ -61,14 +61,14 @@ public class N_Style_Assess_Detail
         public static System.Data.DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
 
-                return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+                return Select_("SADID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
 
         }
 
         public static System.Data.DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
 
-                return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+                return Select_("SADID", "*", "", "", IndexPage, PageSize, ref RecordCount);
 
         }
 
