@@ -297,15 +297,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				sqlSet += "CPVID=@CPVID";
 			}
-			cmd.Parameters.AddWithValue("@AddTime",n_style_attribute_obj.AddTime);
-			cmd.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
-			if(sqlSet != "")
+			if(n_style_attribute_obj.AddTime>new DateTime(1753, 1, 2))
 			{
-				sqlSet += ",AddTime=@AddTime";
-			}
-			else
-			{
-				sqlSet += "AddTime=@AddTime";
+				cmd.Parameters.AddWithValue("@AddTime",n_style_attribute_obj.AddTime);
+				cmd.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
+				if(sqlSet != "")
+				{
+					sqlSet += ",AddTime=@AddTime";
+				}
+				else
+				{
+					sqlSet += "AddTime=@AddTime";
+				}
 			}
 			
 			cmd.CommandText = "Update N_Style_Attribute Set " + sqlSet + " Where " + sqlWhere;
@@ -354,15 +357,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				sqlSet += "CPVID=@CPVID";
 			}
-			cmd.Parameters.AddWithValue("@AddTime",n_style_attribute_obj.AddTime);
-			cmd.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
-			if(sqlSet != "")
+			if(n_style_attribute_obj.AddTime>new DateTime(1753, 1, 2))
 			{
-				sqlSet += ",AddTime=@AddTime";
-			}
-			else
-			{
-				sqlSet += "AddTime=@AddTime";
+				cmd.Parameters.AddWithValue("@AddTime",n_style_attribute_obj.AddTime);
+				cmd.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
+				if(sqlSet != "")
+				{
+					sqlSet += ",AddTime=@AddTime";
+				}
+				else
+				{
+					sqlSet += "AddTime=@AddTime";
+				}
 			}
 
 			if(isRowlock)
