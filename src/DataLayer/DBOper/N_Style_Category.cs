@@ -76,7 +76,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>返回查询结果</returns>
         public static System.Data.DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("SACID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>返回查询结果</returns>
         public static System.Data.DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("SACID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
