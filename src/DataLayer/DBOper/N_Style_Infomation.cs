@@ -207,7 +207,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 
                 sqlAll.Append("DELETE FROM [N_Style_Category] WHERE PCID = @PCID AND STYLEID IN (" + string.Join(",", System.Array.ConvertAll(oldIdList.Split(','), int.Parse)) + ");");
 
-                string[] arr = nowIdList.Split(new char[]{  ',' });
+                string[] arr = nowIdList.Split(new char[]{  ',' }, System.StringSplitOptions.RemoveEmptyEntries);
                 for (int cnt = 0; cnt < arr.Length; cnt++)
                 {
                     sqlAll.Append(
@@ -256,7 +256,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                                                            WHERE  styleId = @styleId
                                                        ) T
                                                 WHERE  createtime IS NULL);");
-                string[] arr = nowIdList.Split(new char[]{  ',' });
+                string[] arr = nowIdList.Split(new char[]{  ',' }, System.StringSplitOptions.RemoveEmptyEntries);
                 for (int cnt = 0; cnt < arr.Length; cnt++)
                 {
                     sqlAll.Append(
@@ -969,6 +969,34 @@ SELECT * FROM #T WHERE row>@Start and row <=@End;
                 else
                 {
                     strfield += "Commend=@Commend";
+                }
+
+            }
+            if (n_style_infomation_obj.Recommended != null)
+            {
+                sqlCommand.Parameters.AddWithValue("@Recommended", n_style_infomation_obj.Recommended);
+                sqlCommand.Parameters["@Recommended"].SqlDbType = System.Data.SqlDbType.NVarChar;
+                if (strfield != "")
+                {
+                    strfield += ",Recommended=@Recommended";
+                }
+                else
+                {
+                    strfield += "Recommended=@Recommended";
+                }
+
+            }
+            if (n_style_infomation_obj.Related != null)
+            {
+                sqlCommand.Parameters.AddWithValue("@Related", n_style_infomation_obj.Related);
+                sqlCommand.Parameters["@Related"].SqlDbType = System.Data.SqlDbType.NVarChar;
+                if (strfield != "")
+                {
+                    strfield += ",Related=@Related";
+                }
+                else
+                {
+                    strfield += "Related=@Related";
                 }
 
             }
