@@ -369,7 +369,8 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             string atField = "";
             if (haveStyle)
             {
-                sql.Append("UPDATE N_Style_Infomation SET Name=@Name,");
+                sql.Append("UPDATE N_Style_Infomation SET ");
+                sqlField.Append("Name=@Name,");
                 if (isCopy["Description"]) sqlField.Append("Description=@Description,");
                 if(isCopy["Commend"])sqlField.Append("Commend=@Commend,");
                 if(isCopy["AddTime"])sqlField.Append("AddTime=@AddTime,");
@@ -383,8 +384,10 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 
             }else
             {
-                sql.Append("INSERT INTO N_Style_Infomation (StyleId,Name,");
-                sqlValue.Append("SELECT @StyleId AS StyleId,@Name AS Name,");
+                sql.Append("INSERT INTO N_Style_Infomation (");
+                sqlField.Append("StyleId,Name,");
+                sqlValue.Append("SELECT ");
+                atSql.Append("@StyleId AS StyleId,@Name AS Name,");
                 if (isCopy["Description"])
                 {
                     sqlField.Append("Description,");
@@ -831,7 +834,8 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             }
             string sql = @"  SELECT @RecordCount = COUNT(*)
                     FROM   product
-                    WHERE  ProductCode NOT IN (SELECT ProductCode
+                    WHERE  1 = 1" + sqlWhere + @"
+                           AND ProductCode NOT IN (SELECT ProductCode
                                                FROM   n_style_product)                         
 
                     SELECT *
