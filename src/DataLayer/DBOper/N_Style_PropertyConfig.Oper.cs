@@ -58,14 +58,14 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// </summary>
         public static System.Data.DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("SPCID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         /// <summary>
         /// 根据条件查询数据--datatable--查询全部
         /// </summary>
         public static System.Data.DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("SPCID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
 
