@@ -78,7 +78,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
 		{
 
-			return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+			return Select_("SAWID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
 		}
 		/// <summary>
 		/// 简单翻页
@@ -90,7 +90,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
 		{
 
-			return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+			return Select_("SAWID", "*", "", "", IndexPage, PageSize, ref RecordCount);
 		}
 		/// <summary>
 		/// 如果有锁表，请确认表明后面有没有带(WITH (ROWLOCK)等) 表应该为 N_Style_Washing
@@ -473,7 +473,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			string sqlString = "Update N_Style_Washing Set " + sqlSet + " Where " + sqlWhere;
 
 			SqlCommand cmd = new SqlCommand(sqlString);
-			for(int i=0; i < setParameters.Parameters.Count; i++)
+			for(int i=0; setParameters != null && i < setParameters.Parameters.Count; i++)
 			{
 				cmd.Parameters.Add(setParameters.Parameters[i].ParameterName, setParameters.Parameters[i].SqlDbType, setParameters.Parameters[i].Size);
 				cmd.Parameters[setParameters.Parameters[i].ParameterName].Value = setParameters.Parameters[i].Value;
@@ -524,7 +524,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				sqlString = "Update N_Style_Washing Set " + sqlSet + " Where " + sqlWhere;
 			}
 			SqlCommand cmd = new SqlCommand(sqlString);
-			for(int i=0; i < setParameters.Parameters.Count; i++)
+			for(int i=0; setParameters != null && i < setParameters.Parameters.Count; i++)
 			{
 				cmd.Parameters.Add(setParameters.Parameters[i].ParameterName, setParameters.Parameters[i].SqlDbType, setParameters.Parameters[i].Size);
 				cmd.Parameters[setParameters.Parameters[i].ParameterName].Value = setParameters.Parameters[i].Value;
