@@ -572,6 +572,46 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 XSql = "Points";
                 XSqlValues = "@Points";
             }
+            if (XSql != "")
+            {
+                XSql = XSql + ",PresentPoint";
+                XSqlValues = XSqlValues + ",@PresentPoint";
+            }
+            else
+            {
+                XSql = "PresentPoint";
+                XSqlValues = "@PresentPoint";
+            }
+            if (XSql != "")
+            {
+                XSql = XSql + ",IsLargess";
+                XSqlValues = XSqlValues + ",@IsLargess";
+            }
+            else
+            {
+                XSql = "IsLargess";
+                XSqlValues = "@IsLargess";
+            }
+            if (XSql != "")
+            {
+                XSql = XSql + ",IsSpecial";
+                XSqlValues = XSqlValues + ",@IsSpecial";
+            }
+            else
+            {
+                XSql = "IsSpecial";
+                XSqlValues = "@IsSpecial";
+            }
+            if (XSql != "")
+            {
+                XSql = XSql + ",IsShortInSize";
+                XSqlValues = XSqlValues + ",@IsShortInSize";
+            }
+            else
+            {
+                XSql = "IsShortInSize";
+                XSqlValues = "@IsShortInSize";
+            }
 
             sql += " (" + XSql + ")";
             sql += " Values (" + XSqlValues + ")";
