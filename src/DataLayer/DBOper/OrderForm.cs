@@ -840,6 +840,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper{
 					sqlValue = "@FatherCode";
 			}
 
+			if (orderform_obj.AreaID != null)
 			if (sqlFiled != "")
 			{
 					sqlFiled += ",AreaID";
