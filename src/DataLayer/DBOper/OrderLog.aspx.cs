@@ -63,7 +63,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         }
 
         /// <summary>
-        /// 执行sql(带分页)(表名称:OrderLog,主键:ID,显示的所有字段:*)
+        /// 执行sql(带分页)(表名称:OrderLog,主键:LogID,显示的所有字段:*)
         /// </summary>
         /// <param name="sqlWhere">where条件 (不需要带where关键字,如果要多条件查询字段间连接词需加上and Date between...)</param>
         /// <param name="sqlSort">排序</param>
@@ -72,18 +72,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">总记录数</param>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("LogID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
-        /// 执行sql(带分页)(表名称:OrderLog,主键:ID,显示的所有字段:*)
+        /// 执行sql(带分页)(表名称:OrderLog,主键:LogID,显示的所有字段:*)
         /// </summary>
         /// <param name="IndexPage">当前页码</param>
         /// <param name="PageSize">每页记录数</param>
         /// <param name="RecordCount">总记录数</param>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("LogID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
 
@@ -296,10 +296,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 else { SetText += "LogTxt=@LogTxt"; }
             }
 
-            cmd.Parameters.AddWithValue("@LogTime", orderlog_obj.LogTime);
-            cmd.Parameters["@LogTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (SetText != "") { SetText += ",LogTime=@LogTime"; }
-            else { SetText += "LogTime=@LogTime"; }
+            if (orderlog_obj.LogTime > new DateTime(1753, 1, 2))
+            {
+                cmd.Parameters.AddWithValue("@LogTime", orderlog_obj.LogTime);
+                cmd.Parameters["@LogTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (SetText != "") { SetText += ",LogTime=@LogTime"; }
+                else { SetText += "LogTime=@LogTime"; }
+            }
 
             cmd.Parameters.AddWithValue("@StatusID", orderlog_obj.StatusID);
             cmd.Parameters["@StatusID"].SqlDbType = System.Data.SqlDbType.Int;
@@ -358,10 +361,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 else { SetText += "LogTxt=@LogTxt"; }
             }
 
-            cmd.Parameters.AddWithValue("@LogTime", orderlog_obj.LogTime);
-            cmd.Parameters["@LogTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (SetText != "") { SetText += ",LogTime=@LogTime"; }
-            else { SetText += "LogTime=@LogTime"; }
+            if (orderlog_obj.LogTime > new DateTime(1753, 1, 2))
+            {
+                cmd.Parameters.AddWithValue("@LogTime", orderlog_obj.LogTime);
+                cmd.Parameters["@LogTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (SetText != "") { SetText += ",LogTime=@LogTime"; }
+                else { SetText += "LogTime=@LogTime"; }
+            }
 
             cmd.Parameters.AddWithValue("@StatusID", orderlog_obj.StatusID);
             cmd.Parameters["@StatusID"].SqlDbType = System.Data.SqlDbType.Int;
