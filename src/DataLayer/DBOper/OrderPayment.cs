@@ -78,7 +78,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 
 
         /// <summary>
-        /// 分页显示 OrderPayment 用自身的参数2， ID
+        /// 分页显示 OrderPayment 用自身的参数2， AutoID
         /// </summary>
         /// <param name="sqlWhere">条件表达式</param>
         /// <param name="sqlSort">排序表达式</param>
@@ -87,7 +87,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">RecordSet中记录数,若返回值为 -1 查询语句错误，</param>
         static public DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("AutoID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
 
         }
 
@@ -100,7 +100,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">RecordSet中记录数,若返回值为 -1 查询语句错误，</param>
         static public DataTable Select_( int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("AutoID", "*", "", "", IndexPage, PageSize, ref RecordCount);
 
         }
 
