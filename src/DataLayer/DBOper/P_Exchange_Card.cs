@@ -100,7 +100,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		/// <returns></returns>
 		public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
 		{
-			return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+			return Select_("PECID", "*", "", "", IndexPage, PageSize, ref RecordCount);
 		}
 		#endregion
 
