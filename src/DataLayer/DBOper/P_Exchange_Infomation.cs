@@ -85,7 +85,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
 
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("PEIID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         /// <summary>
         /// 翻页查询
