@@ -58,7 +58,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// </summary>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("PELID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// </summary>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("PELID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
 
