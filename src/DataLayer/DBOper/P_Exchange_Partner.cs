@@ -76,7 +76,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>返回查询结果</returns>
         public static System.Data.DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("PEPID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>返回查询结果</returns>
         public static System.Data.DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("PEPID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -362,15 +362,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 sqlWhere += "PEPID=@PEPID";
             }
 
-            cmd.Parameters.AddWithValue("@Time", p_exchange_partner_obj.Time);
-            cmd.Parameters["@Time"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (p_exchange_partner_obj.Time > new DateTime(1753, 1, 2))
             {
-                sqlSet += ",Time=@Time";
-            }
-            else
-            {
-                sqlSet += "Time=@Time";
+                cmd.Parameters.AddWithValue("@Time", p_exchange_partner_obj.Time);
+                cmd.Parameters["@Time"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",Time=@Time";
+                }
+                else
+                {
+                    sqlSet += "Time=@Time";
+                }
             }
 
             if (p_exchange_partner_obj.Url != null)
@@ -457,15 +460,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 sqlWhere += "PEPID=@PEPID";
             }
 
-            cmd.Parameters.AddWithValue("@Time", p_exchange_partner_obj.Time);
-            cmd.Parameters["@Time"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (p_exchange_partner_obj.Time > new DateTime(1753, 1, 2))
             {
-                sqlSet += ",Time=@Time";
-            }
-            else
-            {
-                sqlSet += "Time=@Time";
+                cmd.Parameters.AddWithValue("@Time", p_exchange_partner_obj.Time);
+                cmd.Parameters["@Time"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",Time=@Time";
+                }
+                else
+                {
+                    sqlSet += "Time=@Time";
+                }
             }
 
             if (p_exchange_partner_obj.Url != null)
