@@ -411,7 +411,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				sqlSet += "Discount=@Discount";
 			}
-			if(sp_selfsuit_obj.BeginTime.ToString() !="")
+			if(sp_selfsuit_obj.BeginTime>(new DateTime(1753,1,2)))
 			{
 				cmd.Parameters.AddWithValue("@BeginTime",sp_selfsuit_obj.BeginTime);
 				cmd.Parameters["@BeginTime"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -424,7 +424,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 					sqlSet += "BeginTime=@BeginTime";
 				}
 			}
-			if(sp_selfsuit_obj.EndTime.ToString() !="")
+			if(sp_selfsuit_obj.EndTime>(new DateTime(1753,1,2)))
 			{
 				cmd.Parameters.AddWithValue("@EndTime",sp_selfsuit_obj.EndTime);
 				cmd.Parameters["@EndTime"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -447,7 +447,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				sqlSet += "IsTrue=@IsTrue";
 			}
-			if(sp_selfsuit_obj.CreateTime.ToString() !="")
+			if(sp_selfsuit_obj.CreateTime>(new DateTime(1753,1,2)))
 			{
 				cmd.Parameters.AddWithValue("@CreateTime",sp_selfsuit_obj.CreateTime);
 				cmd.Parameters["@CreateTime"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -524,7 +524,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				sqlSet += "Discount=@Discount";
 			}
-			if(sp_selfsuit_obj.BeginTime.ToString() !="")
+			if(sp_selfsuit_obj.BeginTime>(new DateTime(1753,1,2)))
 			{
 				cmd.Parameters.AddWithValue("@BeginTime",sp_selfsuit_obj.BeginTime);
 				cmd.Parameters["@BeginTime"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -537,7 +537,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 					sqlSet += "BeginTime=@BeginTime";
 				}
 			}
-			if(sp_selfsuit_obj.EndTime.ToString() !="")
+			if(sp_selfsuit_obj.EndTime>(new DateTime(1753,1,2)))
 			{
 				cmd.Parameters.AddWithValue("@EndTime",sp_selfsuit_obj.EndTime);
 				cmd.Parameters["@EndTime"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -560,7 +560,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				sqlSet += "IsTrue=@IsTrue";
 			}
-			if(sp_selfsuit_obj.CreateTime.ToString() !="")
+			if(sp_selfsuit_obj.CreateTime>(new DateTime(1753,1,2)))
 			{
 				cmd.Parameters.AddWithValue("@CreateTime",sp_selfsuit_obj.CreateTime);
 				cmd.Parameters["@CreateTime"].SqlDbType = System.Data.SqlDbType.DateTime;
