@@ -272,15 +272,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 cmdWhere += "ID=@ID";
             }
             //参数
-            cmd.Parameters.AddWithValue("@AddTime", source_feedback_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (cmdFields != "")
+            if (source_feedback_obj.AddTime > new System.DateTime(1753, 1, 2))
             {
-                cmdFields += ",AddTime=@AddTime";
-            }
-            else
-            {
-                cmdFields += "AddTime=@AddTime";
+                cmd.Parameters.AddWithValue("@AddTime", source_feedback_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (cmdFields != "")
+                {
+                    cmdFields += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    cmdFields += "AddTime=@AddTime";
+                }
             }
             //参数
             if (source_feedback_obj.Source != null)
@@ -346,15 +349,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 cmdWhere += "ID=@ID";
             }
             //参数
-            cmd.Parameters.AddWithValue("@AddTime", source_feedback_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (cmdFields != "")
+            if (source_feedback_obj.AddTime > new System.DateTime(1753, 1, 2))
             {
-                cmdFields += ",AddTime=@AddTime";
-            }
-            else
-            {
-                cmdFields += "AddTime=@AddTime";
+                cmd.Parameters.AddWithValue("@AddTime", source_feedback_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (cmdFields != "")
+                {
+                    cmdFields += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    cmdFields += "AddTime=@AddTime";
+                }
             }
             //参数
             if (source_feedback_obj.Source != null)
