@@ -228,13 +228,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				comm.Parameters.AddWithValue("@Source", unioncardsource_obj.Source);
 				comm.Parameters["@Source"].SqlDbType = SqlDbType.NVarChar;
-				if(sqlWheres != "")
+				if(sqlSets != "")
 				{
-					sqlWheres += " and Source=@Source";
+					sqlSets += ",Source=@Source";
 				}
 				else
 				{
-					sqlWheres += "Source=@Source";
+					sqlSets += "Source=@Source";
 				}
 			}
 			#endregion
@@ -268,13 +268,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				comm.Parameters.AddWithValue("@Source", unioncardsource_obj.Source);
 				comm.Parameters["@Source"].SqlDbType = SqlDbType.NVarChar;
-				if(sqlWheres != "")
+				if(sqlSets != "")
 				{
-					sqlWheres += " and Source=@Source";
+					sqlSets += ",Source=@Source";
 				}
 				else
 				{
-					sqlWheres += "Source=@Source";
+					sqlSets += "Source=@Source";
 				}
 			}
 			#endregion
