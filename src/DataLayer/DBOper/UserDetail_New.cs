@@ -847,9 +847,9 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             if (null != userdetail_obj.Interest)
             {
                 cmd.Parameters.AddWithValue("@Interest", userdetail_obj.Interest);
-                // Interest and SelfIntro are bound as Text here, but as NVarChar in
+                // Interest and SelfIntro are bound as NVarChar here, as in
                 // InsertUserDetailInfo.
-                cmd.Parameters["@Interest"].SqlDbType = SqlDbType.Text;
+                cmd.Parameters["@Interest"].SqlDbType = SqlDbType.NVarChar;
                 if (setStatment != "")
                 {
                     setStatment = setStatment + ",Interest=@Interest";
@@ -864,7 +864,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             if (null != userdetail_obj.SelfIntro)
             {
                 cmd.Parameters.AddWithValue("@SelfIntro", userdetail_obj.SelfIntro);
-                cmd.Parameters["@SelfIntro"].SqlDbType = SqlDbType.Text;
+                cmd.Parameters["@SelfIntro"].SqlDbType = SqlDbType.NVarChar;
                 if (setStatment != "")
                 {
                     setStatment = setStatment + ",SelfIntro=@SelfIntro";
