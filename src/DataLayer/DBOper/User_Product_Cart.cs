@@ -397,26 +397,32 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				}
 			}
 
-			cmd.Parameters.AddWithValue("@AddTime" , user_product_cart_obj.AddTime);
-			cmd.Parameters["@AddTime"].SqlDbType =  System.Data.SqlDbType.DateTime;
-			if (str1 != "")
+			if (user_product_cart_obj.AddTime > new DateTime(1753, 1, 2))
 			{
-				str1 = str1 + ",AddTime=@AddTime";
-			}
-			else
-			{
-				str1 = str1 + "AddTime=@AddTime";
+				cmd.Parameters.AddWithValue("@AddTime" , user_product_cart_obj.AddTime);
+				cmd.Parameters["@AddTime"].SqlDbType =  System.Data.SqlDbType.DateTime;
+				if (str1 != "")
+				{
+					str1 = str1 + ",AddTime=@AddTime";
+				}
+				else
+				{
+					str1 = str1 + "AddTime=@AddTime";
+				}
 			}
 
-			cmd.Parameters.AddWithValue("@UpdateTime" , user_product_cart_obj.UpdateTime);
-			cmd.Parameters["@UpdateTime"].SqlDbType =  System.Data.SqlDbType.DateTime;
-			if (str1 != "")
+			if (user_product_cart_obj.UpdateTime > new DateTime(1753, 1, 2))
 			{
-				str1 = str1 + ",UpdateTime=@UpdateTime";
-			}
-			else
-			{
-				str1 = str1 + "UpdateTime=@UpdateTime";
+				cmd.Parameters.AddWithValue("@UpdateTime" , user_product_cart_obj.UpdateTime);
+				cmd.Parameters["@UpdateTime"].SqlDbType =  System.Data.SqlDbType.DateTime;
+				if (str1 != "")
+				{
+					str1 = str1 + ",UpdateTime=@UpdateTime";
+				}
+				else
+				{
+					str1 = str1 + "UpdateTime=@UpdateTime";
+				}
 			}
 
 			cmd.Parameters.AddWithValue("@IsOff" , user_product_cart_obj.IsOff);
@@ -493,26 +499,32 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				}
 			}
 
-			cmd.Parameters.AddWithValue("@AddTime" , user_product_cart_obj.AddTime);
-			cmd.Parameters["@AddTime"].SqlDbType =  System.Data.SqlDbType.DateTime;
-			if (str1 != "")
+			if (user_product_cart_obj.AddTime > new DateTime(1753, 1, 2))
 			{
-				str1 = str1 + ",AddTime=@AddTime";
-			}
-			else
-			{
-				str1 = str1 + "AddTime=@AddTime";
+				cmd.Parameters.AddWithValue("@AddTime" , user_product_cart_obj.AddTime);
+				cmd.Parameters["@AddTime"].SqlDbType =  System.Data.SqlDbType.DateTime;
+				if (str1 != "")
+				{
+					str1 = str1 + ",AddTime=@AddTime";
+				}
+				else
+				{
+					str1 = str1 + "AddTime=@AddTime";
+				}
 			}
 
-			cmd.Parameters.AddWithValue("@UpdateTime" , user_product_cart_obj.UpdateTime);
-			cmd.Parameters["@UpdateTime"].SqlDbType =  System.Data.SqlDbType.DateTime;
-			if (str1 != "")
+			if (user_product_cart_obj.UpdateTime > new DateTime(1753, 1, 2))
 			{
-				str1 = str1 + ",UpdateTime=@UpdateTime";
-			}
-			else
-			{
-				str1 = str1 + "UpdateTime=@UpdateTime";
+				cmd.Parameters.AddWithValue("@UpdateTime" , user_product_cart_obj.UpdateTime);
+				cmd.Parameters["@UpdateTime"].SqlDbType =  System.Data.SqlDbType.DateTime;
+				if (str1 != "")
+				{
+					str1 = str1 + ",UpdateTime=@UpdateTime";
+				}
+				else
+				{
+					str1 = str1 + "UpdateTime=@UpdateTime";
+				}
 			}
 
 			cmd.Parameters.AddWithValue("@IsOff" , user_product_cart_obj.IsOff);
