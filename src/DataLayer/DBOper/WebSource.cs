@@ -438,15 +438,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				}
 			}
 			
-			cmd.Parameters.AddWithValue("@AddDate", websource_obj.AddDate);
-			cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
-			if(sqlStr != "")
+			if(websource_obj.AddDate>System.Convert.ToDateTime("1753-01-02"))
 			{
-				sqlStr += ",AddDate=@AddDate";
-			}
-			else
-			{
-				sqlStr += "AddDate=@AddDate";
+				cmd.Parameters.AddWithValue("@AddDate", websource_obj.AddDate);
+				cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
+				if(sqlStr != "")
+				{
+					sqlStr += ",AddDate=@AddDate";
+				}
+				else
+				{
+					sqlStr += "AddDate=@AddDate";
+				}
 			}
 				
 			if(websource_obj.Password!=null)
@@ -548,15 +551,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				}
 			}
 			
-			cmd.Parameters.AddWithValue("@AddDate", websource_obj.AddDate);
-			cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
-			if(sqlStr != "")
+			if(websource_obj.AddDate>System.Convert.ToDateTime("1753-01-02"))
 			{
-				sqlStr += ",AddDate=@AddDate";
-			}
-			else
-			{
-				sqlStr += "AddDate=@AddDate";
+				cmd.Parameters.AddWithValue("@AddDate", websource_obj.AddDate);
+				cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
+				if(sqlStr != "")
+				{
+					sqlStr += ",AddDate=@AddDate";
+				}
+				else
+				{
+					sqlStr += "AddDate=@AddDate";
+				}
 			}
 				
 			if(websource_obj.Password!=null)
