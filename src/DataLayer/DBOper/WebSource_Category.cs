@@ -374,16 +374,19 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
             
-            cmd.Parameters.AddWithValue("@AddTime",websource_category_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
-            
-            if (sql_SET != "")
+            if (websource_category_obj.AddTime != new System.DateTime(1)  && websource_category_obj.AddTime > new System.DateTime(1753,1,2))
             {
-                sql_SET = sql_SET + ",AddTime=@AddTime" ;
-            }
-            else
-            {
-                sql_SET = sql_SET + "AddTime=@AddTime" ;
+                cmd.Parameters.AddWithValue("@AddTime",websource_category_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
+                
+                if (sql_SET != "")
+                {
+                    sql_SET = sql_SET + ",AddTime=@AddTime" ;
+                }
+                else
+                {
+                    sql_SET = sql_SET + "AddTime=@AddTime" ;
+                }
             }
             
             cmd.CommandText ="Update WebSource_Category Set " + sql_SET +" Where " + sql_Where ;
@@ -445,16 +448,19 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
             
-            cmd.Parameters.AddWithValue("@AddTime",websource_category_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
-            
-            if (sql_SET != "")
+            if (websource_category_obj.AddTime != new System.DateTime(1)  && websource_category_obj.AddTime > new System.DateTime(1753,1,2))
             {
-                sql_SET = sql_SET + ",AddTime=@AddTime" ;
-            }
-            else
-            {
-                sql_SET = sql_SET + "AddTime=@AddTime" ;
+                cmd.Parameters.AddWithValue("@AddTime",websource_category_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
+                
+                if (sql_SET != "")
+                {
+                    sql_SET = sql_SET + ",AddTime=@AddTime" ;
+                }
+                else
+                {
+                    sql_SET = sql_SET + "AddTime=@AddTime" ;
+                }
             }
             
             if (isRowlock)
