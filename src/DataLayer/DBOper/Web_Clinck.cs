@@ -412,17 +412,20 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
             web_clinck_obj.VisiTime.ToString();
-            cmd.Parameters.AddWithValue("@VisiTime", web_clinck_obj.VisiTime);
-            cmd.Parameters["@VisiTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlValue != "")
+            if (web_clinck_obj.VisiTime > new DateTime(1753, 1, 2))
             {
-                sqlValue += ",VisiTime=@VisiTime";
+                cmd.Parameters.AddWithValue("@VisiTime", web_clinck_obj.VisiTime);
+                cmd.Parameters["@VisiTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlValue != "")
+                {
+                    sqlValue += ",VisiTime=@VisiTime";
 
-            }
-            else
-            {
-                sqlValue += "VisiTime=@VisiTime";
+                }
+                else
+                {
+                    sqlValue += "VisiTime=@VisiTime";
 
+                }
             }
             cmd.CommandText = "Update Web_Clinck Set " + sqlValue + " Where " + sqlPara;
             return new SqlConn().sqlUpdate(cmd);
@@ -513,17 +516,20 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
             web_clinck_obj.VisiTime.ToString();
-            cmd.Parameters.AddWithValue("@VisiTime", web_clinck_obj.VisiTime);
-            cmd.Parameters["@VisiTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlValue != "")
+            if (web_clinck_obj.VisiTime > new DateTime(1753, 1, 2))
             {
-                sqlValue += ",VisiTime=@VisiTime";
+                cmd.Parameters.AddWithValue("@VisiTime", web_clinck_obj.VisiTime);
+                cmd.Parameters["@VisiTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlValue != "")
+                {
+                    sqlValue += ",VisiTime=@VisiTime";
 
-            }
-            else
-            {
-                sqlValue += "VisiTime=@VisiTime";
+                }
+                else
+                {
+                    sqlValue += "VisiTime=@VisiTime";
 
+                }
             }
             if (isRowlock)
             {
