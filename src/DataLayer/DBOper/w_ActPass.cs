@@ -131,7 +131,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 sqlSet = sqlSet + ",IsUsed=@IsUsed";
             else
                 sqlSet = sqlSet + "IsUsed=@IsUsed";
-            if (o.UseTime.GetType().FullName != "System.DBNull")
+            if (o.UseTime > Convert.ToDateTime("1753-01-02"))
             {
                 cmd.Parameters.AddWithValue("@UseTime", o.UseTime);
                 cmd.Parameters["@UseTime"].SqlDbType = SqlDbType.DateTime;
