@@ -175,7 +175,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 strWhere = strWhere + "ActCode=@ActCode";
             }
             cmd.Parameters.AddWithValue("@ActName", o.ActName);
-            cmd.Parameters["@ActName"].SqlDbType = SqlDbType.Int;
+            cmd.Parameters["@ActName"].SqlDbType = SqlDbType.NVarChar;
             if (strSet != "")
             {
                 strSet = strSet + ",ActName=@ActName";
@@ -185,7 +185,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 strSet = strSet + "ActName=@ActName";
             }
             cmd.Parameters.AddWithValue("@ActDesc", o.ActDesc);
-            cmd.Parameters["@ActDesc"].SqlDbType = SqlDbType.Int;
+            cmd.Parameters["@ActDesc"].SqlDbType = SqlDbType.NVarChar;
             if (strSet != "")
             {
                 strSet = strSet + ",ActDesc=@ActDesc";
@@ -221,7 +221,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
             cmd.Parameters.AddWithValue("@ActProductCode", o.ActProductCode);
-            cmd.Parameters["@ActProductCode"].SqlDbType = SqlDbType.Int;
+            cmd.Parameters["@ActProductCode"].SqlDbType = SqlDbType.NVarChar;
             if (strSet != "")
             {
                 strSet = strSet + ",ActProductCode=@ActProductCode";
@@ -295,12 +295,12 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             if (o.ActName != null)
             {
                 cmd.Parameters.AddWithValue("@ActName", o.ActName);
-                cmd.Parameters["@ActName"].SqlDbType = SqlDbType.Int;
+                cmd.Parameters["@ActName"].SqlDbType = SqlDbType.NVarChar;
             }
             if (o.ActDesc != null)
             {
                 cmd.Parameters.AddWithValue("@ActDesc", o.ActDesc);
-                cmd.Parameters["@ActDesc"].SqlDbType = SqlDbType.Int;
+                cmd.Parameters["@ActDesc"].SqlDbType = SqlDbType.NVarChar;
             }
             if (o.ActStartTime != null && o.ActStartTime > new DateTime(1753, 1, 2))//日期为空时,要去此插入语句,防止插入0001-01-01 00:00:00的数据,sqlconn中塞值时也做了同样判断
             {
@@ -315,7 +315,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             if (o.ActProductCode != null)
             {
                 cmd.Parameters.AddWithValue("@ActProductCode", o.ActProductCode);
-                cmd.Parameters["@ActProductCode"].SqlDbType = SqlDbType.Int;
+                cmd.Parameters["@ActProductCode"].SqlDbType = SqlDbType.NVarChar;
             }
             cmd.Parameters.AddWithValue("@ActIsEnabled", o.ActIsEnabled);
             cmd.Parameters["@ActIsEnabled"].SqlDbType = SqlDbType.Int;
