@@ -65,7 +65,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		/// </summary>
 		public static DataTable Select_(string sqlWhere,string sqlSort,int IndexPage,int PageSize,ref int RecordCount)
 		{
-			return Select_("ID","*",sqlWhere,sqlSort,IndexPage,PageSize,ref RecordCount);
+			return Select_("AssessID","*",sqlWhere,sqlSort,IndexPage,PageSize,ref RecordCount);
 		}
 
 		/// <summary>
@@ -73,7 +73,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		/// </summary>
 		public static DataTable Select_(int IndexPage,int PageSize,ref int RecordCount)
 		{
-			return Select_("ID","*","","",IndexPage,PageSize,ref RecordCount);
+			return Select_("AssessID","*","","",IndexPage,PageSize,ref RecordCount);
 		}
 		#endregion
 	
