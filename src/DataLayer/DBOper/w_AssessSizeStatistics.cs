@@ -71,7 +71,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>返回指定数据表的结果集</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("ASSID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>返回指定数据表的结果集</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("ASSID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         #endregion
