@@ -73,7 +73,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         }
 
         /// <summary>
-        /// 分页查询数据,主键ID,字段所有
+        /// 分页查询数据,主键ASID,字段所有
         /// </summary>
         /// <param name="sqlWhere">查询条件</param>
         /// <param name="sqlSort">排序条件格式：asc[desc]</param>
@@ -82,18 +82,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">返回记录数</param>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("ASID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
-        /// 分页查询数据,无条件查询，主键ID,字段所有
+        /// 分页查询数据,无条件查询，主键ASID,字段所有
         /// </summary>
         /// <param name="IndexPage">当前页码</param>
         /// <param name="PageSize">每页数</param>
         /// <param name="RecordCount">返回记录数</param>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("ASID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         #endregion
