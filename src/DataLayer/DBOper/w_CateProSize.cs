@@ -81,7 +81,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>结果集</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return w_CateProSize.Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return w_CateProSize.Select_("CPSID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         
         }
 
@@ -94,7 +94,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>结果集</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return w_CateProSize.Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return w_CateProSize.Select_("CPSID", "*", "", "", IndexPage, PageSize, ref RecordCount);
 
         }
 
