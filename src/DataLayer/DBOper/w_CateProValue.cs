@@ -76,7 +76,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">总共记录条数</param>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("CPVID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
 
         }
 
@@ -88,7 +88,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">总共记录条数</param>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("CPVID", "*", "", "", IndexPage, PageSize, ref RecordCount);
 
         }
 
@@ -216,17 +216,6 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             }
             string fields = "";
             string values = "";
-            if (fields != "")
-            {
-                fields += ",CPVID";
-                values += ",@CPVID";
-            }
-            else
-            {
-                fields = "CPVID";
-                values = "@CPVID";
-            }
-
             if (fields != "")
             {
                 fields += ",CPID";
