@@ -507,6 +507,17 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			else
 				sqlWhere+="CPID=@CPID";
 
+			scpara.Parameters.AddWithValue("@PCID",w_categoryproperty_obj.PCID);
+			scpara.Parameters["@PCID"].SqlDbType=SqlDbType.Int;
+			if(sqlSet !="")
+			{
+				sqlSet+=",PCID=@PCID";
+			}
+			else
+			{
+				sqlSet="PCID=@PCID";	
+			}
+
 			if(w_categoryproperty_obj.CPNameCN!=null)
 			{
 				scpara.Parameters.AddWithValue("@CPNameCN",w_categoryproperty_obj.CPNameCN);
