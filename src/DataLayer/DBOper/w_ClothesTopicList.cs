@@ -538,26 +538,32 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
             DateTime _CTLAddDate = w_clothestopiclist_obj.CTLAddDate;
-            setParameters.Parameters.AddWithValue("@CTLAddDate", w_clothestopiclist_obj.CTLAddDate);
-            setParameters.Parameters["@CTLAddDate"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (w_clothestopiclist_obj.CTLAddDate > new System.DateTime(1753, 1, 2))
             {
-                sqlSet += ",CTLAddDate=@CTLAddDate";
-            }
-            else
-            {
-                sqlSet += "CTLAddDate=@CTLAddDate";
+                setParameters.Parameters.AddWithValue("@CTLAddDate", w_clothestopiclist_obj.CTLAddDate);
+                setParameters.Parameters["@CTLAddDate"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",CTLAddDate=@CTLAddDate";
+                }
+                else
+                {
+                    sqlSet += "CTLAddDate=@CTLAddDate";
+                }
             }
             DateTime _CTLUpdateDate = w_clothestopiclist_obj.CTLUpdateDate;
-            setParameters.Parameters.AddWithValue("@CTLUpdateDate", w_clothestopiclist_obj.CTLUpdateDate);
-            setParameters.Parameters["@CTLUpdateDate"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (w_clothestopiclist_obj.CTLUpdateDate > new System.DateTime(1753, 1, 2))
             {
-                sqlSet += ",CTLUpdateDate=@CTLUpdateDate";
-            }
-            else
-            {
-                sqlSet += "CTLUpdateDate=@CTLUpdateDate";
+                setParameters.Parameters.AddWithValue("@CTLUpdateDate", w_clothestopiclist_obj.CTLUpdateDate);
+                setParameters.Parameters["@CTLUpdateDate"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",CTLUpdateDate=@CTLUpdateDate";
+                }
+                else
+                {
+                    sqlSet += "CTLUpdateDate=@CTLUpdateDate";
+                }
             }
             setParameters.CommandText = "Update w_ClothesTopicList Set " + sqlSet + " Where " + sqlWhere;
             return new SqlConn().sqlUpdate(setParameters);
@@ -636,26 +642,32 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
             DateTime _CTLAddDate = w_clothestopiclist_obj.CTLAddDate;
-            setParameters.Parameters.AddWithValue("@CTLAddDate", w_clothestopiclist_obj.CTLAddDate);
-            setParameters.Parameters["@CTLAddDate"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (w_clothestopiclist_obj.CTLAddDate > new System.DateTime(1753, 1, 2))
             {
-                sqlSet += ",CTLAddDate=@CTLAddDate";
-            }
-            else
-            {
-                sqlSet += "CTLAddDate=@CTLAddDate";
+                setParameters.Parameters.AddWithValue("@CTLAddDate", w_clothestopiclist_obj.CTLAddDate);
+                setParameters.Parameters["@CTLAddDate"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",CTLAddDate=@CTLAddDate";
+                }
+                else
+                {
+                    sqlSet += "CTLAddDate=@CTLAddDate";
+                }
             }
             DateTime _CTLUpdateDate = w_clothestopiclist_obj.CTLUpdateDate;
-            setParameters.Parameters.AddWithValue("@CTLUpdateDate", w_clothestopiclist_obj.CTLUpdateDate);
-            setParameters.Parameters["@CTLUpdateDate"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (w_clothestopiclist_obj.CTLUpdateDate > new System.DateTime(1753, 1, 2))
             {
-                sqlSet += ",CTLUpdateDate=@CTLUpdateDate";
-            }
-            else
-            {
-                sqlSet += "CTLUpdateDate=@CTLUpdateDate";
+                setParameters.Parameters.AddWithValue("@CTLUpdateDate", w_clothestopiclist_obj.CTLUpdateDate);
+                setParameters.Parameters["@CTLUpdateDate"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",CTLUpdateDate=@CTLUpdateDate";
+                }
+                else
+                {
+                    sqlSet += "CTLUpdateDate=@CTLUpdateDate";
+                }
             }
             if (isRowlock)
             {
