@@ -60,11 +60,11 @@ RecordCount 		int = 0 	输出参数，总记录数
     }
     public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
     {
-        return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+        return Select_("CID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
     }
     public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
     {
-        return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+        return Select_("CID", "*", "", "", IndexPage, PageSize, ref RecordCount);
     }
 		
         /// <summary>
