@@ -277,16 +277,19 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     uSql_P += "Title=@Title";
                 }
             }
-            cmd.Parameters.AddWithValue("@AddTime", w_clothscollegecommend_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+            if (w_clothscollegecommend_obj.AddTime > new DateTime(1753, 1, 2))
+            {
+                cmd.Parameters.AddWithValue("@AddTime", w_clothscollegecommend_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
 
-            if (uSql_P != "")
-            {
-                uSql_P += ",AddTime=@AddTime";
-            }
-            else
-            {
-                uSql_P += "AddTime=@AddTime";
+                if (uSql_P != "")
+                {
+                    uSql_P += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    uSql_P += "AddTime=@AddTime";
+                }
             }
             cmd.CommandText = "Update w_ClothsCollegeCommend Set " + uSql_P + " Where " + uSql_K;
             Selnotec.PMethod.Sql.SqlConn conn = new Selnotec.PMethod.Sql.SqlConn();
@@ -348,16 +351,19 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     uSql_P += "Title=@Title";
                 }
             }
-            cmd.Parameters.AddWithValue("@AddTime", w_clothscollegecommend_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+            if (w_clothscollegecommend_obj.AddTime > new DateTime(1753, 1, 2))
+            {
+                cmd.Parameters.AddWithValue("@AddTime", w_clothscollegecommend_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
 
-            if (uSql_P != "")
-            {
-                uSql_P += ",AddTime=@AddTime";
-            }
-            else
-            {
-                uSql_P += "AddTime=@AddTime";
+                if (uSql_P != "")
+                {
+                    uSql_P += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    uSql_P += "AddTime=@AddTime";
+                }
             }
             if (isRowlock)
             {
