@@ -76,7 +76,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">总共记录条数</param>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("IID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
 
         }
 
@@ -88,7 +88,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">总共记录条数</param>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("IID", "*", "", "", IndexPage, PageSize, ref RecordCount);
 
         }
 
@@ -293,6 +293,20 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
 
+            if (w_images_obj.CID != null && w_images_obj.CID != -1)
+            {
+                if (fields != "")
+                {
+                    fields += ",CID";
+                    values += ",@CID";
+                }
+                else
+                {
+                    fields = "CID";
+                    values = "@CID";
+                }
+            }
+
 
             s_sql += " (" + fields + ")";
             s_sql += " Values (" + values + ")";
@@ -376,7 +390,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
 
-            if (w_images_obj.AddTime != null)
+            if (w_images_obj.AddTime != null && w_images_obj.AddTime > new DateTime (1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@AddTime", w_images_obj.AddTime);
                 cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -462,7 +476,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
 
-            if (w_images_obj.AddTime != null)
+            if (w_images_obj.AddTime != null && w_images_obj.AddTime > new DateTime (1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@AddTime", w_images_obj.AddTime);
                 cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
