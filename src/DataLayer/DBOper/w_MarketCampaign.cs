@@ -18,11 +18,20 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// </summary>
         public static DataTable GetAuctionProductTable(int paid, int userid, string skus)
         {
-            string strSQL = "SELECT * FROM w_PointAuction(NOLOCK) PA INNER JOIN w_PointAuctionConfig(NOLOCK) PAC ON PA.PACId = PAC.PACId WHERE PAId=@PAId AND userid=@UserId AND ClothesCode in(@ClothesCode)";
+            string[] codes = skus.Split(',');
+            string[] codeNames = new string[codes.Length];
+            for (int i = 0; i < codes.Length; i++)
+            {
+                codeNames[i] = "@ClothesCode" + i;
+            }
+            string strSQL = "SELECT * FROM w_PointAuction(NOLOCK) PA INNER JOIN w_PointAuctionConfig(NOLOCK) PAC ON PA.PACId = PAC.PACId WHERE PAId=@PAId AND userid=@UserId AND ClothesCode in(" + string.Join(",", codeNames) + ")";
             SqlCommand cmd = new SqlCommand(strSQL);
             cmd.Parameters.Add("@PAId", SqlDbType.Int).Value = paid;
             cmd.Parameters.Add("@UserId", SqlDbType.Int).Value = userid;
-            cmd.Parameters.Add("@ClothesCode", SqlDbType.NVarChar, 20).Value = skus;
+            for (int i = 0; i < codes.Length; i++)
+            {
+                cmd.Parameters.Add(codeNames[i], SqlDbType.NVarChar, 20).Value = codes[i].Trim();
+            }
             SqlConns db = new SqlConns();
             db.isReadOnly = 1;
             DataTable dt = db.sqlExecute(cmd);
