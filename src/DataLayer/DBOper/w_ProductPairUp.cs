@@ -314,9 +314,9 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         {
             string sql = "UPDATE w_ProductPairUp SET PPUTitle=@PPUTitle,PPUContent=@PPUContent,PPUPhotoName=@PPUImgName WHERE ProductCode=@ProductCode AND Pro_ProductCode=@Pro_ProductCode";
             SqlCommand cmd = new SqlCommand(sql);
-            cmd.Parameters.Add("@PPUTitle", SqlDbType.NVarChar).Value = wpp.PPUTitle;
-            cmd.Parameters.Add("@PPUContent", SqlDbType.NVarChar).Value = wpp.PPUContent;
-            cmd.Parameters.Add("@PPUImgName", SqlDbType.NVarChar).Value = wpp.PPUPhotoName;
+            cmd.Parameters.Add("@PPUTitle", SqlDbType.NVarChar).Value = (object)wpp.PPUTitle ?? DBNull.Value;
+            cmd.Parameters.Add("@PPUContent", SqlDbType.NVarChar).Value = (object)wpp.PPUContent ?? DBNull.Value;
+            cmd.Parameters.Add("@PPUImgName", SqlDbType.NVarChar).Value = (object)wpp.PPUPhotoName ?? DBNull.Value;
             cmd.Parameters.Add("@ProductCode", SqlDbType.NVarChar).Value = wpp.ProductCode;
             cmd.Parameters.Add("@Pro_ProductCode", SqlDbType.NVarChar).Value = wpp.Pro_ProductCode;
             return (new SqlConn()).sqlUpdate(cmd);
