@@ -400,6 +400,8 @@ public class w_ProductStyles
 		{
 			updateSql += "IsShow=@IsShow";
 		}
+		if ( w_productstyles_obj.AddTime > new System.DateTime( 1753, 1, 2 ) )
+		{
 		cmd.Parameters.AddWithValue( "@AddTime", w_productstyles_obj.AddTime );
 		cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
 		if (updateSql != "")
@@ -409,6 +411,7 @@ public class w_ProductStyles
 		else
 		{
 			updateSql += "AddTime=@AddTime";
+		}
 		}
 		cmd.Parameters.AddWithValue( "@BakCol1", w_productstyles_obj.BakCol1 );
 		cmd.Parameters["@BakCol1"].SqlDbType = SqlDbType.Int;
@@ -511,6 +514,8 @@ public class w_ProductStyles
 		{
 			updateSql += "IsShow=@IsShow";
 		}
+		if ( w_productstyles_obj.AddTime > new System.DateTime( 1753, 1, 2 ) )
+		{
 		cmd.Parameters.AddWithValue( "@AddTime", w_productstyles_obj.AddTime );
 		cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
 		if (updateSql != "")
@@ -520,6 +525,7 @@ public class w_ProductStyles
 		else
 		{
 			updateSql += "AddTime=@AddTime";
+		}
 		}
 		cmd.Parameters.AddWithValue( "@BakCol1", w_productstyles_obj.BakCol1 );
 		cmd.Parameters["@BakCol1"].SqlDbType = SqlDbType.Int;
