@@ -79,7 +79,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>Table</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            string PKName = "ID";
+            string PKName = "RSID";
             string Fields = "*";
             return Select_(PKName, Fields, sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
