@@ -673,11 +673,12 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 
         public static bool AddSize(string mark, string link, string description, string categorys, string div)
         {
+            bool ok = true;
             string[] pcids = categorys.Split(',');
             foreach (string pcid in pcids)
             {
                 if (hasTheMark(pcid, mark)) continue;
-                Insert(new DataClasses.w_Product_Size()
+                ok &= Insert(new DataClasses.w_Product_Size()
                 {
                     Mark = mark,
                     Description = description,
@@ -688,7 +689,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 });
 
             }
-            return true;
+            return ok;
         }
 
 
