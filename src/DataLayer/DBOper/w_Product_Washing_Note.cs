@@ -346,6 +346,8 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
 
+            if (w_product_washing_note_obj.AddTime > new DateTime(1753, 1, 2))
+            {
             setparameters.Parameters.AddWithValue("@AddTime", w_product_washing_note_obj.AddTime);
             setparameters.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
 
@@ -356,6 +358,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             else
             {
                 sqlset.Append("AddTime=@AddTime");
+            }
             }
             #endregion
 
@@ -418,6 +421,8 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
 
+            if (w_product_washing_note_obj.AddTime > new DateTime(1753, 1, 2))
+            {
             setparameters.Parameters.AddWithValue("@AddTime", w_product_washing_note_obj.AddTime);
             setparameters.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
 
@@ -428,6 +433,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             else
             {
                 sqlset.Append("AddTime=@AddTime");
+            }
             }
             #endregion
 
