@@ -129,7 +129,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable SelectXPLChannels()
         {
-            return new SqlConn().sqlExecute("select distinct c.channelid,c.channelname from w_PublishChannels c(nolock),w_PublishAreaPro a(nolock),(select distinct ChannelID from w_PublishChannelAreaPL capl(nolock),w_PublishChannelArea ca(nolock) where capl.AreaID=ca.AreaID) as p where c.channelid=a.channelid or c.channelid=p.ChannelID");
+            return new SqlConn().sqlExecute("select distinct c.channelid,c.channelname from w_PublishChannels c(nolock) where c.channelid in (select a.ChannelID from w_PublishAreaPro a(nolock)) or c.channelid in (select ca.ChannelID from w_PublishChannelAreaPL capl(nolock),w_PublishChannelArea ca(nolock) where capl.AreaID=ca.AreaID)");
         }
 
 
