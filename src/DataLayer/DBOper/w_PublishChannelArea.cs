@@ -759,8 +759,8 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             .Select(g => new
             {
                 ChannelPath = g.Key,
-                ImageUrl = g.Single(p => p.ReplaceContent.ToLower() == "imageurl").Content.Trim(),
-                Title = g.Single(p => p.ReplaceContent.ToLower() == "title").Content.Trim(),
+                ImageUrl = g.Where(p => p.ReplaceContent.ToLower() == "imageurl").Select(p => p.Content.Trim()).FirstOrDefault() ?? "",
+                Title = g.Where(p => p.ReplaceContent.ToLower() == "title").Select(p => p.Content.Trim()).FirstOrDefault() ?? "",
                 LastUpdateTime = g.First().LastUpdateTime,
             })
             .Where(p => p.ImageUrl.Length > 0)
