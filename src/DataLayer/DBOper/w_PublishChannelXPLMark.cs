@@ -21,7 +21,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>返回查询结果DataTable</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("MID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         #endregion
 
@@ -443,7 +443,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("MID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
     }
