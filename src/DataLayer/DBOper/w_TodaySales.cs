@@ -430,7 +430,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				}
 			}
            
-			for (int i = 0; i < 1; i++)
+			if (w_todaysales_obj.StartDate > DateTime.Parse("1753-1-2"))
 			{
 				cmd.Parameters.AddWithValue("@StartDate", w_todaysales_obj.StartDate);
 				cmd.Parameters["@StartDate"].SqlDbType = SqlDbType.DateTime;
@@ -445,7 +445,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				}
 			}
            
-			for (int i = 0; i < 1; i++)
+			if (w_todaysales_obj.EndDate > DateTime.Parse("1753-1-2"))
 			{
 				cmd.Parameters.AddWithValue("@EndDate", w_todaysales_obj.EndDate);
 				cmd.Parameters["@EndDate"].SqlDbType = SqlDbType.DateTime;
@@ -553,7 +553,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				}
 			}
            
-			for (int i = 0; i < 1; i++)
+			if (w_todaysales_obj.StartDate > DateTime.Parse("1753-1-2"))
 			{
 				cmd.Parameters.AddWithValue("@StartDate", w_todaysales_obj.StartDate);
 				cmd.Parameters["@StartDate"].SqlDbType = SqlDbType.DateTime;
@@ -568,7 +568,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				}
 			}
            
-			for (int i = 0; i < 1; i++)
+			if (w_todaysales_obj.EndDate > DateTime.Parse("1753-1-2"))
 			{
 				cmd.Parameters.AddWithValue("@EndDate", w_todaysales_obj.EndDate);
 				cmd.Parameters["@EndDate"].SqlDbType = SqlDbType.DateTime;
