@@ -78,7 +78,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>数据结果集</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("ImgID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>数据结果集</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("ImgID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
         #region Select
@@ -523,15 +523,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     sqlSet += "UserIP=@UserIP";
                 }
             }
-            cmd.Parameters.AddWithValue("@SendTime", w_userupfile_obj.SendTime);
-            cmd.Parameters["@SendTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (w_userupfile_obj.SendTime != null && w_userupfile_obj.SendTime > Convert.ToDateTime("1753-01-02"))
             {
-                sqlSet += ",SendTime=@SendTime";
-            }
-            else
-            {
-                sqlSet += "SendTime=@SendTime";
+                cmd.Parameters.AddWithValue("@SendTime", w_userupfile_obj.SendTime);
+                cmd.Parameters["@SendTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",SendTime=@SendTime";
+                }
+                else
+                {
+                    sqlSet += "SendTime=@SendTime";
+                }
             }
             cmd.Parameters.AddWithValue("@IsAudit", w_userupfile_obj.IsAudit);
             cmd.Parameters["@IsAudit"].SqlDbType = System.Data.SqlDbType.SmallInt;
@@ -658,15 +661,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 					sqlSet += "UserIP=@UserIP";
 				}
 			}
-			cmd.Parameters.AddWithValue("@SendTime",w_userupfile_obj.SendTime);
-			cmd.Parameters["@SendTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-			if (sqlSet != "")
+			if (w_userupfile_obj.SendTime != null && w_userupfile_obj.SendTime > Convert.ToDateTime("1753-01-02"))
 			{
-				sqlSet += ",SendTime=@SendTime";
-			}
-			else
-			{
-				sqlSet += "SendTime=@SendTime";
+				cmd.Parameters.AddWithValue("@SendTime",w_userupfile_obj.SendTime);
+				cmd.Parameters["@SendTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+				if (sqlSet != "")
+				{
+					sqlSet += ",SendTime=@SendTime";
+				}
+				else
+				{
+					sqlSet += "SendTime=@SendTime";
+				}
 			}
 			cmd.Parameters.AddWithValue("@IsAudit",w_userupfile_obj.IsAudit);
 			cmd.Parameters["@IsAudit"].SqlDbType = System.Data.SqlDbType.SmallInt;
