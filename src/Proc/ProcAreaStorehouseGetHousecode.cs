@@ -31,7 +31,10 @@ namespace Selnotec.www.DatasInfo.Proc
                objectsArray = sqlConns.ExecProcedures(cmd);
            }
            catch
-           { }
+           {
+               sqlConns.SqlClose();
+               throw;
+           }
            sqlConns.SqlClose();
            ArrayList alRecordCount = (ArrayList)objectsArray[1];
            if (alRecordCount.Count > 0) asp.Housecode = Convert.ToString(alRecordCount[0]);
