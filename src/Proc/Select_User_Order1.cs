@@ -43,8 +43,18 @@ namespace Selnotec.www.DatasInfo.Proc
             {
                 objArray = sc.ExecProcedures( cmd );
             }
-            catch
+            catch ( Exception exp )
             {
+                try
+                {
+                    // Logging is wrapped in its own try because HttpContext.Current is null
+                    // outside a request.
+                    Common.Logging.LogManager.GetLogger( "logger" ).Error( m => m( "URL:{0}\r\nMessage:{1}", HttpContext.Current.Request.Url, exp.Message ), exp );
+                }
+                catch
+                {
+
+                }
             }
             sc.SqlClose();
 
@@ -64,12 +74,12 @@ namespace Selnotec.www.DatasInfo.Proc
             {
             }
 
-            if ( asp.IndexPage == 1 )
+            if ( asp.IndexPage == 1 && DateList != null )
             {
                 asp.PageSize = 10;
                 asp.RecordCount = 0;
-                // If the first call failed, DateList is null and the Select below throws, because
-                // no try wraps this block.
+                // If the first call failed, DateList is null and this block is skipped, so null
+                // is returned.
                 DataTable orderList2 = User_Order_List_1( asp );
 
                 //去除重复订单
