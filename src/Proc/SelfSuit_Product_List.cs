@@ -127,7 +127,7 @@ namespace Selnotec.www.DatasInfo.Proc
             DataTable ProductCategory = null;
             SqlCommand cmd = new SqlCommand("[w_select_SeftSuit_Product]");
             cmd.CommandType = CommandType.StoredProcedure;
-            cmd.Parameters.Add("@ProductCode", SqlDbType.NVarChar, 20).Value = ProductCode;
+            cmd.Parameters.Add("@ProductCode", SqlDbType.NVarChar).Value = ProductCode;
             SqlConns cat = new SqlConns();
             cat.isReadOnly = 1;
             object[] objArray = null;
