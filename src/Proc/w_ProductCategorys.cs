@@ -20,12 +20,13 @@ namespace Selnotec.www.DatasInfo.Proc
             sqlConns.isReadOnly = 1;
             try
             {
-                // If the call fails, myDs stays the empty DataSet made above and Tables[0] throws
-                // instead of returning null.
+                // If the call fails, the connection is closed and the original error is rethrown.
                 myDs = (((object[])sqlConns.ExecProcedures(cmd))[0]) as DataSet;
             }
             catch
             {
+                sqlConns.SqlClose();
+                throw;
             }
             sqlConns.SqlClose();
 
@@ -61,6 +62,8 @@ WHERE wpc2.PCID IS NULL AND wps.PCID=@pcid");
             }
             catch
             {
+                sqlConns.SqlClose();
+                throw;
             }
             sqlConns.SqlClose();
 
@@ -82,6 +85,8 @@ WHERE wpc2.PCID IS NULL AND wps.PCID=@pcid");
             }
             catch
             {
+                sqlConns.SqlClose();
+                throw;
             }
             sqlConns.SqlClose();
 
