@@ -119,7 +119,7 @@ VALUES(@mark,@description,@url,@div,@pcid,@isQuery);SET @newSid=@@IDENTITY;";
         {
             // Accepts comma-separated codes of lower-case letters and digits only, for example
             // "ab12, cd34"; upper case, a leading space or an empty string returns false.
-            string cleanCodeList = @"^([a-z0-9]+\s*,)*[a-z0-9]+\s*$";
+            string cleanCodeList = @"^([a-z0-9]+\s*,\s*)*[a-z0-9]+\s*$";
             if (!Regex.IsMatch(productCodeList, cleanCodeList))//格式不符合产品代码列表格式
             {
                 return false;
