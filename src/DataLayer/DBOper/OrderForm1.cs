@@ -887,6 +887,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 strSql2 = "@FatherCode";
             }
             //AreaID
+            if (orderform_obj.AreaID != null)
             if (strSql1 != "")
             {
                 strSql1 = strSql1 + ",AreaID";
