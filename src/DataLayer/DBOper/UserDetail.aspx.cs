@@ -196,14 +196,14 @@ public class UserDetail
         if (userdetail_obj.Interest != null)
 	    {
 		    cmd.Parameters.AddWithValue("@Interest", userdetail_obj.Interest);
-		    cmd.Parameters["@Interest"].SqlDbType = SqlDbType.Text;
+		    cmd.Parameters["@Interest"].SqlDbType = SqlDbType.NVarChar;
 		    if (queryStr != ""){queryStr +=",Interest=@Interest";}
 		    else{queryStr +="Interest=@Interest";}
 	    }
         if (userdetail_obj.SelfIntro != null)
 	    {
 		    cmd.Parameters.AddWithValue("@SelfIntro", userdetail_obj.SelfIntro);
-		    cmd.Parameters["@SelfIntro"].SqlDbType = SqlDbType.Text;
+		    cmd.Parameters["@SelfIntro"].SqlDbType = SqlDbType.NVarChar;
 		    if (queryStr != ""){queryStr +=",SelfIntro=@SelfIntro";}
 		    else{queryStr +="SelfIntro=@SelfIntro";}
 	    }
@@ -234,14 +234,14 @@ public class UserDetail
         if (userdetail_obj.Interest != null)
 	    {
 		    cmd.Parameters.AddWithValue("@Interest", userdetail_obj.Interest);
-		    cmd.Parameters["@Interest"].SqlDbType = SqlDbType.Text;
+		    cmd.Parameters["@Interest"].SqlDbType = SqlDbType.NVarChar;
 		    if (queryStr != ""){queryStr +=",Interest=@Interest";}
 		    else{queryStr +="Interest=@Interest";}
 	    }
         if (userdetail_obj.SelfIntro != null)
 	    {
 		    cmd.Parameters.AddWithValue("@SelfIntro", userdetail_obj.SelfIntro);
-		    cmd.Parameters["@SelfIntro"].SqlDbType = SqlDbType.Text;
+		    cmd.Parameters["@SelfIntro"].SqlDbType = SqlDbType.NVarChar;
 		    if (queryStr != ""){queryStr +=",SelfIntro=@SelfIntro";}
 		    else{queryStr +="SelfIntro=@SelfIntro";}
 	    }
@@ -357,12 +357,12 @@ public class UserDetail
 	    if (userdetail_obj.Interest != null)
 	    {
 		    cmd.Parameters.AddWithValue("@Interest", userdetail_obj.Interest);
-		    cmd.Parameters["@Interest"].SqlDbType = SqlDbType.Text;
+		    cmd.Parameters["@Interest"].SqlDbType = SqlDbType.NVarChar;
 	    }
 	    if (userdetail_obj.SelfIntro != null)
 	    {
 		    cmd.Parameters.AddWithValue("@SelfIntro", userdetail_obj.SelfIntro);
-		    cmd.Parameters["@SelfIntro"].SqlDbType = SqlDbType.Text;
+		    cmd.Parameters["@SelfIntro"].SqlDbType = SqlDbType.NVarChar;
 	    }
 	    return cmd;
     }
