@@ -1016,8 +1016,17 @@ inner join LimitSalesDetail lsd on ls.LimitSalesID=lsd.LimitSalesID where  (" + 
                 DataTable dt = null;
                 if (!string.IsNullOrEmpty(Categorystring))
                 {
-                    SqlCommand pt = new SqlCommand("select ProductCode from w_ProductsAndCategorys(nolock) where PCID in (@Categorystring)");
-                    pt.Parameters.Add("@Categorystring", SqlDbType.NVarChar).Value = Categorystring;
+                    string[] categories = Categorystring.Split(',');
+                    string[] categoryNames = new string[categories.Length];
+                    for (int i = 0; i < categories.Length; i++)
+                    {
+                        categoryNames[i] = "@Categorystring" + i;
+                    }
+                    SqlCommand pt = new SqlCommand("select ProductCode from w_ProductsAndCategorys(nolock) where PCID in (" + string.Join(",", categoryNames) + ")");
+                    for (int i = 0; i < categories.Length; i++)
+                    {
+                        pt.Parameters.Add(categoryNames[i], SqlDbType.NVarChar).Value = categories[i].Trim();
+                    }
 
                     return new SqlConn().sqlExecute(pt);
                 }
