@@ -261,10 +261,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		{
 			
 			bool isInsertSccessful = true;
+            string newid = Selnotec.www.DatasInfo.Proc.ProcGetIDFromSerial.GetIDFromSerial(3);
+            if (newid == "") return false;
+            n_style_size_obj.SizeID = int.Parse(newid);
 			string strSql = "Insert Into N_Style_Size ";
 			if(isRowlock)strSql += " WITH (ROWLOCK)";
-			string fields = "";
-			string fields_ = "";
+			string fields = "SizeID";
+			string fields_ = "@SizeID";
 			if(n_style_size_obj.Name != null)
 			{
 				if( fields != "") 
