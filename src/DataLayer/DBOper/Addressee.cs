@@ -80,7 +80,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">总记录数 (若 RecordCount=-1，则不统计查询的总记录)</param>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("AddresseeID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">总记录数 (若 RecordCount=-1，则不统计查询的总记录)</param>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("AddresseeID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         //---Select_-----------end-----------------------------------
 

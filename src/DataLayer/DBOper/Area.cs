@@ -26,9 +26,9 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         public static DataTable Select_(string PKName, string Fields, string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         { return Select_("Area", PKName, Fields, sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount); }
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
-        { return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount); }
+        { return Select_("areaID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount); }
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
-        { return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount); }
+        { return Select_("areaID", "*", "", "", IndexPage, PageSize, ref RecordCount); }
         /// <summary>
         /// 查询表
         /// </summary>

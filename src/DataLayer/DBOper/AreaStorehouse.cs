@@ -79,12 +79,12 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>查询结果 DataTable</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("AreaID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("AreaID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
 

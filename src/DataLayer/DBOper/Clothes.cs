@@ -52,7 +52,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		/// </summary>
 		public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
 		{
-			return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+			return Select_("ClothesCode", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
 		}
 
 		/// <summary>
@@ -60,7 +60,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		/// </summary>
 		public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
 		{
-			return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+			return Select_("ClothesCode", "*", "", "", IndexPage, PageSize, ref RecordCount);
 		}
 
 		/// <summary>

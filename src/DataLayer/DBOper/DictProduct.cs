@@ -39,11 +39,11 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         }
         public static System.Data.DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("RootCode", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         public static System.Data.DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("RootCode", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 		/// <summary>
 		/// 没有经过参数化的，请不要随意使用

@@ -49,11 +49,11 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("QID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("QID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         public static DataTable Select(string sqlWhere, string Sort)

@@ -88,7 +88,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>返回查询的DataTable</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("SCRID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         /// <summary>
         /// 查询数据 表N_Question_Reply：通过参数设置方法
@@ -100,7 +100,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>返回查询的DataTable</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("SCRID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
         #region 执行Select,Delete操作(DLL专用)

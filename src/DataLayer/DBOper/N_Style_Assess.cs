@@ -187,7 +187,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>Data.DataTable</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return N_Style_Assess.Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return N_Style_Assess.Select_("SAID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>Data.DataTable</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return N_Style_Assess.Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return N_Style_Assess.Select_("SAID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>

@@ -79,7 +79,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("StyleID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("StyleID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
 		///<summary>

@@ -41,11 +41,11 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper{
         }
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)//分页方法
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("FormCode", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)//分页方法
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("FormCode", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
        
 		//单表查询

@@ -58,14 +58,14 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             string sqlWhere, string sqlSort,
             int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("PEDID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         //继承上面方法,简化sqlWhere(查询),sqlSort(排序)参数
         public static DataTable Select_(
           int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("PEDID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         #endregion

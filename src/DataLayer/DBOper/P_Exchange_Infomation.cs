@@ -96,7 +96,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>查询结果的Datatable</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID","*", "", "", IndexPage, PageSize,  ref  RecordCount);
+            return Select_("PEIID","*", "", "", IndexPage, PageSize,  ref  RecordCount);
         }
         /// <summary>
         /// 根据Where条件查询数据,查询指定的数据(可根据条件及排序查询)

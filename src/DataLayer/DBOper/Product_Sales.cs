@@ -82,7 +82,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref   RecordCount);
+            return Select_("ProductID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref   RecordCount);
         }
         /// <summary>
         /// 构造字段、分页、条件、排序、份数等参数，分页查询数据（主键默认为ID。使用本方法时Where条件应为空 “ ”）。
@@ -93,7 +93,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref   RecordCount);
+            return Select_("ProductID", "*", "", "", IndexPage, PageSize, ref   RecordCount);
         }
         /// <summary>
         /// 根据条件，返回查询记录

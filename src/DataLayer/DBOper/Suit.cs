@@ -44,11 +44,11 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         }
         static public DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("SuitCode", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         static public DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("SuitCode", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         static public DataTable Select(string sqlWhere, string Sort)
         {

@@ -51,12 +51,12 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Transfer.Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Transfer.Select_("TransferID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Transfer.Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Transfer.Select_("TransferID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         #endregion 

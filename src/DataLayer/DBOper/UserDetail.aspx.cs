@@ -62,7 +62,7 @@ public class UserDetail
 	/// <returns>DataTable</returns>
 	public static DataTable Select_(string sqlWhere,string sqlSort, int IndexPage, int PageSize, ref int RecordCount )
 	{
-		return Select_("ID","*",sqlWhere,sqlSort,IndexPage,PageSize,ref RecordCount);
+		return Select_("UserID","*",sqlWhere,sqlSort,IndexPage,PageSize,ref RecordCount);
 	}
 	/// <summary>
 	/// 读出数据-表UserDetail(前台自定义相关Sql语句)
@@ -73,7 +73,7 @@ public class UserDetail
 	/// <returns>DataTable</returns>
 	public static DataTable Select_( int IndexPage, int PageSize, ref int RecordCount )
 	{
-		return Select_("ID","*","","",IndexPage,PageSize,ref RecordCount);
+		return Select_("UserID","*","","",IndexPage,PageSize,ref RecordCount);
 	}
 
     /// <summary>

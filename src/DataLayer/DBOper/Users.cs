@@ -54,11 +54,11 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         }
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("UserID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("UserID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         public static DataTable Select(string sqlWhere, string Sort)
         {

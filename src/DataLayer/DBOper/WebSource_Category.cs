@@ -82,7 +82,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>返回数据集</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("CategoryID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>返回数据集</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("CategoryID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         #endregion

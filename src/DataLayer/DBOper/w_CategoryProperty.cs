@@ -59,14 +59,14 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 	#region 分页查询 带条件和排序
 	public static DataTable Select_(string sqlWhere,string sqlSort,int IndexPage,int PageSize,ref int RecordCount)
 	{
-		return Select_("ID","*",sqlWhere,sqlSort,IndexPage,PageSize,ref RecordCount);
+		return Select_("CPID","*",sqlWhere,sqlSort,IndexPage,PageSize,ref RecordCount);
 	}
 	#endregion
 
 	#region 分页查询 不带条件和排序
 	public static DataTable Select_(int IndexPage,int PageSize,ref int RecordCount)
 	{
-		return Select_("ID","*","","",IndexPage,PageSize,ref RecordCount);
+		return Select_("CPID","*","","",IndexPage,PageSize,ref RecordCount);
 	}
 	#endregion
 

@@ -506,14 +506,14 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// </summary>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("PhotoID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         /// <summary>
         /// 查找,带参数,PKName默认ID,Fields默认*,sqlWhere默认""，sqlSort默认""
         /// </summary>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("PhotoID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         /// <summary>
         /// 查找指定对象,带参数

@@ -65,7 +65,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		/// <returns></returns>
 		public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount) 
 		{
-			return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+			return Select_("PConID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
 		}
 		/// <summary>
 		/// 分页查询
@@ -76,7 +76,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 		/// <returns></returns>
 		public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount) 
 		{
-			return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+			return Select_("PConID", "*", "", "", IndexPage, PageSize, ref RecordCount);
 		}
 		/// <summary>
 		/// 返回带条件的结果集

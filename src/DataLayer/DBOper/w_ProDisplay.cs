@@ -74,7 +74,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper{
         /// <returns>经过分页查询后的DataTable</returns>
         public static DataTable Select_( string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("PDTID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
 
         }
 
@@ -88,7 +88,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper{
         /// <returns>经过分页查询后的DataTable</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount); 
+            return Select_("PDTID", "*", "", "", IndexPage, PageSize, ref RecordCount); 
 
         }
     /// <summary>

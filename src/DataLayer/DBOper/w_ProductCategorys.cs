@@ -209,12 +209,12 @@ targetRelatedList.Categoryname=sourceRelatedList.Categoryname ";
 
         public static DataTable Select_(String sqlWhere, String sqlSort, Int32 IndexPage, Int32 PageSize, ref Int32 RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("PCID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         public static DataTable Select_(Int32 IndexPage, Int32 PageSize, ref Int32 RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("PCID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
 

@@ -89,7 +89,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>data</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("PKID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>data</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("PKID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         #endregion

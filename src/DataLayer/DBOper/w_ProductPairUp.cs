@@ -84,11 +84,11 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         }
         public static System.Data.DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("PPUID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         public static System.Data.DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("PPUID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         public static System.Data.DataTable Select(string sqlWhere, string Sort)
         {

@@ -41,12 +41,12 @@ public class w_ProductStyles
 
 	public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
 	{
-		return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+		return Select_("StyleID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
 	}
 
 	public static DataTable Select_( int IndexPage, int PageSize, ref int RecordCount)
 	{
-		return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+		return Select_("StyleID", "*", "", "", IndexPage, PageSize, ref RecordCount);
 	}
 
 

@@ -40,12 +40,12 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 
         public static System.Data.DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("WPASID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         public static System.Data.DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("WPASID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
         #region 获取单表

@@ -137,7 +137,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>datatable</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("AreaID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         /// <summary>
         /// 检索记录(使用默认的主键名称：ID 和默认全部检索字段：* 默认的检索条件：空 和 默认排序方式)
@@ -148,7 +148,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <returns>datatable</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("AreaID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion 更新获取方法
 

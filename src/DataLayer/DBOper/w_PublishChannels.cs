@@ -60,13 +60,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			string sqlWhere, string sqlSort, 
 			int IndexPage, int PageSize, ref int RecordCount)
 		{
-			return Select_("ID", "*",sqlWhere, sqlSort,IndexPage,PageSize,ref RecordCount);
+			return Select_("ChannelID", "*",sqlWhere, sqlSort,IndexPage,PageSize,ref RecordCount);
 		}
 
 		public static System.Data.DataTable Select_(
 			int IndexPage, int PageSize, ref int RecordCount)
 		{
-			return Select_("ID","*","","",IndexPage,PageSize,ref RecordCount);
+			return Select_("ChannelID","*","","",IndexPage,PageSize,ref RecordCount);
 		}
 		#endregion
 

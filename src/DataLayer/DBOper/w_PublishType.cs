@@ -75,7 +75,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">总数</param>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("PublID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">总数</param>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("PublID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
 

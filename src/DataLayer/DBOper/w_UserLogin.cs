@@ -77,7 +77,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">总数</param>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("UserGUID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount">总数</param>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("UserGUID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
 
