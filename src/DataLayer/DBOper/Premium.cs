@@ -289,20 +289,26 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				else
 					strsql="ProductCode=@ProductCode";
 			}
-			cmd.Parameters.AddWithValue("@PremiumStart",premium_obj.PremiumStart);
-			cmd.Parameters["@PremiumStart"].SqlDbType = SqlDbType.DateTime;
+			if (premium_obj.PremiumStart > new DateTime(1753, 1, 2))
+			{
+				cmd.Parameters.AddWithValue("@PremiumStart",premium_obj.PremiumStart);
+				cmd.Parameters["@PremiumStart"].SqlDbType = SqlDbType.DateTime;
 			
 				if(strsql!="")
 					strsql=strsql+",PremiumStart=@PremiumStart";
 				else
 					strsql="PremiumStart=@PremiumStart";
-			cmd.Parameters.AddWithValue("@PremiumEnd",premium_obj.PremiumEnd);
-			cmd.Parameters["@PremiumEnd"].SqlDbType = SqlDbType.DateTime;
+			}
+			if (premium_obj.PremiumEnd > new DateTime(1753, 1, 2))
+			{
+				cmd.Parameters.AddWithValue("@PremiumEnd",premium_obj.PremiumEnd);
+				cmd.Parameters["@PremiumEnd"].SqlDbType = SqlDbType.DateTime;
 			
 				if(strsql!="")
 					strsql=strsql+",PremiumEnd=@PremiumEnd";
 				else
 					strsql="PremiumEnd=@PremiumEnd";
+			}
 						cmd.Parameters.AddWithValue("@PremiumPrice",premium_obj.PremiumPrice);
 			cmd.Parameters["@PremiumPrice"].SqlDbType = SqlDbType.Decimal;
 			
@@ -359,20 +365,26 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				else
 					strsql="ProductCode=@ProductCode";
 			}
-			cmd.Parameters.AddWithValue("@PremiumStart",premium_obj.PremiumStart);
-			cmd.Parameters["@PremiumStart"].SqlDbType = SqlDbType.DateTime;
+			if (premium_obj.PremiumStart > new DateTime(1753, 1, 2))
+			{
+				cmd.Parameters.AddWithValue("@PremiumStart",premium_obj.PremiumStart);
+				cmd.Parameters["@PremiumStart"].SqlDbType = SqlDbType.DateTime;
 			
 				if(strsql!="")
 					strsql=strsql+",PremiumStart=@PremiumStart";
 				else
 					strsql="PremiumStart=@PremiumStart";
-			cmd.Parameters.AddWithValue("@PremiumEnd",premium_obj.PremiumEnd);
-			cmd.Parameters["@PremiumEnd"].SqlDbType = SqlDbType.DateTime;
+			}
+			if (premium_obj.PremiumEnd > new DateTime(1753, 1, 2))
+			{
+				cmd.Parameters.AddWithValue("@PremiumEnd",premium_obj.PremiumEnd);
+				cmd.Parameters["@PremiumEnd"].SqlDbType = SqlDbType.DateTime;
 			
 				if(strsql!="")
 					strsql=strsql+",PremiumEnd=@PremiumEnd";
 				else
 					strsql="PremiumEnd=@PremiumEnd";
+			}
 						cmd.Parameters.AddWithValue("@PremiumPrice",premium_obj.PremiumPrice);
 			cmd.Parameters["@PremiumPrice"].SqlDbType = SqlDbType.Decimal;
 			
