@@ -1107,16 +1107,19 @@ INNER JOIN dbo.N_Style_Attribute(nolock) AS nsa ON nsa.StyleID = dbo.N_Style_Cat
             }
 
 
-            cmd.Parameters.AddWithValue("@AddTime", product_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+            if (product_obj.AddTime > new DateTime(1753, 1, 2))
+            {
+                cmd.Parameters.AddWithValue("@AddTime", product_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
 
-            if (sqlSet != "")
-            {
-                sqlSet += ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet += "AddTime=@AddTime";
+                if (sqlSet != "")
+                {
+                    sqlSet += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet += "AddTime=@AddTime";
+                }
             }
 
 
@@ -1362,16 +1365,19 @@ INNER JOIN dbo.N_Style_Attribute(nolock) AS nsa ON nsa.StyleID = dbo.N_Style_Cat
             }
 
 
-            cmd.Parameters.AddWithValue("@AddTime", product_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+            if (product_obj.AddTime > new DateTime(1753, 1, 2))
+            {
+                cmd.Parameters.AddWithValue("@AddTime", product_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
 
-            if (sqlSet != "")
-            {
-                sqlSet += ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet += "AddTime=@AddTime";
+                if (sqlSet != "")
+                {
+                    sqlSet += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet += "AddTime=@AddTime";
+                }
             }
 
 
