@@ -382,13 +382,16 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
                 else { Set += "Title=@Title"; }
             }
-            update_SqlCommand.Parameters.AddWithValue("@AddTime", productcomments_obj.AddTime);
-            update_SqlCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (Set != "")
+            if (productcomments_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                Set += ",AddTime=@AddTime";
+                update_SqlCommand.Parameters.AddWithValue("@AddTime", productcomments_obj.AddTime);
+                update_SqlCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (Set != "")
+                {
+                    Set += ",AddTime=@AddTime";
+                }
+                else { Set += "AddTime=@AddTime"; }
             }
-            else { Set += "AddTime=@AddTime"; }
             if (productcomments_obj.AddText != null)
             {
                 update_SqlCommand.Parameters.AddWithValue("@AddText", productcomments_obj.AddText);
@@ -409,13 +412,16 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
                 else { Set += "ReText=@ReText"; }
             }
-            update_SqlCommand.Parameters.AddWithValue("@ReTime", productcomments_obj.ReTime);
-            update_SqlCommand.Parameters["@ReTime"].SqlDbType = SqlDbType.DateTime;
-            if (Set != "")
+            if (productcomments_obj.ReTime > new DateTime(1753, 1, 2))
             {
-                Set += ",ReTime=@ReTime";
+                update_SqlCommand.Parameters.AddWithValue("@ReTime", productcomments_obj.ReTime);
+                update_SqlCommand.Parameters["@ReTime"].SqlDbType = SqlDbType.DateTime;
+                if (Set != "")
+                {
+                    Set += ",ReTime=@ReTime";
+                }
+                else { Set += "ReTime=@ReTime"; }
             }
-            else { Set += "ReTime=@ReTime"; }
             update_SqlCommand.Parameters.AddWithValue("@AdminID", productcomments_obj.AdminID);
             update_SqlCommand.Parameters["@AdminID"].SqlDbType = SqlDbType.Int;
             if (Set != "")
@@ -496,13 +502,16 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
                 else { Set += "Title=@Title"; }
             }
-            update_SqlCommand.Parameters.AddWithValue("@AddTime", productcomments_obj.AddTime);
-            update_SqlCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (Set != "")
+            if (productcomments_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                Set += ",AddTime=@AddTime";
+                update_SqlCommand.Parameters.AddWithValue("@AddTime", productcomments_obj.AddTime);
+                update_SqlCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (Set != "")
+                {
+                    Set += ",AddTime=@AddTime";
+                }
+                else { Set += "AddTime=@AddTime"; }
             }
-            else { Set += "AddTime=@AddTime"; }
             if (productcomments_obj.AddText != null)
             {
                 update_SqlCommand.Parameters.AddWithValue("@AddText", productcomments_obj.AddText);
@@ -523,13 +532,16 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
                 else { Set += "ReText=@ReText"; }
             }
-            update_SqlCommand.Parameters.AddWithValue("@ReTime", productcomments_obj.ReTime);
-            update_SqlCommand.Parameters["@ReTime"].SqlDbType = SqlDbType.DateTime;
-            if (Set != "")
+            if (productcomments_obj.ReTime > new DateTime(1753, 1, 2))
             {
-                Set += ",ReTime=@ReTime";
+                update_SqlCommand.Parameters.AddWithValue("@ReTime", productcomments_obj.ReTime);
+                update_SqlCommand.Parameters["@ReTime"].SqlDbType = SqlDbType.DateTime;
+                if (Set != "")
+                {
+                    Set += ",ReTime=@ReTime";
+                }
+                else { Set += "ReTime=@ReTime"; }
             }
-            else { Set += "ReTime=@ReTime"; }
             update_SqlCommand.Parameters.AddWithValue("@AdminID", productcomments_obj.AdminID);
             update_SqlCommand.Parameters["@AdminID"].SqlDbType = SqlDbType.Int;
             if (Set != "")
