@@ -293,7 +293,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 sqlSet = sqlSet + ",IsMain=@IsMain";
             else
                 sqlSet = sqlSet + "IsMain=@IsMain";
-            if (product_photo_obj.UpLoadDate.GetType().FullName != "System.DBNull")
+            if (product_photo_obj.UpLoadDate > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@UpLoadDate", product_photo_obj.UpLoadDate);
                 cmd.Parameters["@UpLoadDate"].SqlDbType = SqlDbType.DateTime;
@@ -350,7 +350,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 sqlSet = sqlSet + ",IsMain=@IsMain";
             else
                 sqlSet = sqlSet + "IsMain=@IsMain";
-            if (product_photo_obj.UpLoadDate.GetType().FullName != "System.DBNull")
+            if (product_photo_obj.UpLoadDate > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@UpLoadDate", product_photo_obj.UpLoadDate);
                 cmd.Parameters["@UpLoadDate"].SqlDbType = SqlDbType.DateTime;
