@@ -443,15 +443,18 @@ ORDER BY SUM(SaleAmount) DESC", top, pcIdParams);
 			{
 				key += "Amount=@Amount";
 			}
-			sqlcom.Parameters.AddWithValue("@LastTime", product_sales_obj.LastTime);
-			sqlcom.Parameters["@LastTime"].SqlDbType = SqlDbType.DateTime;
-			if (key != "")
+			if (product_sales_obj.LastTime > new DateTime(1753, 1, 2))
 			{
-				key += ",LastTime=@LastTime";
-			}
-			else
-			{
-				key += "LastTime=@LastTime";
+				sqlcom.Parameters.AddWithValue("@LastTime", product_sales_obj.LastTime);
+				sqlcom.Parameters["@LastTime"].SqlDbType = SqlDbType.DateTime;
+				if (key != "")
+				{
+					key += ",LastTime=@LastTime";
+				}
+				else
+				{
+					key += "LastTime=@LastTime";
+				}
 			}
 			sqlcom.Parameters.AddWithValue("@IsHot", product_sales_obj.IsHot);
 			sqlcom.Parameters["@IsHot"].SqlDbType = SqlDbType.Int;
@@ -526,15 +529,18 @@ ORDER BY SUM(SaleAmount) DESC", top, pcIdParams);
             {
               key += "Amount=@Amount";
             }
-            sqlcom.Parameters.AddWithValue("@LastTime", product_sales_obj.LastTime);
-            sqlcom.Parameters["@LastTime"].SqlDbType = SqlDbType.DateTime;
-            if (key != "")
+            if (product_sales_obj.LastTime > new DateTime(1753, 1, 2))
             {
-              key += ",LastTime=@LastTime";
-            }
-            else
-            {
-              key += "LastTime=@LastTime";
+                sqlcom.Parameters.AddWithValue("@LastTime", product_sales_obj.LastTime);
+                sqlcom.Parameters["@LastTime"].SqlDbType = SqlDbType.DateTime;
+                if (key != "")
+                {
+                  key += ",LastTime=@LastTime";
+                }
+                else
+                {
+                  key += "LastTime=@LastTime";
+                }
             }
             sqlcom.Parameters.AddWithValue("@IsHot", product_sales_obj.IsHot);
             sqlcom.Parameters["@IsHot"].SqlDbType = SqlDbType.Int;
