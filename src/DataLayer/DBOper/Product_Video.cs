@@ -469,7 +469,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 {
                     Set += "IsMain=@IsMain";
                 }
-                if (product_video_obj.UpLoadDate != null)
+                if (product_video_obj.UpLoadDate > new DateTime(1753, 1, 2))
                 {
                     cmd.Parameters.AddWithValue("@UpLoadDate", product_video_obj.UpLoadDate);
                     cmd.Parameters["@UpLoadDate"].SqlDbType = SqlDbType.DateTime;
@@ -578,7 +578,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 {
                     Set += "IsMain=@IsMain";
                 }
-                if (product_video_obj.UpLoadDate != null)
+                if (product_video_obj.UpLoadDate > new DateTime(1753, 1, 2))
                 {
                     cmd.Parameters.AddWithValue("@UpLoadDate", product_video_obj.UpLoadDate);
                     cmd.Parameters["@UpLoadDate"].SqlDbType = SqlDbType.DateTime;
