@@ -129,15 +129,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 strSql = strSql + "UserID=@UserID";
             }
 
-            cmd.Parameters.AddWithValue("@LoginTime", userloginlog_obj.LoginTime);
-            cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
-            if (strSql != "")
+            if (userloginlog_obj.LoginTime > new DateTime(1753, 1, 2))
             {
-                strSql = strSql + ",LoginTime=@LoginTime";
-            }
-            else
-            {
-                strSql = strSql + "LoginTime=@LoginTime";
+                cmd.Parameters.AddWithValue("@LoginTime", userloginlog_obj.LoginTime);
+                cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
+                if (strSql != "")
+                {
+                    strSql = strSql + ",LoginTime=@LoginTime";
+                }
+                else
+                {
+                    strSql = strSql + "LoginTime=@LoginTime";
+                }
             }
 
             if (userloginlog_obj.LoginIP != null)
@@ -378,15 +381,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 strSql = strSql + "UserID=@UserID";
             }
 
-            cmd.Parameters.AddWithValue("@LoginTime", userloginlog_obj.LoginTime);
-            cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
-            if (strSql != "")
+            if (userloginlog_obj.LoginTime > new DateTime(1753, 1, 2))
             {
-                strSql = strSql + ",LoginTime=@LoginTime";
-            }
-            else
-            {
-                strSql = strSql + "LoginTime=@LoginTime";
+                cmd.Parameters.AddWithValue("@LoginTime", userloginlog_obj.LoginTime);
+                cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
+                if (strSql != "")
+                {
+                    strSql = strSql + ",LoginTime=@LoginTime";
+                }
+                else
+                {
+                    strSql = strSql + "LoginTime=@LoginTime";
+                }
             }
 
             if (userloginlog_obj.LoginIP != null)
