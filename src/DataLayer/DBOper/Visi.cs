@@ -257,7 +257,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             string strSet = "";
             string strWhere = "";
             SqlCommand cmd = new SqlCommand();
-            if (visi_obj.AddTime != null)
+            if (visi_obj.AddTime > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@AddTime", visi_obj.AddTime);
                 cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
@@ -334,7 +334,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             string strSet = "";
             string strWhere = "";
             SqlCommand cmd = new SqlCommand();
-            if (visi_obj.AddTime != null)
+            if (visi_obj.AddTime > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@AddTime", visi_obj.AddTime);
                 cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
