@@ -354,7 +354,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
             //AddDate
-			if (websource_rurl_obj.AddDate != null)
+			if (websource_rurl_obj.AddDate > new DateTime(1753, 1, 2))
 			{
 				cmd.Parameters.AddWithValue("@AddDate", websource_rurl_obj.AddDate);
 				cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
@@ -455,7 +455,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
             //AddDate
-			if (websource_rurl_obj.AddDate != null)
+			if (websource_rurl_obj.AddDate > new DateTime(1753, 1, 2))
 			{
 				cmd.Parameters.AddWithValue("@AddDate", websource_rurl_obj.AddDate);
 				cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
