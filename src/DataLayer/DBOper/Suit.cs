@@ -440,15 +440,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     sqlSet += "Intro=@Intro";
                 }
             }
-            cmd.Parameters.AddWithValue("@AddTime", suit_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (suit_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                sqlSet += ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet += "AddTime=@AddTime";
+                cmd.Parameters.AddWithValue("@AddTime", suit_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet += "AddTime=@AddTime";
+                }
             }
             cmd.Parameters.AddWithValue("@IsShow", suit_obj.IsShow);
             cmd.Parameters["@IsShow"].SqlDbType = SqlDbType.Bit;
@@ -562,15 +565,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     sqlSet += "Intro=@Intro";
                 }
             }
-            cmd.Parameters.AddWithValue("@AddTime", suit_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (suit_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                sqlSet += ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet += "AddTime=@AddTime";
+                cmd.Parameters.AddWithValue("@AddTime", suit_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet += "AddTime=@AddTime";
+                }
             }
             cmd.Parameters.AddWithValue("@IsShow", suit_obj.IsShow);
             cmd.Parameters["@IsShow"].SqlDbType = SqlDbType.Bit;
