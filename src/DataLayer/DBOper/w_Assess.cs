@@ -260,9 +260,12 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			cmd.Parameters.AddWithValue("@AIsDisplay", w_assess_obj.AIsDisplay);
 			cmd.Parameters["@AIsDisplay"].SqlDbType = SqlDbType.Bit;
 			if(sqlSet!=""){sqlSet+=",AIsDisplay=@AIsDisplay";} else{sqlSet+="AIsDisplay=@AIsDisplay";}
-			cmd.Parameters.AddWithValue("@APostTime", w_assess_obj.APostTime);
-			cmd.Parameters["@APostTime"].SqlDbType = SqlDbType.DateTime;
-			if(sqlSet!=""){sqlSet+=",APostTime=@APostTime";} else{sqlSet+="APostTime=@APostTime";}
+			if(w_assess_obj.APostTime > new DateTime(1753, 1, 2))
+			{
+				cmd.Parameters.AddWithValue("@APostTime", w_assess_obj.APostTime);
+				cmd.Parameters["@APostTime"].SqlDbType = SqlDbType.DateTime;
+				if(sqlSet!=""){sqlSet+=",APostTime=@APostTime";} else{sqlSet+="APostTime=@APostTime";}
+			}
 			cmd.Parameters.AddWithValue("@AIsGood", w_assess_obj.AIsGood);
 			cmd.Parameters["@AIsGood"].SqlDbType = SqlDbType.Bit;
 			if(sqlSet!=""){sqlSet+=",AIsGood=@AIsGood";} else{sqlSet+="AIsGood=@AIsGood";}
@@ -332,9 +335,12 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             cmd.Parameters.AddWithValue("@AIsDisplay", w_assess_obj.AIsDisplay);
             cmd.Parameters["@AIsDisplay"].SqlDbType = SqlDbType.Bit;
             if (sqlSet != "") { sqlSet += ",AIsDisplay=@AIsDisplay"; } else { sqlSet += "AIsDisplay=@AIsDisplay"; }
-            cmd.Parameters.AddWithValue("@APostTime", w_assess_obj.APostTime);
-            cmd.Parameters["@APostTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "") { sqlSet += ",APostTime=@APostTime"; } else { sqlSet += "APostTime=@APostTime"; }
+            if (w_assess_obj.APostTime > new DateTime(1753, 1, 2))
+            {
+                cmd.Parameters.AddWithValue("@APostTime", w_assess_obj.APostTime);
+                cmd.Parameters["@APostTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "") { sqlSet += ",APostTime=@APostTime"; } else { sqlSet += "APostTime=@APostTime"; }
+            }
             cmd.Parameters.AddWithValue("@AIsGood", w_assess_obj.AIsGood);
             cmd.Parameters["@AIsGood"].SqlDbType = SqlDbType.Bit;
             if (sqlSet != "") { sqlSet += ",AIsGood=@AIsGood"; } else { sqlSet += "AIsGood=@AIsGood"; }
