@@ -194,7 +194,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 strSet = strSet + "ActDesc=@ActDesc";
             }
-            if (o.ActStartTime != null)
+            if (o.ActStartTime > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@ActStartTime", o.ActStartTime);
                 cmd.Parameters["@ActStartTime"].SqlDbType = SqlDbType.DateTime;
@@ -207,7 +207,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     strSet = strSet + "ActStartTime=@ActStartTime";
                 }
             }
-            if (o.ActEndTime != null)
+            if (o.ActEndTime > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@ActEndTime", o.ActEndTime);
                 cmd.Parameters["@ActEndTime"].SqlDbType = SqlDbType.DateTime;
