@@ -328,26 +328,32 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
 
-            cmd.Parameters.AddWithValue("@AddTime", w_getpwdbyemail_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (w_getpwdbyemail_obj.AddTime > Convert.ToDateTime("1753-1-2"))
             {
-                sqlSet = sqlSet + ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "AddTime=@AddTime";
+                cmd.Parameters.AddWithValue("@AddTime", w_getpwdbyemail_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "AddTime=@AddTime";
+                }
             }
 
-            cmd.Parameters.AddWithValue("@ExpireTime", w_getpwdbyemail_obj.ExpireTime);
-            cmd.Parameters["@ExpireTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (w_getpwdbyemail_obj.ExpireTime > Convert.ToDateTime("1753-1-2"))
             {
-                sqlSet = sqlSet + ",ExpireTime=@ExpireTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "ExpireTime=@ExpireTime";
+                cmd.Parameters.AddWithValue("@ExpireTime", w_getpwdbyemail_obj.ExpireTime);
+                cmd.Parameters["@ExpireTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",ExpireTime=@ExpireTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "ExpireTime=@ExpireTime";
+                }
             }
             cmd.Parameters.AddWithValue("@IsUsed", w_getpwdbyemail_obj.IsUsed);
             cmd.Parameters["@IsUsed"].SqlDbType = SqlDbType.Bit;
@@ -404,26 +410,32 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
 
-            cmd.Parameters.AddWithValue("@AddTime", w_getpwdbyemail_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (w_getpwdbyemail_obj.AddTime > Convert.ToDateTime("1753-1-2"))
             {
-                sqlSet = sqlSet + ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "AddTime=@AddTime";
+                cmd.Parameters.AddWithValue("@AddTime", w_getpwdbyemail_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "AddTime=@AddTime";
+                }
             }
 
-            cmd.Parameters.AddWithValue("@ExpireTime", w_getpwdbyemail_obj.ExpireTime);
-            cmd.Parameters["@ExpireTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (w_getpwdbyemail_obj.ExpireTime > Convert.ToDateTime("1753-1-2"))
             {
-                sqlSet = sqlSet + ",ExpireTime=@ExpireTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "ExpireTime=@ExpireTime";
+                cmd.Parameters.AddWithValue("@ExpireTime", w_getpwdbyemail_obj.ExpireTime);
+                cmd.Parameters["@ExpireTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",ExpireTime=@ExpireTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "ExpireTime=@ExpireTime";
+                }
             }
             cmd.Parameters.AddWithValue("@IsUsed", w_getpwdbyemail_obj.IsUsed);
             cmd.Parameters["@IsUsed"].SqlDbType = SqlDbType.Bit;
