@@ -198,14 +198,20 @@ public class w_GetPwdByPhone
 		    if (queryStr != ""){queryStr +=",CheckNum=@CheckNum";}
 		    else{queryStr +="CheckNum=@CheckNum";}
 	    }
-	    cmd.Parameters.AddWithValue("@AddTime", w_getpwdbyphone_obj.AddTime);
-	    cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-	    if (queryStr != ""){queryStr +=",AddTime=@AddTime";}
-	    else{queryStr +="AddTime=@AddTime";}
-	    cmd.Parameters.AddWithValue("@ExpireTime", w_getpwdbyphone_obj.ExpireTime);
-	    cmd.Parameters["@ExpireTime"].SqlDbType = SqlDbType.DateTime;
-	    if (queryStr != ""){queryStr +=",ExpireTime=@ExpireTime";}
-	    else{queryStr +="ExpireTime=@ExpireTime";}
+	    if (w_getpwdbyphone_obj.AddTime > DateTime.Parse("1753-01-02"))
+	    {
+		    cmd.Parameters.AddWithValue("@AddTime", w_getpwdbyphone_obj.AddTime);
+		    cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+		    if (queryStr != ""){queryStr +=",AddTime=@AddTime";}
+		    else{queryStr +="AddTime=@AddTime";}
+	    }
+	    if (w_getpwdbyphone_obj.ExpireTime > DateTime.Parse("1753-01-02"))
+	    {
+		    cmd.Parameters.AddWithValue("@ExpireTime", w_getpwdbyphone_obj.ExpireTime);
+		    cmd.Parameters["@ExpireTime"].SqlDbType = SqlDbType.DateTime;
+		    if (queryStr != ""){queryStr +=",ExpireTime=@ExpireTime";}
+		    else{queryStr +="ExpireTime=@ExpireTime";}
+	    }
 	    cmd.Parameters.AddWithValue("@IsUsed", w_getpwdbyphone_obj.IsUsed);
 	    cmd.Parameters["@IsUsed"].SqlDbType = SqlDbType.Bit;
 	    if (queryStr != ""){queryStr +=",IsUsed=@IsUsed";}
@@ -237,14 +243,20 @@ public class w_GetPwdByPhone
 		    if (queryStr != ""){queryStr +=",CheckNum=@CheckNum";}
 		    else{queryStr +="CheckNum=@CheckNum";}
 	    }
-	    cmd.Parameters.AddWithValue("@AddTime", w_getpwdbyphone_obj.AddTime);
-	    cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-	    if (queryStr != ""){queryStr +=",AddTime=@AddTime";}
-	    else{queryStr +="AddTime=@AddTime";}
-	    cmd.Parameters.AddWithValue("@ExpireTime", w_getpwdbyphone_obj.ExpireTime);
-	    cmd.Parameters["@ExpireTime"].SqlDbType = SqlDbType.DateTime;
-	    if (queryStr != ""){queryStr +=",ExpireTime=@ExpireTime";}
-	    else{queryStr +="ExpireTime=@ExpireTime";}
+	    if (w_getpwdbyphone_obj.AddTime > DateTime.Parse("1753-01-02"))
+	    {
+		    cmd.Parameters.AddWithValue("@AddTime", w_getpwdbyphone_obj.AddTime);
+		    cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+		    if (queryStr != ""){queryStr +=",AddTime=@AddTime";}
+		    else{queryStr +="AddTime=@AddTime";}
+	    }
+	    if (w_getpwdbyphone_obj.ExpireTime > DateTime.Parse("1753-01-02"))
+	    {
+		    cmd.Parameters.AddWithValue("@ExpireTime", w_getpwdbyphone_obj.ExpireTime);
+		    cmd.Parameters["@ExpireTime"].SqlDbType = SqlDbType.DateTime;
+		    if (queryStr != ""){queryStr +=",ExpireTime=@ExpireTime";}
+		    else{queryStr +="ExpireTime=@ExpireTime";}
+	    }
 	    cmd.Parameters.AddWithValue("@IsUsed", w_getpwdbyphone_obj.IsUsed);
 	    cmd.Parameters["@IsUsed"].SqlDbType = SqlDbType.Bit;
 	    if (queryStr != ""){queryStr +=",IsUsed=@IsUsed";}
