@@ -291,15 +291,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 sqlSet = sqlSet + "IsCancel=@IsCancel";
             }
-            cmd.Parameters.AddWithValue("@CreateTime", w_productandwashing_obj.CreateTime);
-            cmd.Parameters["@CreateTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (w_productandwashing_obj.CreateTime > DateTime.Parse("1753-01-02 00:00:00.000"))
             {
-                sqlSet = sqlSet + ",CreateTime=@CreateTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "CreateTime=@CreateTime";
+                cmd.Parameters.AddWithValue("@CreateTime", w_productandwashing_obj.CreateTime);
+                cmd.Parameters["@CreateTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",CreateTime=@CreateTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "CreateTime=@CreateTime";
+                }
             }
             cmd.CommandText = "Update w_ProductAndWashing Set " + sqlSet + " Where " + sqlWhere;
 
@@ -360,15 +363,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 sqlSet = sqlSet + "IsCancel=@IsCancel";
             }
-            cmd.Parameters.AddWithValue("@CreateTime", w_productandwashing_obj.CreateTime);
-            cmd.Parameters["@CreateTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (w_productandwashing_obj.CreateTime > DateTime.Parse("1753-01-02 00:00:00.000"))
             {
-                sqlSet = sqlSet + ",CreateTime=@CreateTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "CreateTime=@CreateTime";
+                cmd.Parameters.AddWithValue("@CreateTime", w_productandwashing_obj.CreateTime);
+                cmd.Parameters["@CreateTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",CreateTime=@CreateTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "CreateTime=@CreateTime";
+                }
             }
             if (isRowlock)
             {
