@@ -431,7 +431,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 					strSQL=strSQL + "ReContent=@ReContent";
 				}
 			}
-			if (w_productcomment_re_obj.ReTime!=null)
+			if (w_productcomment_re_obj.ReTime > new DateTime(1753,1,2))
 			{
 				cmd.Parameters.AddWithValue("@ReTime", w_productcomment_re_obj.ReTime);
 				cmd.Parameters["@ReTime"].SqlDbType=SqlDbType.DateTime;
@@ -444,7 +444,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 					strSQL=strSQL + "ReTime=@ReTime";
 				}
 			}
-			if (w_productcomment_re_obj.ReCheckTime!=null)
+			if (w_productcomment_re_obj.ReCheckTime > new DateTime(1753,1,2))
 			{
 				cmd.Parameters.AddWithValue("@ReCheckTime", w_productcomment_re_obj.ReCheckTime);
 				cmd.Parameters["@ReCheckTime"].SqlDbType=SqlDbType.DateTime;
@@ -553,7 +553,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 					strSQL=strSQL + "ReContent=@ReContent";
 				}
 			}
-			if (w_productcomment_re_obj.ReTime!=null)
+			if (w_productcomment_re_obj.ReTime > new DateTime(1753,1,2))
 			{
 				cmd.Parameters.AddWithValue("@ReTime", w_productcomment_re_obj.ReTime);
 				cmd.Parameters["@ReTime"].SqlDbType=SqlDbType.DateTime;
@@ -566,7 +566,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 					strSQL=strSQL + "ReTime=@ReTime";
 				}
 			}
-			if (w_productcomment_re_obj.ReCheckTime!=null)
+			if (w_productcomment_re_obj.ReCheckTime > new DateTime(1753,1,2))
 			{
 				cmd.Parameters.AddWithValue("@ReCheckTime", w_productcomment_re_obj.ReCheckTime);
 				cmd.Parameters["@ReCheckTime"].SqlDbType=SqlDbType.DateTime;
