@@ -270,13 +270,16 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper{
 					sqlWhere+="ProductCode=@ProductCode";
 				}
 			}		
-			myCommand.Parameters.AddWithValue("@AddTime",w_productsandstyles_obj.AddTime);
-			myCommand.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
-			if(sqlSet!=""){
-				sqlSet+=",AddTime=@AddTime";
-			}
-			else{
-				sqlSet+="AddTime=@AddTime";
+			if (w_productsandstyles_obj.AddTime>DateTime.Parse("1753-1-2"))
+			{
+				myCommand.Parameters.AddWithValue("@AddTime",w_productsandstyles_obj.AddTime);
+				myCommand.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
+				if(sqlSet!=""){
+					sqlSet+=",AddTime=@AddTime";
+				}
+				else{
+					sqlSet+="AddTime=@AddTime";
+				}
 			}
 			myCommand.CommandText="Update w_ProductsAndStyles Set "+sqlSet	+ " Where "	+sqlWhere;			
 			SqlConn conn=new SqlConn();
@@ -310,13 +313,16 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper{
 					sqlWhere+="ProductCode=@ProductCode";
 				}
 			}		
-			myCommand.Parameters.AddWithValue("@AddTime",w_productsandstyles_obj.AddTime);
-			myCommand.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
-			if(sqlSet!=""){
-				sqlSet+=",AddTime=@AddTime";
-			}
-			else{
-				sqlSet+="AddTime=@AddTime";
+			if (w_productsandstyles_obj.AddTime>DateTime.Parse("1753-1-2"))
+			{
+				myCommand.Parameters.AddWithValue("@AddTime",w_productsandstyles_obj.AddTime);
+				myCommand.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
+				if(sqlSet!=""){
+					sqlSet+=",AddTime=@AddTime";
+				}
+				else{
+					sqlSet+="AddTime=@AddTime";
+				}
 			}
 			if (isRowlock)
 			{
