@@ -448,19 +448,25 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				cmdBody+="IsUsing=@IsUsing";
 			}
-			cmd.Parameters.AddWithValue("@AddTime",w_publishchannels_obj.AddTime);
-			cmd.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
-			if(cmdBody!=""){
-				cmdBody+=",AddTime=@AddTime";
-			}else{
-				cmdBody+="AddTime=@AddTime";
+			if (w_publishchannels_obj.AddTime>new DateTime(1753, 1, 2))
+			{
+				cmd.Parameters.AddWithValue("@AddTime",w_publishchannels_obj.AddTime);
+				cmd.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
+				if(cmdBody!=""){
+					cmdBody+=",AddTime=@AddTime";
+				}else{
+					cmdBody+="AddTime=@AddTime";
+				}
 			}
-			cmd.Parameters.AddWithValue("@LastUpdateTime",w_publishchannels_obj.LastUpdateTime);
-			cmd.Parameters["@LastUpdateTime"].SqlDbType=SqlDbType.DateTime;
-			if(cmdBody!=""){
-				cmdBody+=",LastUpdateTime=@LastUpdateTime";
-			}else{
-				cmdBody+="LastUpdateTime=@LastUpdateTime";
+			if (w_publishchannels_obj.LastUpdateTime>new DateTime(1753, 1, 2))
+			{
+				cmd.Parameters.AddWithValue("@LastUpdateTime",w_publishchannels_obj.LastUpdateTime);
+				cmd.Parameters["@LastUpdateTime"].SqlDbType=SqlDbType.DateTime;
+				if(cmdBody!=""){
+					cmdBody+=",LastUpdateTime=@LastUpdateTime";
+				}else{
+					cmdBody+="LastUpdateTime=@LastUpdateTime";
+				}
 			}
 			cmd.CommandText="Update w_PublishChannels Set "+cmdBody+" Where "+cmdTop;
 			return new Selnotec.PMethod.Sql.SqlConn().sqlUpdate(cmd);
@@ -615,19 +621,25 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				cmdBody+="IsUsing=@IsUsing";
 			}
-			cmd.Parameters.AddWithValue("@AddTime",w_publishchannels_obj.AddTime);
-			cmd.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
-			if(cmdBody!=""){
-				cmdBody+=",AddTime=@AddTime";
-			}else{
-				cmdBody+="AddTime=@AddTime";
+			if (w_publishchannels_obj.AddTime>new DateTime(1753, 1, 2))
+			{
+				cmd.Parameters.AddWithValue("@AddTime",w_publishchannels_obj.AddTime);
+				cmd.Parameters["@AddTime"].SqlDbType=SqlDbType.DateTime;
+				if(cmdBody!=""){
+					cmdBody+=",AddTime=@AddTime";
+				}else{
+					cmdBody+="AddTime=@AddTime";
+				}
 			}
-			cmd.Parameters.AddWithValue("@LastUpdateTime",w_publishchannels_obj.LastUpdateTime);
-			cmd.Parameters["@LastUpdateTime"].SqlDbType=SqlDbType.DateTime;
-			if(cmdBody!=""){
-				cmdBody+=",LastUpdateTime=@LastUpdateTime";
-			}else{
-				cmdBody+="LastUpdateTime=@LastUpdateTime";
+			if (w_publishchannels_obj.LastUpdateTime>new DateTime(1753, 1, 2))
+			{
+				cmd.Parameters.AddWithValue("@LastUpdateTime",w_publishchannels_obj.LastUpdateTime);
+				cmd.Parameters["@LastUpdateTime"].SqlDbType=SqlDbType.DateTime;
+				if(cmdBody!=""){
+					cmdBody+=",LastUpdateTime=@LastUpdateTime";
+				}else{
+					cmdBody+="LastUpdateTime=@LastUpdateTime";
+				}
 			}
 			if(isRowlock)
 			{
