@@ -258,6 +258,8 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     sqlSet+="SuitCode=@SuitCode";
                 }
             }
+            if(w_selfsuitphotos_obj.UpLoadDate >Convert.ToDateTime("1753-01-02"))
+            {
                 cmd.Parameters.AddWithValue("@UpLoadDate",w_selfsuitphotos_obj.UpLoadDate );
                 cmd.Parameters["@UpLoadDate"].SqlDbType=System.Data.SqlDbType.DateTime;
                 if(sqlSet!="")
@@ -267,6 +269,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 {
                     sqlSet+="UpLoadDate=@UpLoadDate";
                 }
+            }
             if(w_selfsuitphotos_obj.ImgPath !=null)
             {
                 cmd.Parameters.AddWithValue("@ImgPath",w_selfsuitphotos_obj.ImgPath );
@@ -332,6 +335,8 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     sqlSet+="SuitCode=@SuitCode";
                 }
             }
+            if(w_selfsuitphotos_obj.UpLoadDate >Convert.ToDateTime("1753-01-02"))
+            {
                 cmd.Parameters.AddWithValue("@UpLoadDate",w_selfsuitphotos_obj.UpLoadDate );
                 cmd.Parameters["@UpLoadDate"].SqlDbType=System.Data.SqlDbType.DateTime;
                 if(sqlSet!="")
@@ -341,6 +346,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 {
                     sqlSet+="UpLoadDate=@UpLoadDate";
                 }
+            }
             if(w_selfsuitphotos_obj.ImgPath !=null)
             {
                 cmd.Parameters.AddWithValue("@ImgPath",w_selfsuitphotos_obj.ImgPath );
