@@ -324,7 +324,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
 
-            if (w_cateprovalue_obj.CPVDate != null)
+            if (w_cateprovalue_obj.CPVDate > new DateTime (1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@CPVDate", w_cateprovalue_obj.CPVDate);
                 cmd.Parameters["@CPVDate"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -396,7 +396,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
 
-            if (w_cateprovalue_obj.CPVDate != null)
+            if (w_cateprovalue_obj.CPVDate > new DateTime (1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@CPVDate", w_cateprovalue_obj.CPVDate);
                 cmd.Parameters["@CPVDate"].SqlDbType = System.Data.SqlDbType.DateTime;
