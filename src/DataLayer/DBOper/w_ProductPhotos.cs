@@ -466,7 +466,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 strsql += "PhotoType=@PhotoType";
             }
-            if (w_productphotos_obj.UpLoadDate != null)
+            if (w_productphotos_obj.UpLoadDate > new DateTime(1753, 1, 2))
             {
                 oCmd.Parameters.AddWithValue("@UpLoadDate", w_productphotos_obj.UpLoadDate);
                 oCmd.Parameters["@UpLoadDate"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -566,7 +566,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 strsql += "PhotoType=@PhotoType";
             }
-            if (w_productphotos_obj.UpLoadDate != null)
+            if (w_productphotos_obj.UpLoadDate > new DateTime(1753, 1, 2))
             {
                 oCmd.Parameters.AddWithValue("@UpLoadDate", w_productphotos_obj.UpLoadDate);
                 oCmd.Parameters["@UpLoadDate"].SqlDbType = System.Data.SqlDbType.DateTime;
