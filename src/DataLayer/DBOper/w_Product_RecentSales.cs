@@ -527,16 +527,19 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 strSQL += "RSValid=@RSValid";
             }
 
-            cmd.Parameters.AddWithValue("@RSTime", w_product_recentsales_obj.RSTime);
-            cmd.Parameters["@RSTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+            if (w_product_recentsales_obj.RSTime > new DateTime(1753, 1, 2))
+            {
+                cmd.Parameters.AddWithValue("@RSTime", w_product_recentsales_obj.RSTime);
+                cmd.Parameters["@RSTime"].SqlDbType = System.Data.SqlDbType.DateTime;
 
-            if (strSQL != "")
-            {
-                strSQL += ",RSTime=@RSTime";
-            }
-            else
-            {
-                strSQL += "RSTime=@RSTime";
+                if (strSQL != "")
+                {
+                    strSQL += ",RSTime=@RSTime";
+                }
+                else
+                {
+                    strSQL += "RSTime=@RSTime";
+                }
             }
 
             cmd.Parameters.AddWithValue("@RSOrder", w_product_recentsales_obj.RSOrder);
@@ -665,16 +668,19 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 strSQL += "RSValid=@RSValid";
             }
 
-            cmd.Parameters.AddWithValue("@RSTime", w_product_recentsales_obj.RSTime);
-            cmd.Parameters["@RSTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+            if (w_product_recentsales_obj.RSTime > new DateTime(1753, 1, 2))
+            {
+                cmd.Parameters.AddWithValue("@RSTime", w_product_recentsales_obj.RSTime);
+                cmd.Parameters["@RSTime"].SqlDbType = System.Data.SqlDbType.DateTime;
 
-            if (strSQL != "")
-            {
-                strSQL += ",RSTime=@RSTime";
-            }
-            else
-            {
-                strSQL += "RSTime=@RSTime";
+                if (strSQL != "")
+                {
+                    strSQL += ",RSTime=@RSTime";
+                }
+                else
+                {
+                    strSQL += "RSTime=@RSTime";
+                }
             }
 
             cmd.Parameters.AddWithValue("@RSOrder", w_product_recentsales_obj.RSOrder);
