@@ -297,15 +297,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     strSet += "Email=@Email";
                 }
             }
-            cmd.Parameters.AddWithValue("@OrderDateTime", w_emailorderlist_obj.OrderDateTime);
-            cmd.Parameters["@OrderDateTime"].SqlDbType = SqlDbType.DateTime;
-            if (strSet != "")
+            if (w_emailorderlist_obj.OrderDateTime > Convert.ToDateTime("1753-01-02"))
             {
-                strSet += ",OrderDateTime=@OrderDateTime";
-            }
-            else
-            {
-                strSet += "OrderDateTime=@OrderDateTime";
+                cmd.Parameters.AddWithValue("@OrderDateTime", w_emailorderlist_obj.OrderDateTime);
+                cmd.Parameters["@OrderDateTime"].SqlDbType = SqlDbType.DateTime;
+                if (strSet != "")
+                {
+                    strSet += ",OrderDateTime=@OrderDateTime";
+                }
+                else
+                {
+                    strSet += "OrderDateTime=@OrderDateTime";
+                }
             }
             cmd.CommandText = "Update w_EmailOrderList Set " + strSet + " Where " + strWhere;
             SqlConn db = new SqlConn();
@@ -342,15 +345,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     strSet += "Email=@Email";
                 }
             }
-            cmd.Parameters.AddWithValue("@OrderDateTime", w_emailorderlist_obj.OrderDateTime);
-            cmd.Parameters["@OrderDateTime"].SqlDbType = SqlDbType.DateTime;
-            if (strSet != "")
+            if (w_emailorderlist_obj.OrderDateTime > Convert.ToDateTime("1753-01-02"))
             {
-                strSet += ",OrderDateTime=@OrderDateTime";
-            }
-            else
-            {
-                strSet += "OrderDateTime=@OrderDateTime";
+                cmd.Parameters.AddWithValue("@OrderDateTime", w_emailorderlist_obj.OrderDateTime);
+                cmd.Parameters["@OrderDateTime"].SqlDbType = SqlDbType.DateTime;
+                if (strSet != "")
+                {
+                    strSet += ",OrderDateTime=@OrderDateTime";
+                }
+                else
+                {
+                    strSet += "OrderDateTime=@OrderDateTime";
+                }
             }
             if (isRowlock)
             {
@@ -789,15 +795,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 strSet += "PCID=@PCID";
             }
-            cmd.Parameters.AddWithValue("@UploadDate", w_categoryphotos_obj.UploadDate);
-            cmd.Parameters["@UploadDate"].SqlDbType = SqlDbType.DateTime;
-            if (strSet != "")
+            if (w_categoryphotos_obj.UploadDate > Convert.ToDateTime("1753-01-02"))
             {
-                strSet += ",UploadDate=@UploadDate";
-            }
-            else
-            {
-                strSet += "UploadDate=@UploadDate";
+                cmd.Parameters.AddWithValue("@UploadDate", w_categoryphotos_obj.UploadDate);
+                cmd.Parameters["@UploadDate"].SqlDbType = SqlDbType.DateTime;
+                if (strSet != "")
+                {
+                    strSet += ",UploadDate=@UploadDate";
+                }
+                else
+                {
+                    strSet += "UploadDate=@UploadDate";
+                }
             }
             cmd.CommandText = "Update w_CategoryPhotos Set " + strSet + " Where " + strWhere;
             SqlConn db = new SqlConn();
@@ -870,15 +879,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 strSet += "PCID=@PCID";
             }
-            cmd.Parameters.AddWithValue("@UploadDate", w_categoryphotos_obj.UploadDate);
-            cmd.Parameters["@UploadDate"].SqlDbType = SqlDbType.DateTime;
-            if (strSet != "")
+            if (w_categoryphotos_obj.UploadDate > Convert.ToDateTime("1753-01-02"))
             {
-                strSet += ",UploadDate=@UploadDate";
-            }
-            else
-            {
-                strSet += "UploadDate=@UploadDate";
+                cmd.Parameters.AddWithValue("@UploadDate", w_categoryphotos_obj.UploadDate);
+                cmd.Parameters["@UploadDate"].SqlDbType = SqlDbType.DateTime;
+                if (strSet != "")
+                {
+                    strSet += ",UploadDate=@UploadDate";
+                }
+                else
+                {
+                    strSet += "UploadDate=@UploadDate";
+                }
             }
             if (isRowlock)
             {
