@@ -282,12 +282,15 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 sqlWhere += " and SPCID=@SPCID";
             else
                 sqlWhere += "SPCID=@SPCID";
-            sqlCmd.Parameters.AddWithValue("@UpdateTime", n_style_propertyconfig_obj.UpdateTime);
-            sqlCmd.Parameters["@UpdateTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
-                sqlSet += ",UpdateTime=@UpdateTime";
-            else
-                sqlSet += "UpdateTime=@UpdateTime";
+            if (n_style_propertyconfig_obj.UpdateTime > new DateTime(1753, 1, 2))
+            {
+                sqlCmd.Parameters.AddWithValue("@UpdateTime", n_style_propertyconfig_obj.UpdateTime);
+                sqlCmd.Parameters["@UpdateTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                    sqlSet += ",UpdateTime=@UpdateTime";
+                else
+                    sqlSet += "UpdateTime=@UpdateTime";
+            }
             sqlCmd.Parameters.AddWithValue("@Position", n_style_propertyconfig_obj.Position);
             sqlCmd.Parameters["@Position"].SqlDbType = SqlDbType.Int;
             if (sqlSet != "")
@@ -312,12 +315,15 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 sqlSet += ",SPID=@SPID";
             else
                 sqlSet += "SPID=@SPID";
-            sqlCmd.Parameters.AddWithValue("@AddTime", n_style_propertyconfig_obj.AddTime);
-            sqlCmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
-                sqlSet += ",AddTime=@AddTime";
-            else
-                sqlSet += "AddTime=@AddTime";
+            if (n_style_propertyconfig_obj.AddTime > new DateTime(1753, 1, 2))
+            {
+                sqlCmd.Parameters.AddWithValue("@AddTime", n_style_propertyconfig_obj.AddTime);
+                sqlCmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                    sqlSet += ",AddTime=@AddTime";
+                else
+                    sqlSet += "AddTime=@AddTime";
+            }
             sqlCmd.CommandText = "Update N_Style_PropertyConfig Set " + sqlSet + " Where " + sqlWhere;
             return new SqlConn().sqlUpdate(sqlCmd);
         }
@@ -336,12 +342,15 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 sqlWhere += " and SPCID=@SPCID";
             else
                 sqlWhere += "SPCID=@SPCID";
-            sqlCmd.Parameters.AddWithValue("@UpdateTime", n_style_propertyconfig_obj.UpdateTime);
-            sqlCmd.Parameters["@UpdateTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
-                sqlSet += ",UpdateTime=@UpdateTime";
-            else
-                sqlSet += "UpdateTime=@UpdateTime";
+            if (n_style_propertyconfig_obj.UpdateTime > new DateTime(1753, 1, 2))
+            {
+                sqlCmd.Parameters.AddWithValue("@UpdateTime", n_style_propertyconfig_obj.UpdateTime);
+                sqlCmd.Parameters["@UpdateTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                    sqlSet += ",UpdateTime=@UpdateTime";
+                else
+                    sqlSet += "UpdateTime=@UpdateTime";
+            }
             sqlCmd.Parameters.AddWithValue("@Position", n_style_propertyconfig_obj.Position);
             sqlCmd.Parameters["@Position"].SqlDbType = SqlDbType.Int;
             if (sqlSet != "")
@@ -366,12 +375,15 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 sqlSet += ",SPID=@SPID";
             else
                 sqlSet += "SPID=@SPID";
-            sqlCmd.Parameters.AddWithValue("@AddTime", n_style_propertyconfig_obj.AddTime);
-            sqlCmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
-                sqlSet += ",AddTime=@AddTime";
-            else
-                sqlSet += "AddTime=@AddTime";
+            if (n_style_propertyconfig_obj.AddTime > new DateTime(1753, 1, 2))
+            {
+                sqlCmd.Parameters.AddWithValue("@AddTime", n_style_propertyconfig_obj.AddTime);
+                sqlCmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                    sqlSet += ",AddTime=@AddTime";
+                else
+                    sqlSet += "AddTime=@AddTime";
+            }
             if (isRowlock)
                 sqlCmd.CommandText = "Update N_Style_PropertyConfig With(rowlock) Set " + sqlSet + " Where " + sqlWhere;
             else
