@@ -351,15 +351,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			}
 
 			//n_style_washing_obj.AddTime of type datetime
-			cmd.Parameters.AddWithValue("@AddTime", n_style_washing_obj.AddTime);
-				cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-			if (sqlSet != "") 
+			if(n_style_washing_obj.AddTime > (new System.DateTime(1753, 1, 2)))
 			{
-				sqlSet += ",AddTime=@AddTime";
-			}
-			else
-			{
-				sqlSet += "AddTime=@AddTime";
+				cmd.Parameters.AddWithValue("@AddTime", n_style_washing_obj.AddTime);
+					cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+				if (sqlSet != "") 
+				{
+					sqlSet += ",AddTime=@AddTime";
+				}
+				else
+				{
+					sqlSet += "AddTime=@AddTime";
+				}
 			}
 			cmd.CommandText = "Update N_Style_Washing Set " + sqlSet + " Where " + sqlWhere;
 
@@ -424,15 +427,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			}
 
 			//n_style_washing_obj.AddTime of type datetime
-			cmd.Parameters.AddWithValue("@AddTime", n_style_washing_obj.AddTime);
-				cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-			if (sqlSet != "") 
+			if(n_style_washing_obj.AddTime > (new System.DateTime(1753, 1, 2)))
 			{
-				sqlSet += ",AddTime=@AddTime";
-			}
-			else
-			{
-				sqlSet += "AddTime=@AddTime";
+				cmd.Parameters.AddWithValue("@AddTime", n_style_washing_obj.AddTime);
+					cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+				if (sqlSet != "") 
+				{
+					sqlSet += ",AddTime=@AddTime";
+				}
+				else
+				{
+					sqlSet += "AddTime=@AddTime";
+				}
 			}
             if (isRowlock)
             {
