@@ -1936,48 +1936,60 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper{
 				}
 			}
 
-			cmd.Parameters.AddWithValue("@PostTime",orderform_obj.PostTime);
-			cmd.Parameters["@PostTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-			if (sqlSet != "")
+			if (orderform_obj.PostTime > new DateTime(1753, 1, 2))
 			{
-					sqlSet += ",PostTime=@PostTime";
-			}
-			else
-			{
-					sqlSet += "PostTime=@PostTime";
-			}
-
-			cmd.Parameters.AddWithValue("@UpdateTime",orderform_obj.UpdateTime);
-			cmd.Parameters["@UpdateTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-			if (sqlSet != "")
-			{
-					sqlSet += ",UpdateTime=@UpdateTime";
-			}
-			else
-			{
-					sqlSet += "UpdateTime=@UpdateTime";
+				cmd.Parameters.AddWithValue("@PostTime",orderform_obj.PostTime);
+				cmd.Parameters["@PostTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+				if (sqlSet != "")
+				{
+						sqlSet += ",PostTime=@PostTime";
+				}
+				else
+				{
+						sqlSet += "PostTime=@PostTime";
+				}
 			}
 
-			cmd.Parameters.AddWithValue("@DeliverTime",orderform_obj.DeliverTime);
-			cmd.Parameters["@DeliverTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-			if (sqlSet != "")
+			if (orderform_obj.UpdateTime > new DateTime(1753, 1, 2))
 			{
-					sqlSet += ",DeliverTime=@DeliverTime";
-			}
-			else
-			{
-					sqlSet += "DeliverTime=@DeliverTime";
+				cmd.Parameters.AddWithValue("@UpdateTime",orderform_obj.UpdateTime);
+				cmd.Parameters["@UpdateTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+				if (sqlSet != "")
+				{
+						sqlSet += ",UpdateTime=@UpdateTime";
+				}
+				else
+				{
+						sqlSet += "UpdateTime=@UpdateTime";
+				}
 			}
 
-			cmd.Parameters.AddWithValue("@FinishTime",orderform_obj.FinishTime);
-			cmd.Parameters["@FinishTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-			if (sqlSet != "")
+			if (orderform_obj.DeliverTime > new DateTime(1753, 1, 2))
 			{
-					sqlSet += ",FinishTime=@FinishTime";
+				cmd.Parameters.AddWithValue("@DeliverTime",orderform_obj.DeliverTime);
+				cmd.Parameters["@DeliverTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+				if (sqlSet != "")
+				{
+						sqlSet += ",DeliverTime=@DeliverTime";
+				}
+				else
+				{
+						sqlSet += "DeliverTime=@DeliverTime";
+				}
 			}
-			else
+
+			if (orderform_obj.FinishTime > new DateTime(1753, 1, 2))
 			{
-					sqlSet += "FinishTime=@FinishTime";
+				cmd.Parameters.AddWithValue("@FinishTime",orderform_obj.FinishTime);
+				cmd.Parameters["@FinishTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+				if (sqlSet != "")
+				{
+						sqlSet += ",FinishTime=@FinishTime";
+				}
+				else
+				{
+						sqlSet += "FinishTime=@FinishTime";
+				}
 			}
 
 			cmd.Parameters.AddWithValue("@Status",orderform_obj.Status);
@@ -2641,48 +2653,60 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper{
                 }
             }
 
-            cmd.Parameters.AddWithValue("@PostTime", orderform_obj.PostTime);
-            cmd.Parameters["@PostTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (orderform_obj.PostTime > new DateTime(1753, 1, 2))
             {
-                sqlSet += ",PostTime=@PostTime";
-            }
-            else
-            {
-                sqlSet += "PostTime=@PostTime";
-            }
-
-            cmd.Parameters.AddWithValue("@UpdateTime", orderform_obj.UpdateTime);
-            cmd.Parameters["@UpdateTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (sqlSet != "")
-            {
-                sqlSet += ",UpdateTime=@UpdateTime";
-            }
-            else
-            {
-                sqlSet += "UpdateTime=@UpdateTime";
+                cmd.Parameters.AddWithValue("@PostTime", orderform_obj.PostTime);
+                cmd.Parameters["@PostTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",PostTime=@PostTime";
+                }
+                else
+                {
+                    sqlSet += "PostTime=@PostTime";
+                }
             }
 
-            cmd.Parameters.AddWithValue("@DeliverTime", orderform_obj.DeliverTime);
-            cmd.Parameters["@DeliverTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (orderform_obj.UpdateTime > new DateTime(1753, 1, 2))
             {
-                sqlSet += ",DeliverTime=@DeliverTime";
-            }
-            else
-            {
-                sqlSet += "DeliverTime=@DeliverTime";
+                cmd.Parameters.AddWithValue("@UpdateTime", orderform_obj.UpdateTime);
+                cmd.Parameters["@UpdateTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",UpdateTime=@UpdateTime";
+                }
+                else
+                {
+                    sqlSet += "UpdateTime=@UpdateTime";
+                }
             }
 
-            cmd.Parameters.AddWithValue("@FinishTime", orderform_obj.FinishTime);
-            cmd.Parameters["@FinishTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (orderform_obj.DeliverTime > new DateTime(1753, 1, 2))
             {
-                sqlSet += ",FinishTime=@FinishTime";
+                cmd.Parameters.AddWithValue("@DeliverTime", orderform_obj.DeliverTime);
+                cmd.Parameters["@DeliverTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",DeliverTime=@DeliverTime";
+                }
+                else
+                {
+                    sqlSet += "DeliverTime=@DeliverTime";
+                }
             }
-            else
+
+            if (orderform_obj.FinishTime > new DateTime(1753, 1, 2))
             {
-                sqlSet += "FinishTime=@FinishTime";
+                cmd.Parameters.AddWithValue("@FinishTime", orderform_obj.FinishTime);
+                cmd.Parameters["@FinishTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",FinishTime=@FinishTime";
+                }
+                else
+                {
+                    sqlSet += "FinishTime=@FinishTime";
+                }
             }
 
             cmd.Parameters.AddWithValue("@Status", orderform_obj.Status);
