@@ -333,18 +333,24 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				mStrSet+=",Amount=@Amount";
 			else
 				mStrSet+="Amount=@Amount";
-			cmd.Parameters.Add("@AddTime", SqlDbType.DateTime);
-			cmd.Parameters["@AddTime"].Value=user_suit_cart_obj.AddTime;
-			if(mStrSet!="")
-				mStrSet+=",AddTime=@AddTime";
-			else
-				mStrSet+="AddTime=@AddTime";
-			cmd.Parameters.Add("@UpdateTime", SqlDbType.DateTime);
-			cmd.Parameters["@UpdateTime"].Value=user_suit_cart_obj.UpdateTime;
-			if(mStrSet!="")
-				mStrSet+=",UpdateTime=@UpdateTime";
-			else
-				mStrSet+="UpdateTime=@UpdateTime";
+			if(user_suit_cart_obj.AddTime>new DateTime(1753,1,2))
+			{
+				cmd.Parameters.Add("@AddTime", SqlDbType.DateTime);
+				cmd.Parameters["@AddTime"].Value=user_suit_cart_obj.AddTime;
+				if(mStrSet!="")
+					mStrSet+=",AddTime=@AddTime";
+				else
+					mStrSet+="AddTime=@AddTime";
+			}
+			if(user_suit_cart_obj.UpdateTime>new DateTime(1753,1,2))
+			{
+				cmd.Parameters.Add("@UpdateTime", SqlDbType.DateTime);
+				cmd.Parameters["@UpdateTime"].Value=user_suit_cart_obj.UpdateTime;
+				if(mStrSet!="")
+					mStrSet+=",UpdateTime=@UpdateTime";
+				else
+					mStrSet+="UpdateTime=@UpdateTime";
+			}
 			cmd.Parameters.Add("@IsOff", SqlDbType.Bit);
 			cmd.Parameters["@IsOff"].Value=user_suit_cart_obj.IsOff;
 			if(mStrSet!="")
@@ -396,18 +402,24 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				mStrSet+=",Amount=@Amount";
 			else
 				mStrSet+="Amount=@Amount";
-			cmd.Parameters.Add("@AddTime", SqlDbType.DateTime);
-			cmd.Parameters["@AddTime"].Value=user_suit_cart_obj.AddTime;
-			if(mStrSet!="")
-				mStrSet+=",AddTime=@AddTime";
-			else
-				mStrSet+="AddTime=@AddTime";
-			cmd.Parameters.Add("@UpdateTime", SqlDbType.DateTime);
-			cmd.Parameters["@UpdateTime"].Value=user_suit_cart_obj.UpdateTime;
-			if(mStrSet!="")
-				mStrSet+=",UpdateTime=@UpdateTime";
-			else
-				mStrSet+="UpdateTime=@UpdateTime";
+			if(user_suit_cart_obj.AddTime>new DateTime(1753,1,2))
+			{
+				cmd.Parameters.Add("@AddTime", SqlDbType.DateTime);
+				cmd.Parameters["@AddTime"].Value=user_suit_cart_obj.AddTime;
+				if(mStrSet!="")
+					mStrSet+=",AddTime=@AddTime";
+				else
+					mStrSet+="AddTime=@AddTime";
+			}
+			if(user_suit_cart_obj.UpdateTime>new DateTime(1753,1,2))
+			{
+				cmd.Parameters.Add("@UpdateTime", SqlDbType.DateTime);
+				cmd.Parameters["@UpdateTime"].Value=user_suit_cart_obj.UpdateTime;
+				if(mStrSet!="")
+					mStrSet+=",UpdateTime=@UpdateTime";
+				else
+					mStrSet+="UpdateTime=@UpdateTime";
+			}
 			cmd.Parameters.Add("@IsOff", SqlDbType.Bit);
 			cmd.Parameters["@IsOff"].Value=user_suit_cart_obj.IsOff;
 			if(mStrSet!="")
