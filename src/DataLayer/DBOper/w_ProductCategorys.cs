@@ -635,15 +635,18 @@ targetRelatedList.Categoryname=sourceRelatedList.Categoryname ";
                     strSql += "CategoryInfo=@CategoryInfo";
                 }
             }
-            mySqlCommand.Parameters.AddWithValue("@CreateTime", w_productcategorys_obj.CreateTime);
-            mySqlCommand.Parameters["@CreateTime"].SqlDbType = SqlDbType.DateTime;
-            if (strSql != "")
+            if (w_productcategorys_obj.CreateTime > Convert.ToDateTime("1753-01-02"))
             {
-                strSql += ",CreateTime=@CreateTime";
-            }
-            else
-            {
-                strSql += "CreateTime=@CreateTime";
+                mySqlCommand.Parameters.AddWithValue("@CreateTime", w_productcategorys_obj.CreateTime);
+                mySqlCommand.Parameters["@CreateTime"].SqlDbType = SqlDbType.DateTime;
+                if (strSql != "")
+                {
+                    strSql += ",CreateTime=@CreateTime";
+                }
+                else
+                {
+                    strSql += "CreateTime=@CreateTime";
+                }
             }
             mySqlCommand.Parameters.AddWithValue("@ProductCount", w_productcategorys_obj.ProductCount);
             mySqlCommand.Parameters["@ProductCount"].SqlDbType = SqlDbType.Int;
@@ -710,15 +713,18 @@ targetRelatedList.Categoryname=sourceRelatedList.Categoryname ";
                     strSql += "CategoryInfo=@CategoryInfo";
                 }
             }
-            mySqlCommand.Parameters.AddWithValue("@CreateTime", w_productcategorys_obj.CreateTime);
-            mySqlCommand.Parameters["@CreateTime"].SqlDbType = SqlDbType.DateTime;
-            if (strSql != "")
+            if (w_productcategorys_obj.CreateTime > Convert.ToDateTime("1753-01-02"))
             {
-                strSql += ",CreateTime=@CreateTime";
-            }
-            else
-            {
-                strSql += "CreateTime=@CreateTime";
+                mySqlCommand.Parameters.AddWithValue("@CreateTime", w_productcategorys_obj.CreateTime);
+                mySqlCommand.Parameters["@CreateTime"].SqlDbType = SqlDbType.DateTime;
+                if (strSql != "")
+                {
+                    strSql += ",CreateTime=@CreateTime";
+                }
+                else
+                {
+                    strSql += "CreateTime=@CreateTime";
+                }
             }
             mySqlCommand.Parameters.AddWithValue("@ProductCount", w_productcategorys_obj.ProductCount);
             mySqlCommand.Parameters["@ProductCount"].SqlDbType = SqlDbType.Int;
