@@ -287,7 +287,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
      {
       St=St + "IsPay=@IsPay";
      }
-     if(orderpay_log_obj.PayDateTime!=null)
+     if(orderpay_log_obj.PayDateTime > new DateTime(1753, 1, 2))
      {
        cmd.Parameters.AddWithValue("@PayDateTime",orderpay_log_obj.PayDateTime);
 				cmd.Parameters["@PayDateTime"].SqlDbType=SqlDbType.DateTime;
@@ -356,7 +356,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
      {
       St=St + "IsPay=@IsPay";
      }
-     if(orderpay_log_obj.PayDateTime!=null)
+     if(orderpay_log_obj.PayDateTime > new DateTime(1753, 1, 2))
      {
        cmd.Parameters.AddWithValue("@PayDateTime",orderpay_log_obj.PayDateTime);
 				cmd.Parameters["@PayDateTime"].SqlDbType=SqlDbType.DateTime;
