@@ -458,7 +458,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             else
             { cols += "PaymentSum=@PaymentSum"; }
 
-            if (orderpayment_obj.PaymentTime != null)
+            if (orderpayment_obj.PaymentTime > new DateTime(1753, 1, 2))
             {
                 para.Parameters.AddWithValue("@PaymentTime", orderpayment_obj.PaymentTime);
                 para.Parameters["@PaymentTime"].SqlDbType = SqlDbType.DateTime;
@@ -596,7 +596,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             else
             { cols += "PaymentSum=@PaymentSum"; }
 
-            if (orderpayment_obj.PaymentTime != null)
+            if (orderpayment_obj.PaymentTime > new DateTime(1753, 1, 2))
             {
                 para.Parameters.AddWithValue("@PaymentTime", orderpayment_obj.PaymentTime);
                 para.Parameters["@PaymentTime"].SqlDbType = SqlDbType.DateTime;
