@@ -235,6 +235,7 @@ namespace Selnotec.www.DatasInfo.Tests
             Admin_Users.Delete("AdminUserName='acct_admin'");
             Assert.True(Admin_Users.Insert(new DC.Admin_Users { AdminUserName = "acct_admin", TrueName = "管理员", GroupID = 9101, AddDate = DateTime.Now }));
             int admin = Convert.ToInt32(Admin_Users.Select("AdminUserName='acct_admin'").Rows[0]["ID"]);
+            Assert.Equal("锁定", Admin_Users.Select_AllAdminUsers().Rows.Cast<DataRow>().Single(r => r["UName"].Equals("acct_admin"))["Status"]); // not enabled
             FunctionList.Delete("FunctionName like '%|acct_%'");
             Assert.True(FunctionList.Insert(new DC.Admin_FunctionList { GroupID = 0, FunctionName = "会员列表|acct_UserList.aspx", AddDate = DateTime.Now }));
             Assert.True(FunctionList.HasSame("acct_UserList.aspx"));

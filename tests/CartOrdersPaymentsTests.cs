@@ -99,7 +99,7 @@ namespace Selnotec.www.DatasInfo.Tests
         [Fact]
         public void OrderWithLinesIsListedTotalledAndCancelled()
         {
-            OrderDetail.Delete("FormCode in (6000000001,6000000002)");
+            OrderDetail.Delete("FormCode in (6000000001,6000000002,6000000003)");
             OrderLog.Delete("FormCode in (6000000001,6000000002)");
             OrderForm.Delete("UserID=6102");
             DateTime posted = new DateTime(2026, 3, 4, 10, 0, 0);
@@ -125,6 +125,12 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.Equal(2, OrderForm.Select("(FatherCode=6000000001 or FormCode=6000000001) and Status=100").Rows.Count);
             Assert.Equal("127.0.0.1", OrderLog.Select("FormCode=6000000002").Rows[0]["IP"]);
             Assert.False(OrderForm.CheckOrderCancelabled(6102, 6000000001));
+
+            // An order without an area, and a gift line written with a row lock, keep what they were given.
+            Assert.True(OrderForm.Insert(new DC.OrderForm { FormCode = 6000000003, UserID = 6102, UserName = "cart6102", Price = 10, PostTime = posted }));
+            Assert.True(OrderDetail.Insert(new DC.OrderDetail { FormCode = 6000000003, ProductCode = "T6P1-S", OrderAmount = 1, SuitCode = "0", IsLargess = 1, PresentPoint = 5 }, true));
+            DataRow gift = OrderDetail.Select("FormCode=6000000003").Rows[0];
+            Assert.Equal(new[] { 1, 5 }, new[] { Convert.ToInt32(gift["IsLargess"]), Convert.ToInt32(gift["PresentPoint"]) });
         }
 
         [Fact]

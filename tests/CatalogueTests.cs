@@ -196,6 +196,8 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.False(Proc.w_Product_Size.AddProductsToSize("T4A04, T4A05", sid));        // upper case codes are refused
             Assert.True(Proc.w_Product_Size.AddProductToSize("T4A04", sid));
             Assert.Equal(2, DataLayer.DBOper.w_Product_Size.getSizeProduct(sid).Rows.Count);
+            Assert.True(Proc.w_Product_Size.AddProductsToSize("t4a05, t4a09", sid));
+            Assert.Equal(4, DataLayer.DBOper.w_Product_Size.getSizeProduct(sid).Rows.Count);
         }
 
         [Fact]

@@ -33,6 +33,7 @@ namespace Selnotec.www.DatasInfo.Tests
             DataTable rows = LostPassWordCode.Select("UserID=8001", "AddTime");
             Assert.Equal(new[] { "A1", "B2" }, new[] { rows.Rows[0]["LoginCode"], rows.Rows[1]["LoginCode"] });
             Assert.Equal(new object[] { 0, 1 }, new[] { rows.Rows[0]["IsLock"], rows.Rows[1]["IsLock"] });
+            Assert.IsType<DBNull>(rows.Rows[1]["LoginTime"]);          // the update leaves a date it was not given
             Assert.Equal("bob", new DC.LostPassWordCode(rows.Rows[1]).UserName);
 
             Assert.Equal(2, LostPassWordCode.Delete("UserID=8001"));

@@ -123,6 +123,11 @@ namespace Selnotec.www.DatasInfo.Tests
             // Editing the style replaces its washing notes.
             Assert.Equal(1, Styles.Update(new DC.N_Style_Infomation { StyleID = sid, Name = "T5甲", IsShow = 1, AddTime = DateTime.Now }, "9501"));
             Assert.Equal(new[] { "", "9501" }, Column(OwnNotes(Styles.GetStyleWashing(sid)), "isHave"));
+
+            // A category is cleared of its styles.
+            Assert.Equal(1, N_Style_Category.Select("PCID=9502 and StyleID=" + sid).Rows.Count);
+            Assert.True(Styles.BingPc(9502, sid.ToString(), ""));
+            Assert.Equal(0, N_Style_Category.Select("PCID=9502 and StyleID=" + sid).Rows.Count);
         }
 
         [Fact]

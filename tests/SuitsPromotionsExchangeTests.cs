@@ -323,8 +323,9 @@ namespace Selnotec.www.DatasInfo.Tests
             Sql("DELETE FROM w_CampaignAndOrderFormRelation WHERE CampaignId=97; DELETE FROM w_PointAuction WHERE PAId=97;"
                 + "DELETE FROM w_PointAuctionConfig WHERE PACId=97; INSERT INTO w_PointAuctionConfig (PACId) VALUES (97)");
             int user = NewUser("su97bidder", 0);
-            Sql("INSERT INTO w_PointAuction (PAId, PACId, userid, ClothesCode) VALUES (97, 97, " + user + ", 'SU97P1M')");
+            Sql("INSERT INTO w_PointAuction (PAId, PACId, userid, ClothesCode) VALUES (97, 97, " + user + ", 'SU97P1M'), (97, 97, " + user + ", 'SU97P2M')");
             Assert.Equal(1, w_MarketCampaign.GetAuctionProductTable(97, user, "SU97P1M").Rows.Count);
+            Assert.Equal(2, w_MarketCampaign.GetAuctionProductTable(97, user, "SU97P1M,SU97P2M").Rows.Count);
 
             ActivitiesComm.CreateOrderFormRelation(new DC.ActivitiesComm { CampaignId = 97, OperId = 1, UserId = user, ClothesCode = "SU97P1M", Amount = 1, IsNormal = true });
             Assert.Equal("衬衫SU97P1", ActivitiesComm.GetUsersResultInfo(97, user).Rows[0]["ProductName"]);
