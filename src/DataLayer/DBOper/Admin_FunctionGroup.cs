@@ -290,7 +290,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     ColumnStr = ColumnStr + "Function_GroupName=@Function_GroupName";
                 }
             }
-            if (admin_functiongroup_obj.AddDate != null)
+            if (admin_functiongroup_obj.AddDate > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@AddDate", admin_functiongroup_obj.AddDate);
                 cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
@@ -339,7 +339,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     ColumnStr = ColumnStr + "Function_GroupName=@Function_GroupName";
                 }
             }
-            if (admin_functiongroup_obj.AddDate != null)
+            if (admin_functiongroup_obj.AddDate > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@AddDate", admin_functiongroup_obj.AddDate);
                 cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
