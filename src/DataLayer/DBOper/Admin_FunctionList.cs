@@ -338,7 +338,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     ColumnStr = ColumnStr + "FunctionName=@FunctionName";
                 }
             }
-            if (admin_functionlist_obj.AddDate != null)
+            if (admin_functionlist_obj.AddDate > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@AddDate", admin_functionlist_obj.AddDate);
                 cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
@@ -397,7 +397,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     ColumnStr = ColumnStr + "FunctionName=@FunctionName";
                 }
             }
-            if (admin_functionlist_obj.AddDate != null)
+            if (admin_functionlist_obj.AddDate > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@AddDate", admin_functionlist_obj.AddDate);
                 cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
