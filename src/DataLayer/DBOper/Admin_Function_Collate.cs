@@ -321,15 +321,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 Fields += "Popedom=@Popedom";
             }
 
-            cmd.Parameters.AddWithValue("@AddDate", admin_function_collate_obj.AddDate);
-            cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
-            if (Fields != "")
+            if (admin_function_collate_obj.AddDate > new DateTime(1753, 1, 2))
             {
-                Fields += ",AddDate=@AddDate";
-            }
-            else
-            {
-                Fields += "AddDate=@AddDate";
+                cmd.Parameters.AddWithValue("@AddDate", admin_function_collate_obj.AddDate);
+                cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
+                if (Fields != "")
+                {
+                    Fields += ",AddDate=@AddDate";
+                }
+                else
+                {
+                    Fields += "AddDate=@AddDate";
+                }
             }
 
             cmd.CommandText = "Update Admin_Function_Collate Set " + Fields + " Where " + Where;
@@ -394,15 +397,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 Fields += "Popedom=@Popedom";
             }
 
-            cmd.Parameters.AddWithValue("@AddDate", admin_function_collate_obj.AddDate);
-            cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
-            if (Fields != "")
+            if (admin_function_collate_obj.AddDate > new DateTime(1753, 1, 2))
             {
-                Fields += ",AddDate=@AddDate";
-            }
-            else
-            {
-                Fields += "AddDate=@AddDate";
+                cmd.Parameters.AddWithValue("@AddDate", admin_function_collate_obj.AddDate);
+                cmd.Parameters["@AddDate"].SqlDbType = SqlDbType.DateTime;
+                if (Fields != "")
+                {
+                    Fields += ",AddDate=@AddDate";
+                }
+                else
+                {
+                    Fields += "AddDate=@AddDate";
+                }
             }
 
 
