@@ -332,7 +332,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     set = set + "IpAddress=@IpAddress";
                 }
             }
-            if (admin_users_log_obj.OperDate != null)
+            if (admin_users_log_obj.OperDate > new DateTime(1753, 1, 2))
             {
                 scmd.Parameters.AddWithValue("@OperDate", admin_users_log_obj.OperDate);
                 scmd.Parameters["@OperDate"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -410,7 +410,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                     set = set + "IpAddress=@IpAddress";
                 }
             }
-            if (admin_users_log_obj.OperDate != null)
+            if (admin_users_log_obj.OperDate > new DateTime(1753, 1, 2))
             {
                 scmd.Parameters.AddWithValue("@OperDate", admin_users_log_obj.OperDate);
                 scmd.Parameters["@OperDate"].SqlDbType = System.Data.SqlDbType.DateTime;
