@@ -487,7 +487,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             }
 
 
-            if (admin_users_obj.AddDate != null)
+            if (admin_users_obj.AddDate > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@AddDate", admin_users_obj.AddDate);
                 cmd.Parameters["@AddDate"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -605,7 +605,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             }
 
 
-            if (admin_users_obj.AddDate != null)
+            if (admin_users_obj.AddDate > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@AddDate", admin_users_obj.AddDate);
                 cmd.Parameters["@AddDate"].SqlDbType = System.Data.SqlDbType.DateTime;
