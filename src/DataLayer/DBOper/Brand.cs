@@ -231,16 +231,19 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				}
 			}
 
-			setpara.Parameters.AddWithValue("@InputTime", brand_obj.InputTime);
-			setpara.Parameters["@InputTime"].SqlDbType = SqlDbType.DateTime;
+			if (brand_obj.InputTime > new DateTime(1753, 1, 2))
+			{
+				setpara.Parameters.AddWithValue("@InputTime", brand_obj.InputTime);
+				setpara.Parameters["@InputTime"].SqlDbType = SqlDbType.DateTime;
 
-			if (sqlSet != "")
-			{
-				sqlSet += ",InputTime=@InputTime";
-			}
-			else
-			{
-				sqlSet += "InputTime=@InputTime";
+				if (sqlSet != "")
+				{
+					sqlSet += ",InputTime=@InputTime";
+				}
+				else
+				{
+					sqlSet += "InputTime=@InputTime";
+				}
 			}
 
 			setpara.CommandText = "Update Brand Set " + sqlSet + " Where " + sqlWhere;
@@ -281,16 +284,19 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				}
 			}
 
-			setpara.Parameters.AddWithValue("@InputTime", brand_obj.InputTime);
-			setpara.Parameters["@InputTime"].SqlDbType = SqlDbType.DateTime;
+			if (brand_obj.InputTime > new DateTime(1753, 1, 2))
+			{
+				setpara.Parameters.AddWithValue("@InputTime", brand_obj.InputTime);
+				setpara.Parameters["@InputTime"].SqlDbType = SqlDbType.DateTime;
 
-			if (sqlSet != "")
-			{
-				sqlSet += ",InputTime=@InputTime";
-			}
-			else
-			{
-				sqlSet += "InputTime=@InputTime";
+				if (sqlSet != "")
+				{
+					sqlSet += ",InputTime=@InputTime";
+				}
+				else
+				{
+					sqlSet += "InputTime=@InputTime";
+				}
 			}
 
 			
