@@ -305,12 +305,15 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 empty1 += ",Price=@Price";
             else
                 empty1 += "Price=@Price";
-            sqlCommand.Parameters.AddWithValue("@AddTime", (object)fororder_log_obj.AddTime);
-            sqlCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (empty1 != "")
-                empty1 += ",AddTime=@AddTime";
-            else
-                empty1 += "AddTime=@AddTime";
+            if (fororder_log_obj.AddTime > new DateTime(1753, 1, 2))
+            {
+                sqlCommand.Parameters.AddWithValue("@AddTime", (object)fororder_log_obj.AddTime);
+                sqlCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (empty1 != "")
+                    empty1 += ",AddTime=@AddTime";
+                else
+                    empty1 += "AddTime=@AddTime";
+            }
             if (fororder_log_obj.HouseCode != null)
             {
                 sqlCommand.Parameters.AddWithValue("@HouseCode", (object)fororder_log_obj.HouseCode);
@@ -368,12 +371,15 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 empty1 += ",Price=@Price";
             else
                 empty1 += "Price=@Price";
-            sqlCommand.Parameters.AddWithValue("@AddTime", (object)fororder_log_obj.AddTime);
-            sqlCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (empty1 != "")
-                empty1 += ",AddTime=@AddTime";
-            else
-                empty1 += "AddTime=@AddTime";
+            if (fororder_log_obj.AddTime > new DateTime(1753, 1, 2))
+            {
+                sqlCommand.Parameters.AddWithValue("@AddTime", (object)fororder_log_obj.AddTime);
+                sqlCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (empty1 != "")
+                    empty1 += ",AddTime=@AddTime";
+                else
+                    empty1 += "AddTime=@AddTime";
+            }
             if (fororder_log_obj.HouseCode != null)
             {
                 sqlCommand.Parameters.AddWithValue("@HouseCode", (object)fororder_log_obj.HouseCode);
