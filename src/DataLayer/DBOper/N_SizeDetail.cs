@@ -195,7 +195,7 @@ public class N_SizeDetail
 				    strSets  += "SizeMark=@SizeMark";
 			    }
 			}
-			if (n_sizedetail.AddTime != null )
+			if (n_sizedetail.AddTime > new DateTime(1753,01,02) )
 			{
 			    cmd.Parameters.AddWithValue("@AddTime", n_sizedetail.AddTime);
 			    cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
