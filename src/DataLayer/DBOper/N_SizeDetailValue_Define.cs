@@ -120,7 +120,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             }
 
 
-            if (n_sizedetailvalue_define.AddTime != null)
+            if (n_sizedetailvalue_define.AddTime > new DateTime(1753, 1, 2))
             {
                 cmd.Parameters.AddWithValue("@AddTime", n_sizedetailvalue_define.AddTime);
                 cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
