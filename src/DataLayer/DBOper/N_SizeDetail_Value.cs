@@ -274,7 +274,7 @@ public class N_SizeDetail_Value
 					strSql += "LowValue=@LowValue";
 				}
 			}
-			if(n_sizedetail_value.AddTime!= null)
+			if(n_sizedetail_value.AddTime > new DateTime(1753,1,2))
 			{
 				cmd.Parameters.AddWithValue("@AddTime",n_sizedetail_value.AddTime);
 				cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
