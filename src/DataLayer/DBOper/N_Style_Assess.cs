@@ -520,14 +520,17 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				sqlSet+="IsShow=@IsShow";
 			}
-			myCmd.Parameters.AddWithValue("@AddTime",n_style_assess_obj.AddTime);myCmd.Parameters["@AddTime"].SqlDbType= SqlDbType.DateTime;
-			if (sqlSet!="")
+			if(n_style_assess_obj.AddTime>Convert.ToDateTime("1753-1-2"))
 			{
-				sqlSet+=",AddTime=@AddTime";
-			}
-			else
-			{
-				sqlSet+="AddTime=@AddTime";
+				myCmd.Parameters.AddWithValue("@AddTime",n_style_assess_obj.AddTime);myCmd.Parameters["@AddTime"].SqlDbType= SqlDbType.DateTime;
+				if (sqlSet!="")
+				{
+					sqlSet+=",AddTime=@AddTime";
+				}
+				else
+				{
+					sqlSet+="AddTime=@AddTime";
+				}
 			}
 			myCmd.Parameters.AddWithValue("@IsHot",n_style_assess_obj.IsHot);myCmd.Parameters["@IsHot"].SqlDbType= SqlDbType.Bit;
 			if (sqlSet!="")
@@ -714,14 +717,17 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				sqlSet+="IsShow=@IsShow";
 			}
-			myCmd.Parameters.AddWithValue("@AddTime",n_style_assess_obj.AddTime);myCmd.Parameters["@AddTime"].SqlDbType= SqlDbType.DateTime;
-			if (sqlSet!="")
+			if(n_style_assess_obj.AddTime>Convert.ToDateTime("1753-1-2"))
 			{
-				sqlSet+=",AddTime=@AddTime";
-			}
-			else
-			{
-				sqlSet+="AddTime=@AddTime";
+				myCmd.Parameters.AddWithValue("@AddTime",n_style_assess_obj.AddTime);myCmd.Parameters["@AddTime"].SqlDbType= SqlDbType.DateTime;
+				if (sqlSet!="")
+				{
+					sqlSet+=",AddTime=@AddTime";
+				}
+				else
+				{
+					sqlSet+="AddTime=@AddTime";
+				}
 			}
 			myCmd.Parameters.AddWithValue("@IsHot",n_style_assess_obj.IsHot);myCmd.Parameters["@IsHot"].SqlDbType= SqlDbType.Bit;
 			if (sqlSet!="")
