@@ -466,7 +466,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				strSet += "IsEnable=@IsEnable";
 			}
 		 
-			if(n_style_size_obj.AddTime != Convert.ToDateTime("0001-01-01 00:00:00") || true){
+			if(n_style_size_obj.AddTime > new DateTime(1753,01,02)){
 				setPara.Parameters.AddWithValue( "@AddTime", n_style_size_obj.AddTime );
 				setPara.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
 				if( strSet != "") 
@@ -578,7 +578,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				strSet += "IsEnable=@IsEnable";
 			}
 		 
-			if(n_style_size_obj.AddTime != Convert.ToDateTime("0001-01-01 00:00:00") || true){
+			if(n_style_size_obj.AddTime > new DateTime(1753,01,02)){
 				setPara.Parameters.AddWithValue( "@AddTime", n_style_size_obj.AddTime );
 				setPara.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
 				if( strSet != "") 
