@@ -326,15 +326,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 sqlSet += "PCID=@PCID";
             }
 
-            cmd.Parameters.AddWithValue("@AddTime", n_style_category_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (n_style_category_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                sqlSet += ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet += "AddTime=@AddTime";
+                cmd.Parameters.AddWithValue("@AddTime", n_style_category_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet += "AddTime=@AddTime";
+                }
             }
 
             cmd.Parameters.AddWithValue("@SortVal", n_style_category_obj.SortVal);
@@ -398,15 +401,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 sqlSet += "PCID=@PCID";
             }
 
-            cmd.Parameters.AddWithValue("@AddTime", n_style_category_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (n_style_category_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                sqlSet += ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet += "AddTime=@AddTime";
+                cmd.Parameters.AddWithValue("@AddTime", n_style_category_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet += "AddTime=@AddTime";
+                }
             }
 
             cmd.Parameters.AddWithValue("@SortVal", n_style_category_obj.SortVal);
