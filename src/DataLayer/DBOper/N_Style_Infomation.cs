@@ -813,15 +813,18 @@ SELECT * FROM #T WHERE row>@Start and row <=@End;
                 }
 
             }
-            sqlCommand.Parameters.AddWithValue("@AddTime", n_style_infomation_obj.AddTime);
-            sqlCommand.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (strfield != "")
+            if (n_style_infomation_obj.AddTime > new System.DateTime(1753, 1, 2))
             {
-                strfield += ",AddTime=@AddTime";
-            }
-            else
-            {
-                strfield += "AddTime=@AddTime";
+                sqlCommand.Parameters.AddWithValue("@AddTime", n_style_infomation_obj.AddTime);
+                sqlCommand.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (strfield != "")
+                {
+                    strfield += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    strfield += "AddTime=@AddTime";
+                }
             }
             sqlCommand.Parameters.AddWithValue("@IsOff", n_style_infomation_obj.IsOff);
             sqlCommand.Parameters["@IsOff"].SqlDbType = System.Data.SqlDbType.Int;
@@ -1001,15 +1004,18 @@ SELECT * FROM #T WHERE row>@Start and row <=@End;
 
             }
 
-            sqlCommand.Parameters.AddWithValue("@AddTime", n_style_infomation_obj.AddTime);
-            sqlCommand.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
-            if (strfield != "")
+            if (n_style_infomation_obj.AddTime > new System.DateTime(1753, 1, 2))
             {
-                strfield += ",AddTime=@AddTime";
-            }
-            else
-            {
-                strfield += "AddTime=@AddTime";
+                sqlCommand.Parameters.AddWithValue("@AddTime", n_style_infomation_obj.AddTime);
+                sqlCommand.Parameters["@AddTime"].SqlDbType = System.Data.SqlDbType.DateTime;
+                if (strfield != "")
+                {
+                    strfield += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    strfield += "AddTime=@AddTime";
+                }
             }
             sqlCommand.Parameters.AddWithValue("@IsOff", n_style_infomation_obj.IsOff);
             sqlCommand.Parameters["@IsOff"].SqlDbType = System.Data.SqlDbType.Int;
