@@ -1157,15 +1157,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
 
-            cmd.Parameters.AddWithValue("@AddTime", n_style_product_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlStr != "")
+            if (n_style_product_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                sqlStr += ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlStr += "AddTime=@AddTime";
+                cmd.Parameters.AddWithValue("@AddTime", n_style_product_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlStr != "")
+                {
+                    sqlStr += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlStr += "AddTime=@AddTime";
+                }
             }
             cmd.Parameters.AddWithValue("@SortVal", n_style_product_obj.SortVal);
             cmd.Parameters["@SortVal"].SqlDbType = SqlDbType.Int;
@@ -1220,15 +1223,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 }
             }
 
-            cmd.Parameters.AddWithValue("@AddTime", n_style_product_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlStr != "")
+            if (n_style_product_obj.AddTime > new DateTime(1753, 1, 2))
             {
-                sqlStr += ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlStr += "AddTime=@AddTime";
+                cmd.Parameters.AddWithValue("@AddTime", n_style_product_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlStr != "")
+                {
+                    sqlStr += ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlStr += "AddTime=@AddTime";
+                }
             }
             cmd.Parameters.AddWithValue("@SortVal", n_style_product_obj.SortVal);
             cmd.Parameters["@SortVal"].SqlDbType = SqlDbType.Int;
