@@ -401,15 +401,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 sqlSet = sqlSet + "Amt_Red=@Amt_Red";
             }
-            cmd.Parameters.AddWithValue("@AddTime", day_payment_statistics_detail_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (day_payment_statistics_detail_obj.AddTime > DateTime.Parse("1753-01-02"))
             {
-                sqlSet = sqlSet + ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "AddTime=@AddTime";
+                cmd.Parameters.AddWithValue("@AddTime", day_payment_statistics_detail_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "AddTime=@AddTime";
+                }
             }
             cmd.Parameters.AddWithValue("@Amt_Vch", day_payment_statistics_detail_obj.Amt_Vch);
             cmd.Parameters["@Amt_Vch"].SqlDbType = SqlDbType.Decimal;
@@ -493,15 +496,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 sqlSet = sqlSet + "Amt_Red=@Amt_Red";
             }
-            cmd.Parameters.AddWithValue("@AddTime", day_payment_statistics_detail_obj.AddTime);
-            cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
+            if (day_payment_statistics_detail_obj.AddTime > DateTime.Parse("1753-01-02"))
             {
-                sqlSet = sqlSet + ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "AddTime=@AddTime";
+                cmd.Parameters.AddWithValue("@AddTime", day_payment_statistics_detail_obj.AddTime);
+                cmd.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "AddTime=@AddTime";
+                }
             }
             cmd.Parameters.AddWithValue("@Amt_Vch", day_payment_statistics_detail_obj.Amt_Vch);
             cmd.Parameters["@Amt_Vch"].SqlDbType = SqlDbType.Decimal;
