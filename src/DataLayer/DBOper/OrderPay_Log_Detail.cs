@@ -356,15 +356,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 sqlSet = sqlSet + "Amt_Pot=@Amt_Pot";
 	}
-            cmdSqlCommand.Parameters.AddWithValue("@AddTime", orderpay_log_detail_obj.AddTime);
+            if (orderpay_log_detail_obj.AddTime > Convert.ToDateTime("1753-01-02"))
+            {
+                cmdSqlCommand.Parameters.AddWithValue("@AddTime", orderpay_log_detail_obj.AddTime);
 		cmdSqlCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
-            {
-                sqlSet = sqlSet + ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "AddTime=@AddTime";
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "AddTime=@AddTime";
+		}
 	}
             cmdSqlCommand.CommandText = "Update OrderPay_Log_Detail Set " + sqlSet + " Where " + sqlWhere;
             SqlConn pub = new SqlConn();
@@ -439,15 +442,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 sqlSet = sqlSet + "Amt_Pot=@Amt_Pot";
 	}
-            cmdSqlCommand.Parameters.AddWithValue("@AddTime", orderpay_log_detail_obj.AddTime);
+            if (orderpay_log_detail_obj.AddTime > Convert.ToDateTime("1753-01-02"))
+            {
+                cmdSqlCommand.Parameters.AddWithValue("@AddTime", orderpay_log_detail_obj.AddTime);
 		cmdSqlCommand.Parameters["@AddTime"].SqlDbType = SqlDbType.DateTime;
-            if (sqlSet != "")
-            {
-                sqlSet = sqlSet + ",AddTime=@AddTime";
-            }
-            else
-            {
-                sqlSet = sqlSet + "AddTime=@AddTime";
+                if (sqlSet != "")
+                {
+                    sqlSet = sqlSet + ",AddTime=@AddTime";
+                }
+                else
+                {
+                    sqlSet = sqlSet + "AddTime=@AddTime";
+		}
 	}
             if (isRowlock)
             {
