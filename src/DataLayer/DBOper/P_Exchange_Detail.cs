@@ -280,15 +280,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 cmdFields += "PEIID=@PEIID";
             }
             //参数
-            cmd.Parameters.AddWithValue("@Time", p_exchange_detail_obj.Time);
-            cmd.Parameters["@Time"].SqlDbType = SqlDbType.DateTime;
-            if (cmdFields != "")
+            if (p_exchange_detail_obj.Time > new System.DateTime(1753, 1, 2))
             {
-                cmdFields += ",Time=@Time";
-            }
-            else
-            {
-                cmdFields += "Time=@Time";
+                cmd.Parameters.AddWithValue("@Time", p_exchange_detail_obj.Time);
+                cmd.Parameters["@Time"].SqlDbType = SqlDbType.DateTime;
+                if (cmdFields != "")
+                {
+                    cmdFields += ",Time=@Time";
+                }
+                else
+                {
+                    cmdFields += "Time=@Time";
+                }
             }
             //参数
             cmd.Parameters.AddWithValue("@PECID", p_exchange_detail_obj.PECID);
@@ -358,15 +361,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
                 cmdFields += "PEIID=@PEIID";
             }
             //参数
-            cmd.Parameters.AddWithValue("@Time", p_exchange_detail_obj.Time);
-            cmd.Parameters["@Time"].SqlDbType = SqlDbType.DateTime;
-            if (cmdFields != "")
+            if (p_exchange_detail_obj.Time > new System.DateTime(1753, 1, 2))
             {
-                cmdFields += ",Time=@Time";
-            }
-            else
-            {
-                cmdFields += "Time=@Time";
+                cmd.Parameters.AddWithValue("@Time", p_exchange_detail_obj.Time);
+                cmd.Parameters["@Time"].SqlDbType = SqlDbType.DateTime;
+                if (cmdFields != "")
+                {
+                    cmdFields += ",Time=@Time";
+                }
+                else
+                {
+                    cmdFields += "Time=@Time";
+                }
             }
             //参数
             cmd.Parameters.AddWithValue("@PECID", p_exchange_detail_obj.PECID);
