@@ -485,15 +485,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				sqlSet += "IsAvailable=@IsAvailable";
 			}
 
-			cmd.Parameters.AddWithValue("@StartTime", p_exchange_card_obj.StartTime);
-			cmd.Parameters["@StartTime"].SqlDbType = SqlDbType.DateTime;
-			if (sqlSet != "")
+			if (p_exchange_card_obj.StartTime > new DateTime(1753, 1, 2))
 			{
-				sqlSet += ",StartTime=@StartTime";
-			}
-			else
-			{
-				sqlSet += "StartTime=@StartTime";
+				cmd.Parameters.AddWithValue("@StartTime", p_exchange_card_obj.StartTime);
+				cmd.Parameters["@StartTime"].SqlDbType = SqlDbType.DateTime;
+				if (sqlSet != "")
+				{
+					sqlSet += ",StartTime=@StartTime";
+				}
+				else
+				{
+					sqlSet += "StartTime=@StartTime";
+				}
 			}
 
 			if ((object)p_exchange_card_obj.Password != null)
@@ -522,15 +525,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				sqlSet += "IsExchanged=@IsExchanged";
 			}
 
-			cmd.Parameters.AddWithValue("@EndTime", p_exchange_card_obj.EndTime);
-			cmd.Parameters["@EndTime"].SqlDbType = SqlDbType.DateTime;
-			if (sqlSet != "")
+			if (p_exchange_card_obj.EndTime > new DateTime(1753, 1, 2))
 			{
-				sqlSet += ",EndTime=@EndTime";
-			}
-			else
-			{
-				sqlSet += "EndTime=@EndTime";
+				cmd.Parameters.AddWithValue("@EndTime", p_exchange_card_obj.EndTime);
+				cmd.Parameters["@EndTime"].SqlDbType = SqlDbType.DateTime;
+				if (sqlSet != "")
+				{
+					sqlSet += ",EndTime=@EndTime";
+				}
+				else
+				{
+					sqlSet += "EndTime=@EndTime";
+				}
 			}
 
 
@@ -617,15 +623,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				sqlSet += "IsAvailable=@IsAvailable";
 			}
 
-			cmd.Parameters.AddWithValue("@StartTime", p_exchange_card_obj.StartTime);
-			cmd.Parameters["@StartTime"].SqlDbType = SqlDbType.DateTime;
-			if (sqlSet != "")
+			if (p_exchange_card_obj.StartTime > new DateTime(1753, 1, 2))
 			{
-				sqlSet += ",StartTime=@StartTime";
-			}
-			else
-			{
-				sqlSet += "StartTime=@StartTime";
+				cmd.Parameters.AddWithValue("@StartTime", p_exchange_card_obj.StartTime);
+				cmd.Parameters["@StartTime"].SqlDbType = SqlDbType.DateTime;
+				if (sqlSet != "")
+				{
+					sqlSet += ",StartTime=@StartTime";
+				}
+				else
+				{
+					sqlSet += "StartTime=@StartTime";
+				}
 			}
 
 			if ((object)p_exchange_card_obj.Password != null)
@@ -654,15 +663,18 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 				sqlSet += "IsExchanged=@IsExchanged";
 			}
 
-			cmd.Parameters.AddWithValue("@EndTime", p_exchange_card_obj.EndTime);
-			cmd.Parameters["@EndTime"].SqlDbType = SqlDbType.DateTime;
-			if (sqlSet != "")
+			if (p_exchange_card_obj.EndTime > new DateTime(1753, 1, 2))
 			{
-				sqlSet += ",EndTime=@EndTime";
-			}
-			else
-			{
-				sqlSet += "EndTime=@EndTime";
+				cmd.Parameters.AddWithValue("@EndTime", p_exchange_card_obj.EndTime);
+				cmd.Parameters["@EndTime"].SqlDbType = SqlDbType.DateTime;
+				if (sqlSet != "")
+				{
+					sqlSet += ",EndTime=@EndTime";
+				}
+				else
+				{
+					sqlSet += "EndTime=@EndTime";
+				}
 			}
 
             if (isRowlock == true)
