@@ -295,13 +295,16 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             string strWhere = "";
             SqlCommand cmd = new SqlCommand();
 
-            cmd.Parameters.AddWithValue("@Time", p_exchange_log_obj.Time);
-            cmd.Parameters["@Time"].SqlDbType = SqlDbType.DateTime;
-            if (strSet != ""){
-                 strSet += ",Time=@Time";
-            }               else
+            if (p_exchange_log_obj.Time > new DateTime(1753, 1, 2))
             {
-                 strSet += "Time=@Time";
+                cmd.Parameters.AddWithValue("@Time", p_exchange_log_obj.Time);
+                cmd.Parameters["@Time"].SqlDbType = SqlDbType.DateTime;
+                if (strSet != ""){
+                     strSet += ",Time=@Time";
+                }               else
+                {
+                     strSet += "Time=@Time";
+                }
             }
             cmd.Parameters.AddWithValue("@PELID", p_exchange_log_obj.PELID);
             cmd.Parameters["@PELID"].SqlDbType = SqlDbType.BigInt;
@@ -370,13 +373,16 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             string strWhere = "";
             SqlCommand cmd = new SqlCommand();
 
-            cmd.Parameters.AddWithValue("@Time", p_exchange_log_obj.Time);
-            cmd.Parameters["@Time"].SqlDbType = SqlDbType.DateTime;
-            if (strSet != ""){
-                 strSet += ",Time=@Time";
-            }               else
+            if (p_exchange_log_obj.Time > new DateTime(1753, 1, 2))
             {
-                 strSet += "Time=@Time";
+                cmd.Parameters.AddWithValue("@Time", p_exchange_log_obj.Time);
+                cmd.Parameters["@Time"].SqlDbType = SqlDbType.DateTime;
+                if (strSet != ""){
+                     strSet += ",Time=@Time";
+                }               else
+                {
+                     strSet += "Time=@Time";
+                }
             }
             cmd.Parameters.AddWithValue("@PELID", p_exchange_log_obj.PELID);
             cmd.Parameters["@PELID"].SqlDbType = SqlDbType.BigInt;
