@@ -296,7 +296,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             cmd_.Parameters["@DayLimit"].SqlDbType = System.Data.SqlDbType.Int;
             if (set != "") { set += ",DayLimit=@DayLimit"; } else { set += "DayLimit=@DayLimit"; }
 
-            if (p_exchange_infomation_obj.StartTime != null)
+            if (p_exchange_infomation_obj.StartTime > new DateTime(1753, 01, 02))
             {
                 cmd_.Parameters.AddWithValue("@StartTime", p_exchange_infomation_obj.StartTime);
                 cmd_.Parameters["@StartTime"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -319,7 +319,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             cmd_.Parameters["@PEIID"].SqlDbType = System.Data.SqlDbType.Int;
             if (strwhere != "") { strwhere += " and PEIID=@PEIID"; } else { strwhere += "PEIID=@PEIID"; }
 
-            if (p_exchange_infomation_obj.EndTime != null)
+            if (p_exchange_infomation_obj.EndTime > new DateTime(1753, 01, 02))
             {
                 cmd_.Parameters.AddWithValue("@EndTime", p_exchange_infomation_obj.EndTime);
                 cmd_.Parameters["@EndTime"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -356,7 +356,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             cmd_.Parameters["@Point"].SqlDbType = System.Data.SqlDbType.Int;
             if (set != "") { set += ",Point=@Point"; } else { set += "Point=@Point"; }
 
-            if (p_exchange_infomation_obj.Time != null)
+            if (p_exchange_infomation_obj.Time > new DateTime(1753, 01, 02))
             {
                 cmd_.Parameters.AddWithValue("@Time", p_exchange_infomation_obj.Time);
                 cmd_.Parameters["@Time"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -407,7 +407,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             cmd_.Parameters.AddWithValue("@DayLimit", p_exchange_infomation_obj.DayLimit);
             cmd_.Parameters["@DayLimit"].SqlDbType = System.Data.SqlDbType.Int;
             if (set != "") { set += ",DayLimit=@DayLimit"; } else { set += "DayLimit=@DayLimit"; }
-            if (p_exchange_infomation_obj.StartTime != null)
+            if (p_exchange_infomation_obj.StartTime > new DateTime(1753, 01, 02))
             {
                 cmd_.Parameters.AddWithValue("@StartTime", p_exchange_infomation_obj.StartTime);
                 cmd_.Parameters["@StartTime"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -430,7 +430,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             cmd_.Parameters["@PEIID"].SqlDbType = System.Data.SqlDbType.Int;
             if (strwhere != "") { strwhere += " and PEIID=@PEIID"; } else { strwhere += "PEIID=@PEIID"; }
 
-            if (p_exchange_infomation_obj.EndTime != null)
+            if (p_exchange_infomation_obj.EndTime > new DateTime(1753, 01, 02))
             {
                 cmd_.Parameters.AddWithValue("@EndTime", p_exchange_infomation_obj.EndTime);
                 cmd_.Parameters["@EndTime"].SqlDbType = System.Data.SqlDbType.DateTime;
@@ -456,7 +456,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             cmd_.Parameters["@Point"].SqlDbType = System.Data.SqlDbType.Int;
             if (set != "") { set += ",Point=@Point"; } else { set += "Point=@Point"; }
 
-            if (p_exchange_infomation_obj.Time != null)
+            if (p_exchange_infomation_obj.Time > new DateTime(1753, 01, 02))
             {
                 cmd_.Parameters.AddWithValue("@Time", p_exchange_infomation_obj.Time);
                 cmd_.Parameters["@Time"].SqlDbType = System.Data.SqlDbType.DateTime;
