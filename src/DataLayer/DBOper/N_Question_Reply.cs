@@ -78,7 +78,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         }
         /// <summary>
         /// 查询数据 表N_Question_Reply：通过参数设置方法
-        /// 主键ID，请求字段全部
+        /// 主键SCRID，请求字段全部
         /// </summary>
         /// <param name="sqlWhere">Where 条件语句</param>
         /// <param name="sqlSort">排序语句</param>
@@ -92,7 +92,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         }
         /// <summary>
         /// 查询数据 表N_Question_Reply：通过参数设置方法
-        /// 主键ID，请求字段全部
+        /// 主键SCRID，请求字段全部
         /// </summary>
         /// <param name="IndexPage">当前页面</param>
         /// <param name="PageSize">页大小</param>

@@ -72,7 +72,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         }
 
         /// <summary>
-        /// 构造字段、分页、条件、排序、份数等参数，分页查询数据（主键默认为ID。请用主键排序，以兼容本方法）。
+        /// 构造字段、分页、条件、排序、份数等参数，分页查询数据（主键默认为ProductID。请用主键排序，以兼容本方法）。
         /// </summary>
         /// <param name="sqlWhere">条件</param>
         /// <param name="sqlSort">排序，多个排序用逗号隔开</param>
@@ -85,7 +85,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             return Select_("ProductID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref   RecordCount);
         }
         /// <summary>
-        /// 构造字段、分页、条件、排序、份数等参数，分页查询数据（主键默认为ID。使用本方法时Where条件应为空 “ ”）。
+        /// 构造字段、分页、条件、排序、份数等参数，分页查询数据（主键默认为ProductID。使用本方法时Where条件应为空 “ ”）。
         /// </summary>
         /// <param name="IndexPage">当前页码</param>
         /// <param name="PageSize">页大小</param>

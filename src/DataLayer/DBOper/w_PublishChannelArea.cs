@@ -127,7 +127,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             return dt;
 		}
         /// <summary>
-        /// 检索记录(使用默认的主键名称：ID 和默认全部检索字段：*)
+        /// 检索记录(使用默认的主键名称：AreaID 和默认全部检索字段：*)
         /// </summary>
         /// <param name="sqlWhere">检索条件</param>
         /// <param name="sqlSort">排序方式</param>
@@ -140,7 +140,7 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             return Select_("AreaID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         /// <summary>
-        /// 检索记录(使用默认的主键名称：ID 和默认全部检索字段：* 默认的检索条件：空 和 默认排序方式)
+        /// 检索记录(使用默认的主键名称：AreaID 和默认全部检索字段：* 默认的检索条件：空 和 默认排序方式)
         /// </summary>
         /// <param name="IndexPage">索引页码（首页：1）</param>
         /// <param name="PageSize">每页记录数</param>
