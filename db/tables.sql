@@ -1053,7 +1053,7 @@ CREATE TABLE SP_Card_Exp (
     PRIMARY KEY (ID)
 );
 
--- The generated Update has an empty WHERE; key is a guess.
+-- The generated Update names a detail by SelfCode and ProductCode.
 CREATE TABLE SP_SelfDetail (
     SelfCode varchar(20) NOT NULL,
     ProductCode varchar(20) NOT NULL,
@@ -1062,7 +1062,7 @@ CREATE TABLE SP_SelfDetail (
     PRIMARY KEY (SelfCode, ProductCode)
 );
 
--- The generated Update has an empty WHERE; key is a guess. Text and QuotaPrice are only read.
+-- The generated Update names a suit by SelfCode. Text and QuotaPrice are only read.
 CREATE TABLE SP_SelfSuit (
     SelfCode varchar(20) NOT NULL,
     SelfName varchar(50),

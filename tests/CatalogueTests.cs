@@ -311,6 +311,9 @@ namespace Selnotec.www.DatasInfo.Tests
             Assert.True(w_Product_Color_Photo.Insert(new DC.w_Product_Color_Photo { RootCode = "T4", ParaNo = 1, Prodcutcode = "T4A05", PropCode = "BL", Url = "bl.jpg" }));
             Assert.True(w_Product_Color_Photo.Insert(new DC.w_Product_Color_Photo { RootCode = "T4", ParaNo = 1, Prodcutcode = "T4A05", PropCode = "RD", Url = "rd.jpg" }, true));
             Assert.Equal(2, w_Product_Color_Photo.Select("Prodcutcode='T4A05'").Rows.Count);
+            Assert.Equal(1, w_Product_Color_Photo.Update(new DC.w_Product_Color_Photo { RootCode = "T4", ParaNo = 1, Prodcutcode = "T4A05", PropCode = "BL", Url = "blue.jpg" }));
+            Assert.Equal(1, w_Product_Color_Photo.Update(new DC.w_Product_Color_Photo { RootCode = "T4", ParaNo = 1, Prodcutcode = "T4A05", PropCode = "RD", Url = "red.jpg" }, true));
+            Assert.Equal(new object[] { "blue.jpg", "red.jpg" }, w_Product_Color_Photo.Select("Prodcutcode='T4A05'", "PropCode").Rows.Cast<DataRow>().Select(r => r["Url"]));
             new SqlConn().sqlUpdate("DELETE FROM w_Product_Color_Photo WHERE ProductID='T4A05'");
             new SqlConn().sqlUpdate("INSERT INTO w_Product_Color_Photo (ProductID, Url) VALUES ('T4A05', 'c5.jpg')");
             Assert.Equal("蓝色", N_Product.GetStyleColors(94005).Rows.Cast<DataRow>().Single()["Color"]);   // from the name

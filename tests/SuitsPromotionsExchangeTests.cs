@@ -107,6 +107,14 @@ namespace Selnotec.www.DatasInfo.Tests
             var admin = new P.Admin_Self_Suit { IndexPage = 1, PageSize = 10, SelfCode = "SU97Z", OrderField = "SelfName" };
             Assert.Equal("自由搭配", Admin_Self_Suit.Admin_SelfSuit_List(admin).Rows[0]["SelfName"]);
             Assert.Equal(1, admin.RecordCount);
+
+            // The suit and its products are edited by their codes.
+            Assert.Equal(1, SP_SelfSuit.Update(new DC.SP_SelfSuit { SelfCode = "SU97Z1", SelfName = "搭配二", Amount = 3, Discount = 0.8, IsTrue = 1 }));
+            Assert.Equal(1, SP_SelfSuit.Update(new DC.SP_SelfSuit { SelfCode = "SU97Z1", SelfName = "搭配三", Amount = 3, Discount = 0.8, IsTrue = 1 }, true));
+            Assert.Equal("搭配三", SP_SelfSuit.Select("SelfCode='SU97Z1'").Rows[0]["SelfName"]);
+            Assert.Equal(1, SP_SelfDetail.Update(new DC.SP_SelfDetail { SelfCode = "SU97Z1", ProductCode = "SU97P1", ProductName = "SU97P1", MustNum = 2 }));
+            Assert.Equal(1, SP_SelfDetail.Update(new DC.SP_SelfDetail { SelfCode = "SU97Z1", ProductCode = "SU97P2", ProductName = "SU97P2", MustNum = 3 }, true));
+            Assert.Equal(new object[] { 2, 3 }, SP_SelfDetail.Select("SelfCode='SU97Z1'", "ProductCode").Rows.Cast<DataRow>().Select(r => r["MustNum"]));
         }
 
         /// <summary>Test data that no class of the project writes; @from, @to and @gone are yesterday,

@@ -354,13 +354,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{	
                 cmd.Parameters.AddWithValue("@SelfCode", sp_selfdetail_obj.SelfCode);
 				cmd.Parameters["@SelfCode"].SqlDbType = SqlDbType.NVarChar;
-				if(sqlStr != "")
+				if(sqlWhere != "")
 				{
-					sqlStr += ",SelfCode=@SelfCode";
+					sqlWhere += " and SelfCode=@SelfCode";
 				}
 				else
 				{
-					sqlStr += "SelfCode=@SelfCode";
+					sqlWhere += "SelfCode=@SelfCode";
 				}
 			}
 				
@@ -368,13 +368,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{	
                 cmd.Parameters.AddWithValue("@ProductCode", sp_selfdetail_obj.ProductCode);
 				cmd.Parameters["@ProductCode"].SqlDbType = SqlDbType.NVarChar;
-				if(sqlStr != "")
+				if(sqlWhere != "")
 				{
-					sqlStr += ",ProductCode=@ProductCode";
+					sqlWhere += " and ProductCode=@ProductCode";
 				}
 				else
 				{
-					sqlStr += "ProductCode=@ProductCode";
+					sqlWhere += "ProductCode=@ProductCode";
 				}
 			}
 				
@@ -429,13 +429,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{	
                 cmd.Parameters.AddWithValue("@SelfCode", sp_selfdetail_obj.SelfCode);
 				cmd.Parameters["@SelfCode"].SqlDbType = SqlDbType.NVarChar;
-				if(sqlStr != "")
+				if(sqlWhere != "")
 				{
-					sqlStr += ",SelfCode=@SelfCode";
+					sqlWhere += " and SelfCode=@SelfCode";
 				}
 				else
 				{
-					sqlStr += "SelfCode=@SelfCode";
+					sqlWhere += "SelfCode=@SelfCode";
 				}
 			}
 				
@@ -443,13 +443,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{	
                 cmd.Parameters.AddWithValue("@ProductCode", sp_selfdetail_obj.ProductCode);
 				cmd.Parameters["@ProductCode"].SqlDbType = SqlDbType.NVarChar;
-				if(sqlStr != "")
+				if(sqlWhere != "")
 				{
-					sqlStr += ",ProductCode=@ProductCode";
+					sqlWhere += " and ProductCode=@ProductCode";
 				}
 				else
 				{
-					sqlStr += "ProductCode=@ProductCode";
+					sqlWhere += "ProductCode=@ProductCode";
 				}
 			}
 				

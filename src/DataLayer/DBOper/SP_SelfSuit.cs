@@ -369,13 +369,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				cmd.Parameters.AddWithValue("@SelfCode",sp_selfsuit_obj.SelfCode);
 				cmd.Parameters["@SelfCode"].SqlDbType = System.Data.SqlDbType.NVarChar;
-				if( sqlSet != "")
+				if( sqlWhere != "")
 				{
-					sqlSet += ",SelfCode=@SelfCode";
+					sqlWhere += " and SelfCode=@SelfCode";
 				}
 				else
 				{
-					sqlSet += "SelfCode=@SelfCode";
+					sqlWhere += "SelfCode=@SelfCode";
 				}
 			}
 			if(sp_selfsuit_obj.SelfName != null)
@@ -482,13 +482,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
 			{
 				cmd.Parameters.AddWithValue("@SelfCode",sp_selfsuit_obj.SelfCode);
 				cmd.Parameters["@SelfCode"].SqlDbType = System.Data.SqlDbType.NVarChar;
-				if( sqlSet != "")
+				if( sqlWhere != "")
 				{
-					sqlSet += ",SelfCode=@SelfCode";
+					sqlWhere += " and SelfCode=@SelfCode";
 				}
 				else
 				{
-					sqlSet += "SelfCode=@SelfCode";
+					sqlWhere += "SelfCode=@SelfCode";
 				}
 			}
 			if(sp_selfsuit_obj.SelfName != null)

@@ -433,13 +433,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 myCommand.Parameters.AddWithValue("@RootCode", w_product_color_photo_obj.RootCode);
                 myCommand.Parameters["@RootCode"].SqlDbType = SqlDbType.Char;
-                if (strset != "")
+                if (strwhere != "")
                 {
-                    strset = strset + ",RootCode=@RootCode";
+                    strwhere = strwhere + " and RootCode=@RootCode";
                 }
                 else
                 {
-                    strset = strset + "RootCode=@RootCode";
+                    strwhere = strwhere + "RootCode=@RootCode";
                 }
             }
 
@@ -447,38 +447,38 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 myCommand.Parameters.AddWithValue("@CategoryCode", w_product_color_photo_obj.CategoryCode);
                 myCommand.Parameters["@CategoryCode"].SqlDbType = SqlDbType.Char;
-                if (strset != "")
+                if (strwhere != "")
                 {
-                    strset = strset + ",CategoryCode=@CategoryCode";
+                    strwhere = strwhere + " and CategoryCode=@CategoryCode";
                 }
                 else
                 {
-                    strset = strset + "CategoryCode=@CategoryCode";
+                    strwhere = strwhere + "CategoryCode=@CategoryCode";
                 }
             }
 
             myCommand.Parameters.AddWithValue("@ParaNo", w_product_color_photo_obj.ParaNo);
             myCommand.Parameters["@ParaNo"].SqlDbType = SqlDbType.Int;
-            if (strset != "")
+            if (strwhere != "")
             {
-                strset = strset + ",ParaNo=@ParaNo";
+                strwhere = strwhere + " and ParaNo=@ParaNo";
             }
             else
             {
-                strset = strset + "ParaNo=@ParaNo";
+                strwhere = strwhere + "ParaNo=@ParaNo";
             }
 
             if (w_product_color_photo_obj.Prodcutcode != null)
             {
                 myCommand.Parameters.AddWithValue("@Prodcutcode", w_product_color_photo_obj.Prodcutcode);
                 myCommand.Parameters["@Prodcutcode"].SqlDbType = SqlDbType.NVarChar;
-                if (strset != "")
+                if (strwhere != "")
                 {
-                    strset = strset + ",Prodcutcode=@Prodcutcode";
+                    strwhere = strwhere + " and Prodcutcode=@Prodcutcode";
                 }
                 else
                 {
-                    strset = strset + "Prodcutcode=@Prodcutcode";
+                    strwhere = strwhere + "Prodcutcode=@Prodcutcode";
                 }
             }
 
@@ -486,13 +486,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 myCommand.Parameters.AddWithValue("@PropCode", w_product_color_photo_obj.PropCode);
                 myCommand.Parameters["@PropCode"].SqlDbType = SqlDbType.VarChar;
-                if (strset != "")
+                if (strwhere != "")
                 {
-                    strset = strset + ",PropCode=@PropCode";
+                    strwhere = strwhere + " and PropCode=@PropCode";
                 }
                 else
                 {
-                    strset = strset + "PropCode=@PropCode";
+                    strwhere = strwhere + "PropCode=@PropCode";
                 }
             }
 
@@ -540,13 +540,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 myCommand.Parameters.AddWithValue("@RootCode", w_product_color_photo_obj.RootCode);
                 myCommand.Parameters["@RootCode"].SqlDbType = SqlDbType.Char;
-                if (strset != "")
+                if (strwhere != "")
                 {
-                    strset = strset + ",RootCode=@RootCode";
+                    strwhere = strwhere + " and RootCode=@RootCode";
                 }
                 else
                 {
-                    strset = strset + "RootCode=@RootCode";
+                    strwhere = strwhere + "RootCode=@RootCode";
                 }
             }
 
@@ -554,38 +554,38 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 myCommand.Parameters.AddWithValue("@CategoryCode", w_product_color_photo_obj.CategoryCode);
                 myCommand.Parameters["@CategoryCode"].SqlDbType = SqlDbType.Char;
-                if (strset != "")
+                if (strwhere != "")
                 {
-                    strset = strset + ",CategoryCode=@CategoryCode";
+                    strwhere = strwhere + " and CategoryCode=@CategoryCode";
                 }
                 else
                 {
-                    strset = strset + "CategoryCode=@CategoryCode";
+                    strwhere = strwhere + "CategoryCode=@CategoryCode";
                 }
             }
 
             myCommand.Parameters.AddWithValue("@ParaNo", w_product_color_photo_obj.ParaNo);
             myCommand.Parameters["@ParaNo"].SqlDbType = SqlDbType.Int;
-            if (strset != "")
+            if (strwhere != "")
             {
-                strset = strset + ",ParaNo=@ParaNo";
+                strwhere = strwhere + " and ParaNo=@ParaNo";
             }
             else
             {
-                strset = strset + "ParaNo=@ParaNo";
+                strwhere = strwhere + "ParaNo=@ParaNo";
             }
 
             if (w_product_color_photo_obj.Prodcutcode != null)
             {
                 myCommand.Parameters.AddWithValue("@Prodcutcode", w_product_color_photo_obj.Prodcutcode);
                 myCommand.Parameters["@Prodcutcode"].SqlDbType = SqlDbType.NVarChar;
-                if (strset != "")
+                if (strwhere != "")
                 {
-                    strset = strset + ",Prodcutcode=@Prodcutcode";
+                    strwhere = strwhere + " and Prodcutcode=@Prodcutcode";
                 }
                 else
                 {
-                    strset = strset + "Prodcutcode=@Prodcutcode";
+                    strwhere = strwhere + "Prodcutcode=@Prodcutcode";
                 }
             }
 
@@ -593,13 +593,13 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             {
                 myCommand.Parameters.AddWithValue("@PropCode", w_product_color_photo_obj.PropCode);
                 myCommand.Parameters["@PropCode"].SqlDbType = SqlDbType.VarChar;
-                if (strset != "")
+                if (strwhere != "")
                 {
-                    strset = strset + ",PropCode=@PropCode";
+                    strwhere = strwhere + " and PropCode=@PropCode";
                 }
                 else
                 {
-                    strset = strset + "PropCode=@PropCode";
+                    strwhere = strwhere + "PropCode=@PropCode";
                 }
             }
 
