@@ -214,6 +214,7 @@ namespace Selnotec.www.DatasInfo.Tests
             int prize = Convert.ToInt32(won.Rows[0]["ID"]);
             Assert.Equal("SU97积分", won.Rows[0]["PrizeName"]);
             int row = Wheel.UpdatePrize(user, prize);
+            Assert.Equal(-1, Wheel.UpdatePrize(user, prize));                 // no unwon play is left today
             Assert.Equal(prize, Wheel.GetPlayTimes(user).Rows[0]["PrizeID"]);
             Assert.Contains(Wheel.GetPrizeUsersList(50).Rows.Cast<DataRow>(), r => (string)r["UserName"] == "su97wheel");
             int count;

@@ -184,11 +184,11 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
             conn.isReadOnly = 0;
             DataTable dt = conn.sqlExecute(comm);
             conn.SqlClose();
-            if (dt != null && dt.Rows.Count > 0)
+            if (dt != null && dt.Rows.Count > 0 && dt.Rows[0][0] != DBNull.Value)
             {
                 return Convert.ToInt32(dt.Rows[0][0]);
             }
-            // -1 means the batch returned no rows.
+            // -1 means the user has no unwon play today.
             return -1;
         }
         #region 获取中奖ID并更新库存
@@ -238,10 +238,11 @@ namespace Selnotec.www.DatasInfo.DataLayer.DBOper
         public static void SetGiftCardByUserID(int userID, int actionID)
         {
             // Picks one unassigned, unused card for the activity and gives it to the user; when
-            // none is left @CardID is null and nothing is updated.
+            // none is left @CardID is null and nothing is updated, nor is a card that another user
+            // was given in between.
             string sql = @"DECLARE @CardID INT 
                             SELECT TOP 1 @CardID=ID from SP_Card_Exp(NOLOCK) WHERE UserID=0 AND isUse=0 AND ActivitiesID = @ActionID 
-                            UPDATE SP_Card_Exp SET UserID = @UserID , SendTime=GETDATE() WHERE ID=@CardID";
+                            UPDATE SP_Card_Exp SET UserID = @UserID , SendTime=GETDATE() WHERE ID=@CardID AND UserID=0";
             SqlCommand comm = new SqlCommand(sql);
             comm.Parameters.Add("@UserID", SqlDbType.Int).Value = userID;
             comm.Parameters.Add("@ActionID", SqlDbType.Int).Value = actionID;
