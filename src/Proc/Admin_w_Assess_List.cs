@@ -113,7 +113,7 @@ namespace Selnotec.www.DatasInfo.Proc
                     asp.AIntegral = i;
                 }
             }
-            catch
+            catch (FormatException)
             {
 
             }
